@@ -1,0 +1,229 @@
+namespace priroza
+{
+    partial class FP33_Type
+    {
+        /// <summary>
+        /// 必要なデザイナー変数です。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 使用中のリソースをすべてクリーンアップします。
+        /// </summary>
+        /// <param name="disposing">マネージ リソースが破棄される場合 true、破棄されない場合は false です。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows フォーム デザイナーで生成されたコード
+
+        /// <summary>
+        /// デザイナー サポートに必要なメソッドです。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.Windows.Forms.DataGridViewCellStyle columnHeadersStyle = new System.Windows.Forms.DataGridViewCellStyle();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FP33_Type));
+            System.Windows.Forms.DataGridViewCellStyle cellStyle = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle rowHeadersStyle = new System.Windows.Forms.DataGridViewCellStyle();
+            this.dataGridView1 = new System.Windows.Forms.DataGridView();
+            this.btn_cancel = new System.Windows.Forms.Button();
+            this.btn_ok = new System.Windows.Forms.Button();
+            this.lbl_series = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
+            this.combo8 = new System.Windows.Forms.ComboBox();
+            this.combo7 = new System.Windows.Forms.ComboBox();
+            this.combo6 = new System.Windows.Forms.ComboBox();
+            this.combo5 = new System.Windows.Forms.ComboBox();
+            this.combo4 = new System.Windows.Forms.ComboBox();
+            this.combo3 = new System.Windows.Forms.ComboBox();
+            this.combo2 = new System.Windows.Forms.ComboBox();
+            this.combo1 = new System.Windows.Forms.ComboBox();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // dataGridView1
+            // 
+            this.dataGridView1.AllowUserToAddRows = false;
+            this.dataGridView1.AllowUserToDeleteRows = false;
+            this.dataGridView1.AllowUserToResizeColumns = false;
+            this.dataGridView1.AllowUserToResizeRows = false;
+            columnHeadersStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            columnHeadersStyle.BackColor = System.Drawing.SystemColors.Control;
+            columnHeadersStyle.Font = new System.Drawing.Font("SimSun", 9F);
+            columnHeadersStyle.ForeColor = System.Drawing.SystemColors.WindowText;
+            columnHeadersStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            columnHeadersStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            columnHeadersStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.dataGridView1.ColumnHeadersDefaultCellStyle = columnHeadersStyle;
+            resources.ApplyResources(this.dataGridView1, "dataGridView1");
+            this.dataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            cellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            cellStyle.BackColor = System.Drawing.SystemColors.Window;
+            cellStyle.Font = new System.Drawing.Font("SimSun", 9F);
+            cellStyle.ForeColor = System.Drawing.SystemColors.ControlText;
+            cellStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            cellStyle.SelectionForeColor = System.Drawing.SystemColors.Window;
+            cellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.dataGridView1.DefaultCellStyle = cellStyle;
+            this.dataGridView1.MultiSelect = false;
+            this.dataGridView1.Name = "dataGridView1";
+            rowHeadersStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            rowHeadersStyle.BackColor = System.Drawing.Color.White;
+            rowHeadersStyle.Font = new System.Drawing.Font("SimSun", 9F);
+            rowHeadersStyle.ForeColor = System.Drawing.SystemColors.WindowText;
+            rowHeadersStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            rowHeadersStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            rowHeadersStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.dataGridView1.RowHeadersDefaultCellStyle = rowHeadersStyle;
+            this.dataGridView1.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+            this.dataGridView1.RowTemplate.Height = 21;
+            // 
+            // btn_cancel
+            // 
+            this.btn_cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            resources.ApplyResources(this.btn_cancel, "btn_cancel");
+            this.btn_cancel.Name = "btn_cancel";
+            this.btn_cancel.UseVisualStyleBackColor = true;
+            // 
+            // btn_ok
+            // 
+            this.btn_ok.DialogResult = System.Windows.Forms.DialogResult.OK;
+            resources.ApplyResources(this.btn_ok, "btn_ok");
+            this.btn_ok.Name = "btn_ok";
+            this.btn_ok.UseVisualStyleBackColor = true;
+            this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
+            // 
+            // lbl_series
+            // 
+            resources.ApplyResources(this.lbl_series, "lbl_series");
+            this.lbl_series.Name = "lbl_series";
+            // 
+            // label2
+            // 
+            resources.ApplyResources(this.label2, "label2");
+            this.label2.Name = "label2";
+            // 
+            // label1
+            // 
+            resources.ApplyResources(this.label1, "label1");
+            this.label1.Name = "label1";
+            // 
+            // combo8
+            // 
+            this.combo8.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            resources.ApplyResources(this.combo8, "combo8");
+            this.combo8.FormattingEnabled = true;
+            this.combo8.Name = "combo8";
+            this.combo8.SelectionChangeCommitted += new System.EventHandler(this.combo8_SelectionChangeCommitted);
+            // 
+            // combo7
+            // 
+            this.combo7.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            resources.ApplyResources(this.combo7, "combo7");
+            this.combo7.FormattingEnabled = true;
+            this.combo7.Name = "combo7";
+            this.combo7.SelectionChangeCommitted += new System.EventHandler(this.combo7_SelectionChangeCommitted);
+            // 
+            // combo6
+            // 
+            this.combo6.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            resources.ApplyResources(this.combo6, "combo6");
+            this.combo6.FormattingEnabled = true;
+            this.combo6.Name = "combo6";
+            this.combo6.SelectionChangeCommitted += new System.EventHandler(this.combo6_SelectionChangeCommitted);
+            // 
+            // combo5
+            // 
+            this.combo5.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            resources.ApplyResources(this.combo5, "combo5");
+            this.combo5.FormattingEnabled = true;
+            this.combo5.Name = "combo5";
+            this.combo5.SelectionChangeCommitted += new System.EventHandler(this.combo5_SelectionChangeCommitted);
+            // 
+            // combo4
+            // 
+            this.combo4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            resources.ApplyResources(this.combo4, "combo4");
+            this.combo4.FormattingEnabled = true;
+            this.combo4.Name = "combo4";
+            this.combo4.SelectionChangeCommitted += new System.EventHandler(this.combo4_SelectionChangeCommitted);
+            // 
+            // combo3
+            // 
+            this.combo3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            resources.ApplyResources(this.combo3, "combo3");
+            this.combo3.FormattingEnabled = true;
+            this.combo3.Name = "combo3";
+            this.combo3.SelectionChangeCommitted += new System.EventHandler(this.combo3_SelectionChangeCommitted);
+            // 
+            // combo2
+            // 
+            this.combo2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            resources.ApplyResources(this.combo2, "combo2");
+            this.combo2.FormattingEnabled = true;
+            this.combo2.Name = "combo2";
+            this.combo2.SelectionChangeCommitted += new System.EventHandler(this.combo2_SelectionChangeCommitted);
+            // 
+            // combo1
+            // 
+            this.combo1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            resources.ApplyResources(this.combo1, "combo1");
+            this.combo1.FormattingEnabled = true;
+            this.combo1.Name = "combo1";
+            this.combo1.SelectionChangeCommitted += new System.EventHandler(this.combo1_SelectionChangeCommitted);
+            // 
+            // FP33_Type
+            // 
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.btn_cancel;
+            this.Controls.Add(this.lbl_series);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.combo8);
+            this.Controls.Add(this.combo7);
+            this.Controls.Add(this.combo6);
+            this.Controls.Add(this.combo5);
+            this.Controls.Add(this.combo4);
+            this.Controls.Add(this.combo3);
+            this.Controls.Add(this.combo2);
+            this.Controls.Add(this.combo1);
+            this.Controls.Add(this.btn_cancel);
+            this.Controls.Add(this.btn_ok);
+            this.Controls.Add(this.dataGridView1);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "FP33_Type";
+            this.Load += new System.EventHandler(this.FP33_Type_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.DataGridView dataGridView1;
+        private System.Windows.Forms.Button btn_cancel;
+        private System.Windows.Forms.Button btn_ok;
+        private System.Windows.Forms.Label lbl_series;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.ComboBox combo8;
+        private System.Windows.Forms.ComboBox combo7;
+        private System.Windows.Forms.ComboBox combo6;
+        private System.Windows.Forms.ComboBox combo5;
+        private System.Windows.Forms.ComboBox combo4;
+        private System.Windows.Forms.ComboBox combo3;
+        private System.Windows.Forms.ComboBox combo2;
+        private System.Windows.Forms.ComboBox combo1;
+    }
+}

@@ -1,0 +1,340 @@
+namespace priroza
+{
+	partial class SR23_ACT
+	{
+		/// <summary>
+		/// 必要なデザイナ変数です。
+		/// </summary>
+		private System.ComponentModel.IContainer components = null;
+
+		/// <summary>
+		/// 使用中のリソースをすべてクリーンアップします。
+		/// </summary>
+		/// <param name="disposing">マネージ リソースが破棄される場合 true、破棄されない場合は false です。</param>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Windows フォーム デザイナで生成されたコード
+
+		private void InitializeComponent()
+		{
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SR23_ACT));
+			this.btn_ok = new System.Windows.Forms.Button();
+			this.btn_cancel = new System.Windows.Forms.Button();
+			this.cmb_md = new System.Windows.Forms.ComboBox();
+			this.cmb_act1 = new System.Windows.Forms.ComboBox();
+			this.cmb_act2 = new System.Windows.Forms.ComboBox();
+			this.cmb_soft2 = new System.Windows.Forms.ComboBox();
+			this.label4 = new System.Windows.Forms.Label();
+			this.cmb_soft1 = new System.Windows.Forms.ComboBox();
+			this.label1 = new System.Windows.Forms.Label();
+			this.grpB_out2 = new System.Windows.Forms.GroupBox();
+			this.cmb_rst2 = new System.Windows.Forms.ComboBox();
+			this.cmb_err2 = new System.Windows.Forms.ComboBox();
+			this.label7 = new System.Windows.Forms.Label();
+			this.txt_err2 = new System.Windows.Forms.TextBox();
+			this.label8 = new System.Windows.Forms.Label();
+			this.txt_rst2 = new System.Windows.Forms.TextBox();
+			this.txt_oc2 = new System.Windows.Forms.TextBox();
+			this.label5 = new System.Windows.Forms.Label();
+			this.grpB_out1 = new System.Windows.Forms.GroupBox();
+			this.cmb_rst1 = new System.Windows.Forms.ComboBox();
+			this.cmb_err1 = new System.Windows.Forms.ComboBox();
+			this.label6 = new System.Windows.Forms.Label();
+			this.txt_err1 = new System.Windows.Forms.TextBox();
+			this.label3 = new System.Windows.Forms.Label();
+			this.txt_rst1 = new System.Windows.Forms.TextBox();
+			this.label11 = new System.Windows.Forms.Label();
+			this.txt_oc1 = new System.Windows.Forms.TextBox();
+			this.label9 = new System.Windows.Forms.Label();
+			this.label2 = new System.Windows.Forms.Label();
+			this.label10 = new System.Windows.Forms.Label();
+			this.grpB_out2.SuspendLayout();
+			this.grpB_out1.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// btn_ok
+			// 
+			this.btn_ok.DialogResult = System.Windows.Forms.DialogResult.OK;
+			resources.ApplyResources(this.btn_ok, "btn_ok");
+			this.btn_ok.Name = "btn_ok";
+			this.btn_ok.UseVisualStyleBackColor = true;
+			this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
+			// 
+			// btn_cancel
+			// 
+			this.btn_cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			resources.ApplyResources(this.btn_cancel, "btn_cancel");
+			this.btn_cancel.Name = "btn_cancel";
+			this.btn_cancel.UseVisualStyleBackColor = true;
+			// 
+			// cmb_md
+			// 
+			this.cmb_md.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.cmb_md.FormattingEnabled = true;
+			this.cmb_md.Items.AddRange(new object[] {
+			resources.GetString("cmb_md.Items"),
+			resources.GetString("cmb_md.Items1")});
+			resources.ApplyResources(this.cmb_md, "cmb_md");
+			this.cmb_md.Name = "cmb_md";
+			// 
+			// cmb_act1
+			// 
+			this.cmb_act1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.cmb_act1.FormattingEnabled = true;
+			resources.ApplyResources(this.cmb_act1, "cmb_act1");
+			this.cmb_act1.Name = "cmb_act1";
+			// 
+			// cmb_act2
+			// 
+			this.cmb_act2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.cmb_act2.FormattingEnabled = true;
+			resources.ApplyResources(this.cmb_act2, "cmb_act2");
+			this.cmb_act2.Name = "cmb_act2";
+			// 
+			// cmb_soft2
+			// 
+			this.cmb_soft2.FormattingEnabled = true;
+			this.cmb_soft2.Items.AddRange(new object[] {
+			resources.GetString("cmb_soft2.Items")});
+			resources.ApplyResources(this.cmb_soft2, "cmb_soft2");
+			this.cmb_soft2.Name = "cmb_soft2";
+			this.cmb_soft2.Enter += new System.EventHandler(this.cmb_soft2_Enter);
+			this.cmb_soft2.Leave += new System.EventHandler(this.cmb_soft2_Leave);
+			// 
+			// label4
+			// 
+			resources.ApplyResources(this.label4, "label4");
+			this.label4.Name = "label4";
+			// 
+			// cmb_soft1
+			// 
+			this.cmb_soft1.FormattingEnabled = true;
+			this.cmb_soft1.Items.AddRange(new object[] {
+			resources.GetString("cmb_soft1.Items")});
+			resources.ApplyResources(this.cmb_soft1, "cmb_soft1");
+			this.cmb_soft1.Name = "cmb_soft1";
+			this.cmb_soft1.Enter += new System.EventHandler(this.cmb_soft1_Enter);
+			this.cmb_soft1.Leave += new System.EventHandler(this.cmb_soft1_Leave);
+			// 
+			// label1
+			// 
+			resources.ApplyResources(this.label1, "label1");
+			this.label1.Name = "label1";
+			// 
+			// grpB_out2
+			// 
+			this.grpB_out2.Controls.Add(this.cmb_rst2);
+			this.grpB_out2.Controls.Add(this.cmb_err2);
+			this.grpB_out2.Controls.Add(this.label7);
+			this.grpB_out2.Controls.Add(this.txt_err2);
+			this.grpB_out2.Controls.Add(this.label8);
+			this.grpB_out2.Controls.Add(this.txt_rst2);
+			this.grpB_out2.Controls.Add(this.cmb_act2);
+			this.grpB_out2.Controls.Add(this.cmb_soft2);
+			this.grpB_out2.Controls.Add(this.label1);
+			this.grpB_out2.Controls.Add(this.txt_oc2);
+			this.grpB_out2.Controls.Add(this.label4);
+			this.grpB_out2.Controls.Add(this.label5);
+			resources.ApplyResources(this.grpB_out2, "grpB_out2");
+			this.grpB_out2.Name = "grpB_out2";
+			this.grpB_out2.TabStop = false;
+			// 
+			// cmb_rst2
+			// 
+			this.cmb_rst2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.cmb_rst2.FormattingEnabled = true;
+			resources.ApplyResources(this.cmb_rst2, "cmb_rst2");
+			this.cmb_rst2.Name = "cmb_rst2";
+			// 
+			// cmb_err2
+			// 
+			this.cmb_err2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.cmb_err2.FormattingEnabled = true;
+			resources.ApplyResources(this.cmb_err2, "cmb_err2");
+			this.cmb_err2.Name = "cmb_err2";
+			// 
+			// label7
+			// 
+			resources.ApplyResources(this.label7, "label7");
+			this.label7.Name = "label7";
+			// 
+			// txt_err2
+			// 
+			resources.ApplyResources(this.txt_err2, "txt_err2");
+			this.txt_err2.Name = "txt_err2";
+			this.txt_err2.Enter += new System.EventHandler(this.txt_err2_Enter);
+			this.txt_err2.Leave += new System.EventHandler(this.txt_err2_Leave);
+			// 
+			// label8
+			// 
+			resources.ApplyResources(this.label8, "label8");
+			this.label8.Name = "label8";
+			// 
+			// txt_rst2
+			// 
+			resources.ApplyResources(this.txt_rst2, "txt_rst2");
+			this.txt_rst2.Name = "txt_rst2";
+			this.txt_rst2.Enter += new System.EventHandler(this.txt_rst2_Enter);
+			this.txt_rst2.Leave += new System.EventHandler(this.txt_rst2_Leave);
+			// 
+			// txt_oc2
+			// 
+			resources.ApplyResources(this.txt_oc2, "txt_oc2");
+			this.txt_oc2.Name = "txt_oc2";
+			this.txt_oc2.Enter += new System.EventHandler(this.txt_oc2_Enter);
+			this.txt_oc2.Leave += new System.EventHandler(this.txt_oc2_Leave);
+			// 
+			// label5
+			// 
+			resources.ApplyResources(this.label5, "label5");
+			this.label5.Name = "label5";
+			// 
+			// grpB_out1
+			// 
+			this.grpB_out1.Controls.Add(this.cmb_rst1);
+			this.grpB_out1.Controls.Add(this.cmb_err1);
+			this.grpB_out1.Controls.Add(this.label6);
+			this.grpB_out1.Controls.Add(this.txt_err1);
+			this.grpB_out1.Controls.Add(this.label3);
+			this.grpB_out1.Controls.Add(this.txt_rst1);
+			this.grpB_out1.Controls.Add(this.cmb_act1);
+			this.grpB_out1.Controls.Add(this.cmb_soft1);
+			this.grpB_out1.Controls.Add(this.label11);
+			this.grpB_out1.Controls.Add(this.txt_oc1);
+			this.grpB_out1.Controls.Add(this.label9);
+			this.grpB_out1.Controls.Add(this.label2);
+			resources.ApplyResources(this.grpB_out1, "grpB_out1");
+			this.grpB_out1.Name = "grpB_out1";
+			this.grpB_out1.TabStop = false;
+			// 
+			// cmb_rst1
+			// 
+			this.cmb_rst1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.cmb_rst1.FormattingEnabled = true;
+			resources.ApplyResources(this.cmb_rst1, "cmb_rst1");
+			this.cmb_rst1.Name = "cmb_rst1";
+			// 
+			// cmb_err1
+			// 
+			this.cmb_err1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.cmb_err1.FormattingEnabled = true;
+			resources.ApplyResources(this.cmb_err1, "cmb_err1");
+			this.cmb_err1.Name = "cmb_err1";
+			// 
+			// label6
+			// 
+			resources.ApplyResources(this.label6, "label6");
+			this.label6.Name = "label6";
+			// 
+			// txt_err1
+			// 
+			resources.ApplyResources(this.txt_err1, "txt_err1");
+			this.txt_err1.Name = "txt_err1";
+			this.txt_err1.Enter += new System.EventHandler(this.txt_err1_Enter);
+			this.txt_err1.Leave += new System.EventHandler(this.txt_err1_Leave);
+			// 
+			// label3
+			// 
+			resources.ApplyResources(this.label3, "label3");
+			this.label3.Name = "label3";
+			// 
+			// txt_rst1
+			// 
+			resources.ApplyResources(this.txt_rst1, "txt_rst1");
+			this.txt_rst1.Name = "txt_rst1";
+			this.txt_rst1.Enter += new System.EventHandler(this.txt_rst1_Enter);
+			this.txt_rst1.Leave += new System.EventHandler(this.txt_rst1_Leave);
+			// 
+			// label11
+			// 
+			resources.ApplyResources(this.label11, "label11");
+			this.label11.Name = "label11";
+			// 
+			// txt_oc1
+			// 
+			resources.ApplyResources(this.txt_oc1, "txt_oc1");
+			this.txt_oc1.Name = "txt_oc1";
+			this.txt_oc1.Enter += new System.EventHandler(this.txt_oc1_Enter);
+			this.txt_oc1.Leave += new System.EventHandler(this.txt_oc1_Leave);
+			// 
+			// label9
+			// 
+			resources.ApplyResources(this.label9, "label9");
+			this.label9.Name = "label9";
+			// 
+			// label2
+			// 
+			resources.ApplyResources(this.label2, "label2");
+			this.label2.Name = "label2";
+			// 
+			// label10
+			// 
+			resources.ApplyResources(this.label10, "label10");
+			this.label10.Name = "label10";
+			// 
+			// SR23_ACT
+			// 
+			resources.ApplyResources(this, "$this");
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.CancelButton = this.btn_cancel;
+			this.Controls.Add(this.cmb_md);
+			this.Controls.Add(this.label10);
+			this.Controls.Add(this.grpB_out2);
+			this.Controls.Add(this.grpB_out1);
+			this.Controls.Add(this.btn_cancel);
+			this.Controls.Add(this.btn_ok);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "SR23_ACT";
+			this.Load += new System.EventHandler(this.FP33_ACT_Load);
+			this.grpB_out2.ResumeLayout(false);
+			this.grpB_out2.PerformLayout();
+			this.grpB_out1.ResumeLayout(false);
+			this.grpB_out1.PerformLayout();
+			this.ResumeLayout(false);
+			this.PerformLayout();
+
+		}
+
+		#endregion
+
+		private System.Windows.Forms.ComboBox cmb_act1;
+		private System.Windows.Forms.ComboBox cmb_act2;
+		private System.Windows.Forms.ComboBox cmb_soft2;
+		private System.Windows.Forms.Label label4;
+		private System.Windows.Forms.ComboBox cmb_soft1;
+		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.GroupBox grpB_out2;
+		private System.Windows.Forms.TextBox txt_oc2;
+		private System.Windows.Forms.Label label5;
+		private System.Windows.Forms.GroupBox grpB_out1;
+		private System.Windows.Forms.Label label11;
+		private System.Windows.Forms.TextBox txt_oc1;
+		private System.Windows.Forms.Label label9;
+		private System.Windows.Forms.Label label2;
+		private System.Windows.Forms.Button btn_cancel;
+		private System.Windows.Forms.Button btn_ok;
+		private System.Windows.Forms.Label label7;
+		private System.Windows.Forms.TextBox txt_err2;
+		private System.Windows.Forms.Label label8;
+		private System.Windows.Forms.TextBox txt_rst2;
+		private System.Windows.Forms.Label label6;
+		private System.Windows.Forms.Label label3;
+		private System.Windows.Forms.ComboBox cmb_md;
+		private System.Windows.Forms.Label label10;
+		private System.Windows.Forms.ComboBox cmb_rst1;
+		private System.Windows.Forms.ComboBox cmb_err1;
+		private System.Windows.Forms.TextBox txt_err1;
+		private System.Windows.Forms.TextBox txt_rst1;
+		private System.Windows.Forms.ComboBox cmb_rst2;
+		private System.Windows.Forms.ComboBox cmb_err2;
+	}
+}

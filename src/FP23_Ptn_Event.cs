@@ -8,7 +8,7 @@ namespace priroza
     /// pattern. Values are read from ptn_form on Load and written back only in btn_ok_Click, so
     /// Cancel leaves ptn_form unchanged.
     /// </summary>
-    public class FP23_Ptn_Event : BaseSetForm
+    public partial class FP23_Ptn_Event : BaseSetForm
     {
 	    FP23_PROG prog_form;
 	    FP23_Pattern ptn_form;

@@ -56,7 +56,7 @@ namespace priroza
         public override void Reading()
         {
             short[] read_data_bff = new short[10];
-            short ret;
+            uint ret;
 
             ret = Write_data(2457, 1);
             if (ret != 0)
@@ -169,7 +169,7 @@ namespace priroza
         public override void Writing()
         {
             short write_data;
-            short ret;
+            uint ret;
 
             if (exe_flg == false)
             {

@@ -196,10 +196,10 @@ namespace priroza
         {
             // Table values 0 to 3 equal the bits 30-31 control-1 code.
             dimd_tbl[] tbl = new dimd_tbl[]{//ハードパラメータテーブル      //デジ出力
-            new dimd_tbl((ushort)0    ,(ushort)0,      "Y")
-           ,new dimd_tbl((ushort)1    ,(ushort)0,      "I")
-           ,new dimd_tbl((ushort)2    ,(ushort)0,      "P")
-           ,new dimd_tbl((ushort)3    ,(ushort)0,      "V")
+            new dimd_tbl((short)0    ,(ushort)0,      "Y")
+           ,new dimd_tbl((short)1    ,(ushort)0,      "I")
+           ,new dimd_tbl((short)2    ,(ushort)0,      "P")
+           ,new dimd_tbl((short)3    ,(ushort)0,      "V")
             };
 
             // Skipped entries leave the array tail unfilled, and wp counts the filled entries.
@@ -243,12 +243,12 @@ namespace priroza
 
             // Values 1 to 4 match the bits 27-29 code. N (0) and E (5) have no code in that field.
             dimd_tbl[] tbl = new dimd_tbl[]{//ハードパラメータテーブル      //デジ出力
-            new dimd_tbl((ushort)0   ,(ushort)0,      "N")
-           ,new dimd_tbl((ushort)1   ,(ushort)0,      "Y")
-           ,new dimd_tbl((ushort)2   ,(ushort)0,      "I")
-           ,new dimd_tbl((ushort)3   ,(ushort)0,      "P")
-           ,new dimd_tbl((ushort)4   ,(ushort)0,      "V")
-           ,new dimd_tbl((ushort)5   ,(ushort)0,      "E")
+            new dimd_tbl((short)0   ,(ushort)0,      "N")
+           ,new dimd_tbl((short)1   ,(ushort)0,      "Y")
+           ,new dimd_tbl((short)2   ,(ushort)0,      "I")
+           ,new dimd_tbl((short)3   ,(ushort)0,      "P")
+           ,new dimd_tbl((short)4   ,(ushort)0,      "V")
+           ,new dimd_tbl((short)5   ,(ushort)0,      "E")
             };
 
             struct_cmbbox[] infomation = new struct_cmbbox[tbl.Length];
@@ -334,10 +334,10 @@ namespace priroza
         {
             // Values 0 to 3 equal the analog code in bits 18-19.
             dimd_tbl[] tbl = new dimd_tbl[]{//ハードパラメータテーブル      //デジ出力
-            new dimd_tbl((ushort)0  ,(ushort)0,      "0")
-           ,new dimd_tbl((ushort)1  ,(ushort)0,      "3")
-           ,new dimd_tbl((ushort)2  ,(ushort)0,      "4")
-           ,new dimd_tbl((ushort)3  ,(ushort)0,      "6")
+            new dimd_tbl((short)0  ,(ushort)0,      "0")
+           ,new dimd_tbl((short)1  ,(ushort)0,      "3")
+           ,new dimd_tbl((short)2  ,(ushort)0,      "4")
+           ,new dimd_tbl((short)3  ,(ushort)0,      "6")
             };
 
             struct_cmbbox[] infomation = new struct_cmbbox[tbl.Length];
@@ -383,12 +383,12 @@ namespace priroza
             // Values 0 to 2 come from bits 22-23 when no REM code is set. Values 3 to 5 are REM
             // codes 1 to 3 plus 2.
             dimd_tbl[] tbl = new dimd_tbl[]{//ハードパラメータテーブル      //デジ出力
-            new dimd_tbl((ushort)0  ,(ushort)0,      "0")
-           ,new dimd_tbl((ushort)1  ,(ushort)0,      "1")
-           ,new dimd_tbl((ushort)2  ,(ushort)0,      "2")
-           ,new dimd_tbl((ushort)3  ,(ushort)0,      "4")
-           ,new dimd_tbl((ushort)4  ,(ushort)0,      "5")
-           ,new dimd_tbl((ushort)5  ,(ushort)0,      "6")
+            new dimd_tbl((short)0  ,(ushort)0,      "0")
+           ,new dimd_tbl((short)1  ,(ushort)0,      "1")
+           ,new dimd_tbl((short)2  ,(ushort)0,      "2")
+           ,new dimd_tbl((short)3  ,(ushort)0,      "4")
+           ,new dimd_tbl((short)4  ,(ushort)0,      "5")
+           ,new dimd_tbl((short)5  ,(ushort)0,      "6")
             };
 
             struct_cmbbox[] infomation = new struct_cmbbox[tbl.Length];

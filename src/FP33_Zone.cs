@@ -17,6 +17,8 @@ namespace priroza
 
         bool para_err;
         bool ent_flg;
+        // ComExec の引数
+        enum ComExe { READ_DATA = 0, WRITE_DATA = 1 }
 
         public FP33_Zone()
         {
@@ -154,7 +156,7 @@ namespace priroza
         private int zone_check(ref TextBox txt_zone, short min, short max)
         {
             int sp = parent_form.vol_change(txt_zone.Text, 99);
-            parent_form.vol_check(ref sp, (int)min, (int)max);
+            parent_form.vol_check(ref sp, min, max);
 
             // The box is rewritten with the clamped value, so the user sees the correction.
             txt_zone.Text = 

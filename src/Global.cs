@@ -243,4 +243,35 @@ namespace priroza
         public struct_cmbbox[] cmb;
         public range_tbl[,] mnmx;
     }
+
+    /* コンボボックス項目（値と表示文字） */
+    public struct struct_cmbbox
+    {
+        private short m_value;
+        private string m_name;
+
+        public struct_cmbbox(int value, string name)
+        {
+            m_value = (short)value;
+            m_name = name;
+        }
+
+        public short Value { get { return m_value; } }
+        public string Name { get { return m_name; } }
+    }
+
+    /* レンジ最小・最大・小数点 */
+    public struct range_tbl
+    {
+        public short min;
+        public short max;
+        public short dp;
+
+        public range_tbl(short mn, short mx, short d)
+        {
+            min = mn;
+            max = mx;
+            dp = d;
+        }
+    }
 }

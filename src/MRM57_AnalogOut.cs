@@ -585,7 +585,7 @@ namespace priroza
             {
                 digit = 99;
                 ao_l = parent_form.vol_change(this.txt_aol.Text, 99);
-                parent_form.vol_check(ref ao_l, (int)this.sc_l, (int)this.sc_h);
+                parent_form.vol_check(ref ao_l, this.sc_l, this.sc_h);
                 ao_h = parent_form.vol_change(this.txt_aoh.Text, 99);
                 if (ao_h == ao_l)
                 {
@@ -651,7 +651,7 @@ namespace priroza
             {
                 digit = 99;
                 ao_l = parent_form.vol_change(this.txt_aol2.Text, 99);
-                parent_form.vol_check(ref ao_l, (int)this.sc_l, (int)this.sc_h);
+                parent_form.vol_check(ref ao_l, this.sc_l, this.sc_h);
                 ao_h = parent_form.vol_change(this.txt_aoh2.Text, 99);
                 if (ao_h == ao_l)
                 {
@@ -711,7 +711,7 @@ namespace priroza
             {
                 digit = 99;
                 ao_h = parent_form.vol_change(this.txt_aoh.Text, 99);
-                parent_form.vol_check(ref ao_h, (int)this.sc_l, (int)this.sc_h);
+                parent_form.vol_check(ref ao_h, this.sc_l, this.sc_h);
                 ao_l = parent_form.vol_change(this.txt_aol.Text, 99);
                 if (ao_l == ao_h)
                 {
@@ -771,7 +771,7 @@ namespace priroza
             {
                 digit = 99;
                 ao_h = parent_form.vol_change(this.txt_aoh2.Text, 99);
-                parent_form.vol_check(ref ao_h, (int)this.sc_l, (int)this.sc_h);
+                parent_form.vol_check(ref ao_h, this.sc_l, this.sc_h);
                 ao_l = parent_form.vol_change(this.txt_aol2.Text, 99);
                 if (ao_l == ao_h)
                 {
@@ -873,7 +873,7 @@ namespace priroza
             int al_h = 0;
             al_l = parent_form.vol_change(this.txt_all.Text, 1) + 1;
             al_h = parent_form.vol_change(this.txt_alh.Text, 1);
-            parent_form.vol_check(ref al_h, (int)((short)al_l), 1000);
+            parent_form.vol_check(ref al_h, (short)al_l, 1000);
             txt_alh.Text = parent_form.text_change((short)al_h, 1);
             parent_form.Para_Rang_Label("");
         }
@@ -891,7 +891,7 @@ namespace priroza
             int al_h = 0;
             al_l = parent_form.vol_change(this.txt_all2.Text, 1) + 1;
             al_h = parent_form.vol_change(this.txt_alh2.Text, 1);
-            parent_form.vol_check(ref al_h, (int)((short)al_l), 1000);
+            parent_form.vol_check(ref al_h, (short)al_l, 1000);
             txt_alh2.Text = parent_form.text_change((short)al_h, 1);
             parent_form.Para_Rang_Label("");
         }

@@ -472,7 +472,7 @@ namespace priroza
             //Run/Reset
             if (!di_run && (rst_chk == 0))
             {
-                if (Write_data(0x190, (int)(rst_chk), true, false) != 0)
+                if (Write_data(0x190, rst_chk, true, false) != 0)
                 {
                     return;
                 }
@@ -531,7 +531,7 @@ namespace priroza
             {
                 if (rst_chk == 1)
                 {
-                    if (Write_data(0x190, (int)(rst_chk), true, false) != 0)
+                    if (Write_data(0x190, rst_chk, true, false) != 0)
                     {
                         return;
                     }

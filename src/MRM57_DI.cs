@@ -4,6 +4,26 @@ using System.Windows.Forms;
 
 namespace priroza
 {
+	/// <summary>DI機能コード（0x580～）</summary>
+	public enum eDI_tbl : short
+	{
+		NON = 0, Exe1 = 1, exe2 = 2, man = 3, At = 4, ESV2 = 5, Act1 = 6,
+		Act2 = 7, Prog = 8, Hold = 9, Adv = 10, Ptn2 = 11, Ptn3 = 12, L_RS = 13
+	}
+
+	/// <summary>DI機能の対象端子（全端子共通）</summary>
+	public static class eDI_di_tbl
+	{
+		public const ushort all = 0;
+	}
+
+	/// <summary>DI機能コードのビット（1 &lt;&lt; コード）</summary>
+	public enum eDI_di2_tbl : short
+	{
+		exe2 = 1 << (int)eDI_tbl.exe2,
+		man = 1 << (int)eDI_tbl.man
+	}
+
 	/// <summary>
 	/// SRS10A型DI/DO初期設定
 	/// </summary>

@@ -51,7 +51,7 @@ namespace priroza
         {
             UInt32 err_info;
             //range
-            err_info = Read_data(0x704, ref r_data[0], 5, true, false, false, 1u);
+            err_info = Read_data(0x704, ref r_data[0], 5, true, false, false, 1);
             if (err_info != 0)
             {
                 return;
@@ -64,7 +64,7 @@ namespace priroza
             scl = r_data[4];
             sch = r_data[5];
             //
-            err_info = Read_data(0x104, ref r_data[0], 0, true, false, false, 1u);
+            err_info = Read_data(0x104, ref r_data[0], 0, true, false, false, 1);
             if (err_info != 0)
             {
                 return;

@@ -969,8 +969,8 @@ namespace priroza
 			// m_sel_index is set first because the building methods below read it. SelectedNode
 			// must not be null here.
 			m_sel_index = inx;
-			Machine_Base(x,y);
-			Machine_infomation(inx);
+			Machine_Base(x,y,0);
+			Machine_infomation(inx,0);
 			footer_Disp(treeMachineView.SelectedNode.Index);
 			Gparh_Disp(x,y,inx);
 				

@@ -7,6 +7,146 @@ namespace priroza
 {
     public partial class Priroza : Form
     {
+        /* MRM57 ボタン情報（行の並びは mrm57_btn_fnc と同じ） */
+        public struct mrm57_btn_tbl
+        {
+            public const int MRM57_LCH = 1;
+            public const int MRM57_PROG = 14;
+            public const int MRM57_SWOVER = 20;
+
+            public string md_str;
+            public uint op_inf;
+
+            public mrm57_btn_tbl(string str, uint op)
+            {
+                md_str = str;
+                op_inf = op;
+            }
+        }
+
+        public mrm57_btn_tbl[] mrm57_btn_info = {
+            new mrm57_btn_tbl(Properties.Resources.MSG_CONTROLLER, 0),
+            new mrm57_btn_tbl(Properties.Resources.MSG_LCH_SET, (uint)(Dratelio_ope.MRM57_LCH | Dratelio_ope.MRM57_OPEIN_1)),
+            new mrm57_btn_tbl(Properties.Resources.MSG_SV_SET, 0),
+            new mrm57_btn_tbl(Properties.Resources.MSG_OUT_SET, 0),
+            new mrm57_btn_tbl(Properties.Resources.MSG_AT_SET, 0),
+            new mrm57_btn_tbl(Properties.Resources.MSG_PID + "1" + Properties.Resources.MSG_SET, 0),
+            new mrm57_btn_tbl(Properties.Resources.MSG_PID + "2" + Properties.Resources.MSG_SET, 0),
+            new mrm57_btn_tbl(Properties.Resources.MSG_PID + "3" + Properties.Resources.MSG_SET, 0),
+            new mrm57_btn_tbl(Properties.Resources.MSG_EV1_SET, 0),
+            new mrm57_btn_tbl(Properties.Resources.MSG_EV2_SET, 0),
+            new mrm57_btn_tbl(Properties.Resources.MSG_EV3_SET, 0x00000001),     // EV3,4は出力2付き
+            new mrm57_btn_tbl(Properties.Resources.MSG_EV4 + Properties.Resources.MSG_SET, 0x00000001),
+            new mrm57_btn_tbl(Properties.Resources.MSG_MISC_SET, 0),
+            new mrm57_btn_tbl(Properties.Resources.MSG_MISC2_SET, 0),
+            new mrm57_btn_tbl(Properties.Resources.MSG_PROG_SET, (uint)(Dratelio_ope.MRM57_LCH | Dratelio_ope.MRM57_OPEIN_1 | Dratelio_ope.MRM57_PROG_INF)),
+            new mrm57_btn_tbl(Properties.Resources.MSG_DI_SET, 0x00080000),        // DI付き
+            new mrm57_btn_tbl(Properties.Resources.MSG_ANA_SET, 0),
+            new mrm57_btn_tbl(Properties.Resources.MSG_ACT_SET, 0),
+            new mrm57_btn_tbl(Properties.Resources.MSG_RANGE_SET, 0),
+            new mrm57_btn_tbl(Properties.Resources.MSG_CASCADE_SET, (uint)(Dratelio_ope.MRM57_LCH | Dratelio_ope.MRM57_OPEIN_1)),
+            new mrm57_btn_tbl(Properties.Resources.MSG_SWOVER_SET, 0xC0000000)};
+
+        /* MRM57 イベントレベル範囲（モード0～4の最小・最大） */
+        public short[,] lvl_mrm57mnmx = new short[,] {
+            {0, 0},
+            {0, 1999},
+            {-1999, 0},
+            {0, 1999},
+            {0, 1999}};
+
+        /* MRM57 入力レンジ（コード、名称）: 15～18は単位なし、71以上はリニア入力 */
+        public struct_cmbbox[] mrm57_range_c = {
+            new struct_cmbbox(1, "B 0-1800C"),
+            new struct_cmbbox(2, "R 0-1700C"),
+            new struct_cmbbox(3, "S 0-1700C"),
+            new struct_cmbbox(4, "K -199.9-400.0C"),
+            new struct_cmbbox(5, "K 0.0-800.0C"),
+            new struct_cmbbox(6, "K 0-1370C"),
+            new struct_cmbbox(7, "E 0.0-700.0C"),
+            new struct_cmbbox(8, "J 0.0-600.0C"),
+            new struct_cmbbox(9, "T -199.9-400.0C"),
+            new struct_cmbbox(10, "N 0-1300C"),
+            new struct_cmbbox(15, "AuFe-Cr 0.0-300.0K"),
+            new struct_cmbbox(31, "Pt100 -200.0-600.0C"),
+            new struct_cmbbox(32, "Pt100 -100.0-100.0C"),
+            new struct_cmbbox(33, "JPt100 -200.0-500.0C"),
+            new struct_cmbbox(71, "0-10mV"),
+            new struct_cmbbox(72, "0-100mV"),
+            new struct_cmbbox(81, "0-1V"),
+            new struct_cmbbox(82, "1-5V"),
+            new struct_cmbbox(83, "0-10V"),
+            new struct_cmbbox(91, "4-20mA"),
+            new struct_cmbbox(92, "0-20mA")};
+        public struct_cmbbox[] mrm57_range_f = {
+            new struct_cmbbox(1, "B 0-3300F"),
+            new struct_cmbbox(2, "R 0-3100F"),
+            new struct_cmbbox(3, "S 0-3100F"),
+            new struct_cmbbox(4, "K -300-750F"),
+            new struct_cmbbox(5, "K 0-1500F"),
+            new struct_cmbbox(6, "K 0-2500F"),
+            new struct_cmbbox(7, "E 0-1300F"),
+            new struct_cmbbox(8, "J 0-1100F"),
+            new struct_cmbbox(9, "T -300-750F"),
+            new struct_cmbbox(10, "N 0-2300F"),
+            new struct_cmbbox(15, "AuFe-Cr 0.0-300.0K"),
+            new struct_cmbbox(31, "Pt100 -300.0-1100.0F"),
+            new struct_cmbbox(32, "Pt100 -150.0-200.0F"),
+            new struct_cmbbox(33, "JPt100 -300.0-900.0F"),
+            new struct_cmbbox(71, "0-10mV"),
+            new struct_cmbbox(72, "0-100mV"),
+            new struct_cmbbox(81, "0-1V"),
+            new struct_cmbbox(82, "1-5V"),
+            new struct_cmbbox(83, "0-10V"),
+            new struct_cmbbox(91, "4-20mA"),
+            new struct_cmbbox(92, "0-20mA")};
+
+        /* MRM57 レンジごとのスケール（[行,0]既定の小数点、[行,1]小数点なし） */
+        public range_tbl[,] mrm57_tbl_c = {
+            {new range_tbl(0, 1800, 0), new range_tbl(0, 1800, 0)},
+            {new range_tbl(0, 1700, 0), new range_tbl(0, 1700, 0)},
+            {new range_tbl(0, 1700, 0), new range_tbl(0, 1700, 0)},
+            {new range_tbl(-1999, 4000, 1), new range_tbl(-199, 400, 0)},
+            {new range_tbl(0, 8000, 1), new range_tbl(0, 800, 0)},
+            {new range_tbl(0, 1370, 0), new range_tbl(0, 1370, 0)},
+            {new range_tbl(0, 7000, 1), new range_tbl(0, 700, 0)},
+            {new range_tbl(0, 6000, 1), new range_tbl(0, 600, 0)},
+            {new range_tbl(-1999, 4000, 1), new range_tbl(-199, 400, 0)},
+            {new range_tbl(0, 1300, 0), new range_tbl(0, 1300, 0)},
+            {new range_tbl(0, 3000, 1), new range_tbl(0, 300, 0)},
+            {new range_tbl(-2000, 6000, 1), new range_tbl(-200, 600, 0)},
+            {new range_tbl(-1000, 1000, 1), new range_tbl(-100, 100, 0)},
+            {new range_tbl(-2000, 5000, 1), new range_tbl(-200, 500, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)}};
+        public range_tbl[,] mrm57_tbl_f = {
+            {new range_tbl(0, 3300, 0), new range_tbl(0, 3300, 0)},
+            {new range_tbl(0, 3100, 0), new range_tbl(0, 3100, 0)},
+            {new range_tbl(0, 3100, 0), new range_tbl(0, 3100, 0)},
+            {new range_tbl(-300, 750, 0), new range_tbl(-300, 750, 0)},
+            {new range_tbl(0, 1500, 0), new range_tbl(0, 1500, 0)},
+            {new range_tbl(0, 2500, 0), new range_tbl(0, 2500, 0)},
+            {new range_tbl(0, 1300, 0), new range_tbl(0, 1300, 0)},
+            {new range_tbl(0, 1100, 0), new range_tbl(0, 1100, 0)},
+            {new range_tbl(-300, 750, 0), new range_tbl(-300, 750, 0)},
+            {new range_tbl(0, 2300, 0), new range_tbl(0, 2300, 0)},
+            {new range_tbl(0, 3000, 1), new range_tbl(0, 300, 0)},
+            {new range_tbl(-3000, 11000, 1), new range_tbl(-300, 1100, 0)},
+            {new range_tbl(-1500, 2000, 1), new range_tbl(-150, 200, 0)},
+            {new range_tbl(-3000, 9000, 1), new range_tbl(-300, 900, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)}};
+
         /// <summary>
         /// Lays out one button per MRM57 settings page the selected model supports, starting at (x,
         /// y). The count pass and the create pass below must apply identical filters, since the

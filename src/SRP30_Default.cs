@@ -21,6 +21,16 @@ namespace priroza
     private short hd = 2000;
     private short ld = -1999;
 
+    /* オプションフラグのビット（op1 : OUT2、opN : ビットN） */
+    enum m_st : uint
+    {
+      op1 = 0x00000001,
+      op18 = 0x00040000, op19 = 0x00080000, op20 = 0x00100000, op21 = 0x00200000,
+      op22 = 0x00400000, op23 = 0x00800000, op24 = 0x01000000, op25 = 0x02000000,
+      op26 = 0x04000000, op27 = 0x08000000, op28 = 0x10000000, op29 = 0x20000000,
+      op30 = 0x40000000, op31 = 0x80000000
+    }
+
     protected override void Dispose( bool disposing )
     {
       if ( disposing && ( components != null ) )
@@ -103,7 +113,7 @@ namespace priroza
       Int16 value = 0;
 
       // Reads register 260. Only bit 0 of the value is tested.
-      if ( Read_data( mem_adr, ref value, 0, adjust: true ) != 0 ) return true;
+      if ( Read_data( mem_adr, ref value, 0, msg: true ) != 0 ) return true;
       if ( ( value & 0x0001 ) != 0 )
       {
         if ( this.w_cntl() ) return true;

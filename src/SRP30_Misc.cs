@@ -18,6 +18,10 @@ namespace priroza
         /// stays read-only and Writing does nothing.
         /// </summary>
         bool exe_flg = false;   /* 自動演算フラグ */
+        /* ComExec の引数 */
+        enum commFunc { DataRead = 0, DataWrite = 1 }
+        /* バーグラフ種類（make_fp33bar_cmb の値 2 : dEV） */
+        enum fp33bar { Band = 2 }
 
         /**********************************************************
         '  FP33-P2 変数の初期化

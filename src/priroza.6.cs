@@ -137,9 +137,9 @@ namespace priroza
             }
             csv_w_flg = true;
 
-            // interval_cnt wraps at one minute, so graph rates must divide CNT_1MIN evenly or
-            // samples drift at the wrap.
-            if (interval_cnt >= CNT_1MIN)
+            // interval_cnt wraps at one minute (120 ticks of 0.5 s), so graph rates must divide
+            // it evenly or samples drift at the wrap.
+            if (interval_cnt >= CNT_1MIN * 2)
             {
                 //reset 1min cnt
                 interval_cnt = 0;
@@ -686,6 +686,11 @@ namespace priroza
             Byte[] r_data = Encoding.ASCII.GetBytes(bcc_str);           //ascii characters to byte command
             if (r_size >= 9)     //data check
             {
+                // As in com_read, a reply without BCC (kind 3) is two chars shorter.
+                if (bcc_kind == 3)
+                {
+                    r_size += 2;
+                }
                 if (r_size > res_cnt)
                 {
                     bool complete = false;

@@ -30,6 +30,13 @@ namespace priroza
         /// </summary>
         public bool com_cntl = true;
 
+        /// <summary>
+        /// The flg of ComExec: read from or write to the controller.
+        /// </summary>
+        protected enum Rom_exec { read = 0, write = 1 }
+
+        protected const uint SUB_CALL_OK = 0;     // 通信正常終了
+
         public BaseSetForm()
         {
             this.parent_form = null;

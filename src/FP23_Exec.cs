@@ -36,6 +36,8 @@ public class FP23_Exec
     private uint op_type;
     private short ptncnt;
     private bool exe_flg = false;
+	// 通信種別(ComExecのflg)
+	private enum TCOM_RW { READ_NORETRY = 0, WRITE_NORETRY = 1 }
 
 	private System.ComponentModel.IContainer components = null;
 	private System.Windows.Forms.Button btn_cancel;

@@ -441,10 +441,10 @@ namespace priroza
 
             if (di_mode[4] == 10 || di_mode[4] == 11)
             {
-                cmb_di7.SelectedValue = DI_FPMODE.DI_NON;
+                cmb_di7.SelectedValue = (short)DI_FPMODE.DI_NON;
                 di_mode[6] = 0;
                 cmb_di7.Enabled = false;
-                cmb_di6.SelectedValue = DI_FPMODE.DI_NON;
+                cmb_di6.SelectedValue = (short)DI_FPMODE.DI_NON;
                 di_mode[5] = 0;
                 cmb_di6.Enabled = false;
             }

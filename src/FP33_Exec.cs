@@ -157,34 +157,34 @@ namespace priroza
             parent_form.make_fp33link_cmb(ref cmb_1, ptncnt);      // FP33用に書き換え（ポインタ別途用意 cmb_1～cmb_10）
             // The mask also strips the sign bits that >> copies in when the stored word is
             // negative, so 0x8502 gives 0x85.
-            cmb_1.SelectedValue = ((link1_2 >> 8) & 0x00ff);
+            cmb_1.SelectedValue = (short)((link1_2 >> 8) & 0x00ff);
 
             parent_form.make_fp33link_cmb(ref cmb_2, ptncnt);      // FP33用に書き換え（ポインタ別途用意 cmb_1～cmb_10）
-            cmb_2.SelectedValue = (link1_2 & 0x00ff);
+            cmb_2.SelectedValue = (short)(link1_2 & 0x00ff);
 
             parent_form.make_fp33link_cmb(ref cmb_3, ptncnt);      // FP33用に書き換え（ポインタ別途用意 cmb_1～cmb_10）
-            cmb_3.SelectedValue = ((link3_4 >> 8) & 0x00ff);
+            cmb_3.SelectedValue = (short)((link3_4 >> 8) & 0x00ff);
 
             parent_form.make_fp33link_cmb(ref cmb_4, ptncnt);      // FP33用に書き換え（ポインタ別途用意 cmb_1～cmb_10）
-            cmb_4.SelectedValue = (link3_4 & 0x00ff);
+            cmb_4.SelectedValue = (short)(link3_4 & 0x00ff);
 
             parent_form.make_fp33link_cmb(ref cmb_5, ptncnt);      // FP33用に書き換え（ポインタ別途用意 cmb_1～cmb_10）
-            cmb_5.SelectedValue = ((link5_6 >> 8) & 0x00ff);
+            cmb_5.SelectedValue = (short)((link5_6 >> 8) & 0x00ff);
 
             parent_form.make_fp33link_cmb(ref cmb_6, ptncnt);      // FP33用に書き換え（ポインタ別途用意 cmb_1～cmb_10）
-            cmb_6.SelectedValue = (link5_6 & 0x00ff);
+            cmb_6.SelectedValue = (short)(link5_6 & 0x00ff);
 
             parent_form.make_fp33link_cmb(ref cmb_7, ptncnt);      // FP33用に書き換え（ポインタ別途用意 cmb_1～cmb_10）
-            cmb_7.SelectedValue = ((link7_8 >> 8) & 0x00ff);
+            cmb_7.SelectedValue = (short)((link7_8 >> 8) & 0x00ff);
 
             parent_form.make_fp33link_cmb(ref cmb_8, ptncnt);      // FP33用に書き換え（ポインタ別途用意 cmb_1～cmb_10）
-            cmb_8.SelectedValue = (link7_8 & 0x00ff);
+            cmb_8.SelectedValue = (short)(link7_8 & 0x00ff);
 
             parent_form.make_fp33link_cmb(ref cmb_9, ptncnt);      // FP33用に書き換え（ポインタ別途用意 cmb_1～cmb_10）
-            cmb_9.SelectedValue = ((link9_10 >> 8) & 0x00ff);
+            cmb_9.SelectedValue = (short)((link9_10 >> 8) & 0x00ff);
 
             parent_form.make_fp33link_cmb(ref cmb_10, ptncnt);      // FP33用に書き換え（ポインタ別途用意 cmb_1～cmb_10）
-            cmb_10.SelectedValue = (link9_10 & 0x00ff);
+            cmb_10.SelectedValue = (short)(link9_10 & 0x00ff);
 
             // フォーム有効/無効
             if (exe_flg)

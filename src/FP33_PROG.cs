@@ -1573,7 +1573,7 @@ namespace priroza {
 			ptn_cnt = (short)cmb_ptncnt.SelectedValue;
 			str_ptn = 1;
 			parent_form.make_FP23strptn_cmb(ref cmb_strptn, ptn_cnt);
-			cmb_strptn.SelectedValue = 1;
+			cmb_strptn.SelectedValue = (short)1;
 
 			// ｽﾃｯﾌﾟ最大値を計算
 			STEP_MAX = (short)(STEP_INI_MAX / ptn_cnt);

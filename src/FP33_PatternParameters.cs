@@ -345,9 +345,9 @@ namespace priroza
                     // "P01 S03_" followed by the resource text.
                     string Sstep = (istep + 1).ToString("D2");
 
-                    // Offset of this pattern's first step in the flat step arrays. If it returns
-                    // 10, step 03 (istep 2) reads index 12.
-                    int sindex = prog_form.get_step_index(iptn);
+                    // Offset of this pattern's first step in the flat step arrays, the block
+                    // iptn * STEP_MAX that FP33_PROG reads and writes.
+                    int sindex = iptn * prog_form.STEP_MAX;
 
                     //	SV
                     dataGridView1.Rows.Add();

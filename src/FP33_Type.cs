@@ -230,7 +230,7 @@ namespace priroza
             parent_form.make_cmb(ref cmb, infomation);
 
             //現在値をセット
-            cmb.SelectedValue = (this.op >> 30 & 0x3);
+            cmb.SelectedValue = (short)(this.op >> 30 & 0x3);
         }
 
         /// <summary>
@@ -322,7 +322,7 @@ namespace priroza
 
             //現在値をセット
 
-            cmb.SelectedValue = sel_index;
+            cmb.SelectedValue = (short)sel_index;
         }
 
         /// <summary>
@@ -370,7 +370,7 @@ namespace priroza
 
             //現在値をセット
 
-            cmb.SelectedValue = (this.op >> 18 & 0x3);
+            cmb.SelectedValue = (short)(this.op >> 18 & 0x3);
         }
 
         /// <summary>
@@ -461,7 +461,7 @@ namespace priroza
             parent_form.make_cmb(ref cmb, infomation);
 
             //現在値をセット
-            cmb.SelectedValue = sel_index;
+            cmb.SelectedValue = (short)sel_index;
         }
 
         /// <summary>

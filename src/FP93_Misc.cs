@@ -43,21 +43,21 @@ namespace priroza
 
             // 1793 is 0x0701, the same pair of words that Writing stores at 0x0701 and 0x0702.
             // With count 1, both elements of the buffer are filled.
-            if (Read_data(1793, ref w_data_re[0], 1, exe_flag_check: true) != 0) { return; }
+            if (Read_data(1793, ref w_data_re[0], 1, msg: true) != 0) { return; }
             pv_b = w_data_re[0];
             pv_f = w_data_re[1];
 
-            if (Read_data(0x030A, ref w_data_re[0], 1, exe_flag_check: true) != 0) { return; }
+            if (Read_data(0x030A, ref w_data_re[0], 1, msg: true) != 0) { return; }
             sv_l = w_data_re[0];
             sv_h = w_data_re[1];
 
             // The scale limits come from 0x0114, or from 0x0708 when that read is used.
-            if (Read_data(0x0114, ref w_data_re[0], 1, exe_flag_check: false) != 0 && Read_data(0x0708, ref w_data_re[0], 1, exe_flag_check: true) != 0) { return; }
+            if (Read_data(0x0114, ref w_data_re[0], 1, msg: false) != 0 && Read_data(0x0708, ref w_data_re[0], 1, msg: true) != 0) { return; }
             scl = w_data_re[0];
             sch = w_data_re[1];
 
             // With count 0, only the first element is used. It is tested for the busy bit.
-            if (Read_data(0x0104, ref w_data_re[0], 0, exe_flag_check: true) != 0) { return; }
+            if (Read_data(0x0104, ref w_data_re[0], 0, msg: true) != 0) { return; }
             if ((w_data_re[0] & (Int16)0x0001) != 0) { exe_flg = true; }
 
             return;
@@ -71,10 +71,10 @@ namespace priroza
         {
             if (!exe_flg)
             {
-                if (Write_data(0x0701, pv_b, exe_flag_check: true) != 0) { return; }
-                if (Write_data(0x0702, pv_f, exe_flag_check: true) != 0) { return; }
-                if (Write_data(0x030A, sv_l, exe_flag_check: true) != 0) { return; }
-                if (Write_data(0x030B, sv_h, exe_flag_check: true) != 0) { return; }
+                if (Write_data(0x0701, pv_b, msg: true) != 0) { return; }
+                if (Write_data(0x0702, pv_f, msg: true) != 0) { return; }
+                if (Write_data(0x030A, sv_l, msg: true) != 0) { return; }
+                if (Write_data(0x030B, sv_h, msg: true) != 0) { return; }
             }
             return;
         }
@@ -86,7 +86,7 @@ namespace priroza
 
 
             // The read must finish before the boxes are filled, or they would show zeros.
-            ComExec(0, exe_flag_check: true);//0:Read
+            ComExec(0, com: true);//0:Read
 
             //Dispの設定
             txt_pvb.Text = parent_form.vol_dp_change(parent_form.m_sel_index, pv_b, 99).ToString(parent_form.sp_form_make(parent_form.m_sel_index));
@@ -115,7 +115,7 @@ namespace priroza
             sv_l = (Int16)Int32.Parse(parent_form.dpdel(parent_form.m_sel_index, txt_svl.Text, 99));
             sv_h = (Int16)Int32.Parse(parent_form.dpdel(parent_form.m_sel_index, txt_svh.Text, 99));
 
-            ComExec(1, exe_flag_check: true);//1:Write
+            ComExec(1, com: true);//1:Write
         }
 
         private void txt_pvb_Leave(object sender, EventArgs e)

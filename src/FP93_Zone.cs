@@ -35,17 +35,17 @@ namespace priroza
             Int16[] w_data_re = { 0, 0 };
 
             // Count 2 fills all three elements of zone_sp directly.
-            if (Read_data(0x04C0, ref zone_sp[0], 2, exe_flag_check: true) != 0) { return; }
+            if (Read_data(0x04C0, ref zone_sp[0], 2, msg: true) != 0) { return; }
             // Hysteresis and the zone switch are the adjacent words 0x04CA and 0x04CB.
-            if (Read_data(0x04ca, ref w_data_re[0], 1, exe_flag_check: true) != 0) { return; }
+            if (Read_data(0x04ca, ref w_data_re[0], 1, msg: true) != 0) { return; }
             zone_hys = w_data_re[0];
             zone_pid = w_data_re[1];
 
-            if (Read_data(0x0114, ref w_data_re[0], 1, exe_flag_check: true) != 0) { return; }
+            if (Read_data(0x0114, ref w_data_re[0], 1, msg: true) != 0) { return; }
             scl = w_data_re[0];
             sch = w_data_re[1];
 
-            if (Read_data(0x0104, ref w_data_re[0], 0, exe_flag_check: true) != 0) { return; }
+            if (Read_data(0x0104, ref w_data_re[0], 0, msg: true) != 0) { return; }
             if ((w_data_re[0] & (Int16)0x0001) != 0) { exe_flg = true; }
 
             return;
@@ -58,11 +58,11 @@ namespace priroza
         {
             if (!exe_flg)
             {
-                if (Write_data(0x04C0, zone_sp[0], exe_flag_check: true) != 0) { return; }
-                if (Write_data(0x04C1, zone_sp[1], exe_flag_check: true) != 0) { return; }
-                if (Write_data(0x04C2, zone_sp[2], exe_flag_check: true) != 0) { return; }
-                if (Write_data(0x04CA, zone_hys, exe_flag_check: true) != 0) { return; }
-                if (Write_data(0x04CB, zone_pid, exe_flag_check: true) != 0) { return; }
+                if (Write_data(0x04C0, zone_sp[0], msg: true) != 0) { return; }
+                if (Write_data(0x04C1, zone_sp[1], msg: true) != 0) { return; }
+                if (Write_data(0x04C2, zone_sp[2], msg: true) != 0) { return; }
+                if (Write_data(0x04CA, zone_hys, msg: true) != 0) { return; }
+                if (Write_data(0x04CB, zone_pid, msg: true) != 0) { return; }
 
             }
             return;
@@ -77,7 +77,7 @@ namespace priroza
             cmb_zpid.Items.Add(priroza.Properties.Resources.MSG_ON);
 
             // The read must run after the combo items exist, since zone_pid selects one of them.
-            ComExec(0, exe_flag_check: true);//0:Read
+            ComExec(0, com: true);//0:Read
 
             //Dispの設定
             txt_zone1.Text = parent_form.text_change(zone_sp[0], 99);
@@ -107,7 +107,7 @@ namespace priroza
             // The selected index is written back as is, so 0 means OFF and 1 means ON.
             zone_pid = (Int16)cmb_zpid.SelectedIndex;
 
-            ComExec(1, exe_flag_check: true);//1:Write
+            ComExec(1, com: true);//1:Write
         }
 
         private void txt_zone1_Leave(object sender, EventArgs e)

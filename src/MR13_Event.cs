@@ -77,7 +77,7 @@ namespace priroza {
 		public override void Reading() {
 			short [] dat = new short[5];
 			//レンジ読み込み
-			if (Read_data(((ushort)regist.sp29_l), ref dat[0], 1, false) != 0 && Read_data(((ushort)regist.sp29_h), ref dat[0], 1, true) != 0) return;
+			if (Read_data(((short)regist.sp29_l), ref dat[0], 1, false) != 0 && Read_data(((short)regist.sp29_h), ref dat[0], 1, true) != 0) return;
 			// Range bounds used as level limits for modes 5 and 6.
 			sc_l = dat[0]; sc_h = dat[1];
 			//CH読み込み

@@ -274,7 +274,7 @@ namespace priroza
             // Each PID group takes eight consecutive registers starting at 1024 + p_index * 8, so
             // group 2 begins at 1040. The buffer holds eight shorts and is unpacked into pp
             // through sf in register order.
-            ret = Read_data((short)(1024 + p_index * 8), ref rd_data[0], (short)7, true, false, false, 1);
+            ret = Read_data((short)(1024 + p_index * 8), ref rd_data[0], 7, true, false, false, 1);
             if (ret != 0)
             {
                 return;
@@ -290,7 +290,7 @@ namespace priroza
 			
 			// Register 260 is a status word, and only its lowest bit is tested. If either read
 			// fails, the fields keep their previous values and exe_flg keeps its state.
-			ret = Read_data(260, ref rd_data[0], (short)0, true, false, false, 1);
+			ret = Read_data(260, ref rd_data[0], 0, true, false, false, 1);
 			if (ret != 0)
             {
                 return;

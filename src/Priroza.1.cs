@@ -6,6 +6,17 @@ using System.Windows.Forms.DataVisualization.Charting;
 
 namespace priroza
 {
+    /* 形式オプション（m_op_flg のビット） */
+    public enum eModelOP_flg : uint
+    {
+        f110 = 0x00000001,  // MRM57 second output / DI4-6
+        f180 = 0x00040000,  // MRM57 program
+        f220 = 0x40000000,  // SD24 input code 1 (SD24_Type, bits 30-31)
+        f230 = 0x80000000,  // SD24 input code 2
+        f231 = 0x08000000,  // SD24 alarm code 1: four alarms (bits 27-28)
+        f232 = 0x10000000,  // SD24 alarm code 2: two alarms
+    }
+
     public partial class Priroza : Form
     {
         public delegate void msg_func(object sender, EventArgs e);
@@ -37,14 +48,14 @@ namespace priroza
         /* オプションフラグ（m_op_flg のビット） */
         public enum Dratelio_ope : uint
         {
-            SR_OUT2_MASK = 0x00000001,
-            SR_OUT1_MASK = 0x00000002,
-            SR_OUT_show = 0x00000004,
-            SR_OPEIN_2 = 0x00000008,
-            SR_CHANNEL2 = 0x00000010,
-            SR_CHANNEL2_OUT2 = 0x00000011,
-            SR_ANA2_OUT1_OUT2 = 0x00000013,
-            SD24_POT = 0x00000020,
+            SR_OUT2_MASK = 0x00003000,
+            SR_OUT1_MASK = 0x0000C000,
+            SR_OUT_show = 0x00100000,
+            SR_OPEIN_2 = 0x000C0000,
+            SR_CHANNEL2 = 0x40000000,
+            SR_CHANNEL2_OUT2 = 0x60000000,
+            SR_ANA2_OUT1_OUT2 = 0xA0000000,
+            SD24_POT = 0x80000000,
             MRM57_LCH = 0x80000000,
             MRM57_OPEIN_1 = 0x20000000,
             MRM57_PROG_INF = 0x00040000,
@@ -100,8 +111,8 @@ namespace priroza
         bool csv_w_flg = false;
         // グラフ記録間隔 1s 10s 1min（0.5s の回数）
         int[] rate_cnt = { 2, 20, 120 };
-        // 書き込み間隔（分）
-        int[] csv_rate_cnt = { 0, 1, 5, 10, 30, 60 };
+        // 書き込み間隔（分）: 0.5s 1min 10min 30min 60min（ComSet の選択順）
+        int[] csv_rate_cnt = { 0, 1, CSV_10MIN, CSV_30MIN, CNT_1MIN };
 
         /* 表示部品 */
         public Chart chart1;
@@ -181,6 +192,12 @@ namespace priroza
 
         private void Priroza_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Close lock: bit 0x04 closes the program only with the program-close password.
+            if (!acc_cls_check())
+            {
+                e.Cancel = true;
+                return;
+            }
             timer_Graph.Stop();
             m_com_flg = false;
             tread_endflg = true;

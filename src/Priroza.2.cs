@@ -13,6 +13,122 @@ namespace priroza
 		/* parameter and range label make (対象機種、温度単位が変わった時対象となる項目の範囲を作成し表示）*/
 		#region parameter and range label make
 
+		/* SR90のボタン情報（op_inf: 表示に要るオプションビット, md_str: 表示文字） */
+		internal struct sr90_btn_tbl
+		{
+			public uint op_inf;
+			public string md_str;
+
+			public sr90_btn_tbl(uint op, string str)
+			{
+				op_inf = op;
+				md_str = str;
+			}
+		}
+
+		// One row per handler of SR90_Button, in the same order. Bit 23 is the event option, 21-22
+		// the heater break (CT) and 19-20 the analog output.
+		internal sr90_btn_tbl[] sr90_btn_info =
+		{
+			new sr90_btn_tbl(0, Properties.Resources.MSG_SV_SET),
+			new sr90_btn_tbl(0, Properties.Resources.MSG_OUT_SET),
+			new sr90_btn_tbl(0, Properties.Resources.MSG_AT_SET),
+			new sr90_btn_tbl(0, Properties.Resources.MSG_STBY_SET),
+			new sr90_btn_tbl(0, Properties.Resources.MSG_PID_SET),
+			new sr90_btn_tbl(0x00800000, Properties.Resources.MSG_STBY_EV_SET),
+			new sr90_btn_tbl(0x00800000, Properties.Resources.MSG_EV1_SET),
+			new sr90_btn_tbl(0x00800000, Properties.Resources.MSG_EV2_SET),
+			new sr90_btn_tbl(0, Properties.Resources.MSG_MISC_SET),
+			new sr90_btn_tbl(0, Properties.Resources.MSG_MISC2_SET),
+			new sr90_btn_tbl(0x00180000, Properties.Resources.MSG_ANA_SET),
+			new sr90_btn_tbl(0, Properties.Resources.MSG_ACT_SET),
+			new sr90_btn_tbl(0x00600000, Properties.Resources.MSG_CT_SET),
+			new sr90_btn_tbl(0, Properties.Resources.MSG_RANGE_SET),
+		};
+
+		// Range codes in C: thermocouple, Pt, then the linear inputs (71 and up, free scale).
+		internal struct_cmbbox[] sr90_range_c =
+		{
+			new struct_cmbbox(1, "B  0 - 1800"),
+			new struct_cmbbox(2, "R  0 - 1700"),
+			new struct_cmbbox(3, "S  0 - 1700"),
+			new struct_cmbbox(4, "K  -199.9 - 400.0"),
+			new struct_cmbbox(5, "K  0.0 - 800.0"),
+			new struct_cmbbox(6, "K  0 - 1370"),
+			new struct_cmbbox(7, "E  0 - 700"),
+			new struct_cmbbox(8, "J  0 - 600"),
+			new struct_cmbbox(9, "T  -199.9 - 200.0"),
+			new struct_cmbbox(10, "N  0 - 1300"),
+			new struct_cmbbox(31, "Pt100  -199.9 - 600.0"),
+			new struct_cmbbox(32, "Pt100  -100.0 - 100.0"),
+			new struct_cmbbox(33, "JPt100  -199.9 - 500.0"),
+			new struct_cmbbox(81, "-1 - 1 V"),
+			new struct_cmbbox(82, "0 - 1 V"),
+			new struct_cmbbox(83, "0 - 2 V"),
+			new struct_cmbbox(84, "0 - 5 V"),
+			new struct_cmbbox(85, "0 - 10 V"),
+			new struct_cmbbox(86, "1 - 5 V"),
+			new struct_cmbbox(91, "0 - 20 mA"),
+			new struct_cmbbox(92, "4 - 20 mA"),
+		};
+		internal range_tbl[,] sr90_tbl_c =
+		{
+			{ new range_tbl(0, 1800, 0), new range_tbl(0, 1800, 0) },
+			{ new range_tbl(0, 1700, 0), new range_tbl(0, 1700, 0) },
+			{ new range_tbl(0, 1700, 0), new range_tbl(0, 1700, 0) },
+			{ new range_tbl(-1999, 4000, 1), new range_tbl(-199, 400, 0) },
+			{ new range_tbl(0, 8000, 1), new range_tbl(0, 800, 0) },
+			{ new range_tbl(0, 1370, 0), new range_tbl(0, 1370, 0) },
+			{ new range_tbl(0, 700, 0), new range_tbl(0, 700, 0) },
+			{ new range_tbl(0, 600, 0), new range_tbl(0, 600, 0) },
+			{ new range_tbl(-1999, 2000, 1), new range_tbl(-199, 200, 0) },
+			{ new range_tbl(0, 1300, 0), new range_tbl(0, 1300, 0) },
+			{ new range_tbl(-1999, 6000, 1), new range_tbl(-199, 600, 0) },
+			{ new range_tbl(-1000, 1000, 1), new range_tbl(-100, 100, 0) },
+			{ new range_tbl(-1999, 5000, 1), new range_tbl(-199, 500, 0) },
+			{ new range_tbl(0, 1000, 1), new range_tbl(0, 100, 0) },
+			{ new range_tbl(0, 1000, 1), new range_tbl(0, 100, 0) },
+			{ new range_tbl(0, 1000, 1), new range_tbl(0, 100, 0) },
+			{ new range_tbl(0, 1000, 1), new range_tbl(0, 100, 0) },
+			{ new range_tbl(0, 1000, 1), new range_tbl(0, 100, 0) },
+			{ new range_tbl(0, 1000, 1), new range_tbl(0, 100, 0) },
+			{ new range_tbl(0, 1000, 1), new range_tbl(0, 100, 0) },
+			{ new range_tbl(0, 1000, 1), new range_tbl(0, 100, 0) },
+		};
+		// The same temperature codes in F.
+		internal struct_cmbbox[] sr90_range_f =
+		{
+			new struct_cmbbox(1, "B  32 - 3272"),
+			new struct_cmbbox(2, "R  32 - 3092"),
+			new struct_cmbbox(3, "S  32 - 3092"),
+			new struct_cmbbox(4, "K  -328 - 752"),
+			new struct_cmbbox(5, "K  32 - 1472"),
+			new struct_cmbbox(6, "K  32 - 2498"),
+			new struct_cmbbox(7, "E  32 - 1292"),
+			new struct_cmbbox(8, "J  32 - 1112"),
+			new struct_cmbbox(9, "T  -328 - 392"),
+			new struct_cmbbox(10, "N  32 - 2372"),
+			new struct_cmbbox(31, "Pt100  -328 - 1112"),
+			new struct_cmbbox(32, "Pt100  -148.0 - 212.0"),
+			new struct_cmbbox(33, "JPt100  -328 - 932"),
+		};
+		internal range_tbl[,] sr90_tbl_f =
+		{
+			{ new range_tbl(32, 3272, 0), new range_tbl(32, 3272, 0) },
+			{ new range_tbl(32, 3092, 0), new range_tbl(32, 3092, 0) },
+			{ new range_tbl(32, 3092, 0), new range_tbl(32, 3092, 0) },
+			{ new range_tbl(-328, 752, 0), new range_tbl(-328, 752, 0) },
+			{ new range_tbl(32, 1472, 0), new range_tbl(32, 1472, 0) },
+			{ new range_tbl(32, 2498, 0), new range_tbl(32, 2498, 0) },
+			{ new range_tbl(32, 1292, 0), new range_tbl(32, 1292, 0) },
+			{ new range_tbl(32, 1112, 0), new range_tbl(32, 1112, 0) },
+			{ new range_tbl(-328, 392, 0), new range_tbl(-328, 392, 0) },
+			{ new range_tbl(32, 2372, 0), new range_tbl(32, 2372, 0) },
+			{ new range_tbl(-328, 1112, 0), new range_tbl(-328, 1112, 0) },
+			{ new range_tbl(-1480, 2120, 1), new range_tbl(-148, 212, 0) },
+			{ new range_tbl(-328, 932, 0), new range_tbl(-328, 932, 0) },
+		};
+
 		/* ----------------------------------------------------------------------- */
 		/* 関数　　　名 ：	SR90_Button */
 		/* 機能概要　　： SR90のパラメータエリアのボタンとfuncの設定 */
@@ -464,13 +580,13 @@ namespace priroza
 		private void sr90_RANGE_Click(Object sender, EventArgs e)
 		{
 			// The dialog receives two pairs: the _c combo and table at index 0, and the _f pair at
-			// index 1. That order must match what SD16A_Range expects.
+			// index 1. That order must match what SRS10A_Range expects.
 			range_set_tbl[] rng = new range_set_tbl[2];
 			rng[0].cmb = sr90_range_c;
 			rng[0].mnmx = sr90_tbl_c;
 			rng[1].cmb = sr90_range_f;
 			rng[1].mnmx = sr90_tbl_f;
-			using (SD16A_Range frm2 = new SD16A_Range(this, rng))
+			using (SRS10A_Range frm2 = new SRS10A_Range(this, rng))
 			{
 				try
 				{
@@ -561,6 +677,107 @@ namespace priroza
 		}
 
 
+		internal struct sd24_btn_tbl
+		{
+			public uint op_inf;
+			public string md_str;
+
+			public sd24_btn_tbl(uint op, string str)
+			{
+				op_inf = op;
+				md_str = str;
+			}
+		}
+
+		// One row per handler of sd24_Button, in the same order. Bits 27-28 are the alarm option
+		// (AL3 and AL4 only with four alarms, f231) and bit 26 the communication/DI option.
+		internal sd24_btn_tbl[] sd24_btn_info =
+		{
+			new sd24_btn_tbl(0x18000000, "LATCH"),
+			new sd24_btn_tbl(0x18000000, "AL1"),
+			new sd24_btn_tbl(0x18000000, "AL2"),
+			new sd24_btn_tbl((uint)eModelOP_flg.f231, "AL3"),
+			new sd24_btn_tbl((uint)eModelOP_flg.f231, "AL4"),
+			new sd24_btn_tbl(0x04000000, "DI"),
+			new sd24_btn_tbl(0, Properties.Resources.MSG_MISC_SET),
+			new sd24_btn_tbl(0, Properties.Resources.MSG_RANGE_SET),
+			new sd24_btn_tbl(0, "SEQ/PTN"),
+			new sd24_btn_tbl(0, "PASSWORD"),
+		};
+
+		// One row per handler of sd16a_Button, in the same order.
+		internal sd24_btn_tbl[] sd16a_btn_info =
+		{
+			new sd24_btn_tbl(0x18000000, "LATCH"),
+			new sd24_btn_tbl(0x18000000, "AL1"),
+			new sd24_btn_tbl(0x18000000, "AL2"),
+			new sd24_btn_tbl(0, Properties.Resources.MSG_MISC_SET),
+			new sd24_btn_tbl(0, Properties.Resources.MSG_RANGE_SET),
+		};
+
+		// The SD24 and SD16A take the same input range codes as the SR90.
+		internal struct_cmbbox[] sd24_range_c { get { return sr90_range_c; } }
+		internal struct_cmbbox[] sd24_range_f { get { return sr90_range_f; } }
+		internal range_tbl[,] sd24_tbl_c { get { return sr90_tbl_c; } }
+		internal range_tbl[,] sd24_tbl_f { get { return sr90_tbl_f; } }
+
+		/* m_alt_cnt: inputs of an SD24 or SD16A, and the first value slot that they leave unused */
+		public enum single_dual { single = 0, ALT_D = 2 }
+		public enum sd24_sin { ANS = 3 }
+		public enum sd24_dul { V_ANS = 5 }
+		public enum sd16a_set { single = 0 }
+		public enum sd16a_sin { V_INP = 1 }
+
+		/* ----------------------------------------------------------------------- */
+		/* SD16A: same layout as sd24_Button, with its own table.                  */
+		/* ----------------------------------------------------------------------- */
+		public void sd16a_Button(int x, int y)
+		{
+			int x1 = x;
+			int y1 = y;
+			uint us1 = m_machine_type[m_sel_index].m_op_flg;
+			msg_func[] func = new msg_func[]
+				{
+					new msg_func(sd24_LCH_Click),
+					new msg_func(sd24_AL1_Click),
+					new msg_func(sd24_AL2_Click),
+					new msg_func(sd16a_MISC_Click),
+					new msg_func(sd24_RANGE_Click),
+				};
+			for (int i = 0; i < sd16a_btn_info.Length; i++)
+			{
+				if (sd16a_btn_info[i].op_inf == 0 || ((sd16a_btn_info[i].op_inf & us1) > 0))
+				{
+					Button btn = new Button();
+					btn.Location = new Point(x1, y1);
+					btn.Size = new Size(GROUP_SIZE, 23);
+					btn.Text = sd16a_btn_info[i].md_str;
+					btn.Font = new Font("MS UI Gothic", int.Parse(Properties.Resources.BTN_FONT_SIZE));
+					btn.TextAlign = ContentAlignment.MiddleCenter;
+					splitContainer2.Panel2.Controls.Add(btn);
+					if ((m_acc_lock & 0x0001) == 0x0001)
+						btn.Enabled = false;
+					btn.Click += func[i].Invoke;
+					x1 += 101;
+				}
+			}
+		}
+
+		private void sd16a_MISC_Click(Object sender, EventArgs e)
+		{
+			using (SD16A_Misc frm2 = new SD16A_Misc(this))
+			{
+				try
+				{
+					frm2.ShowDialog();
+					Para_Rang_Label("");
+				}
+				catch
+				{
+				}
+			}
+		}
+
 		/* ----------------------------------------------------------------------- */
 		/* 関数　　　名 ：	SD24_Button													*/
 		/* 機能概要　　： SD24のパラメータエリアのボタンとfuncの設定				*/
@@ -641,7 +858,7 @@ namespace priroza
 
 		private void sd24_LCH_Click(Object sender, EventArgs e)
 		{
-			using (SD24_Latch frm2 = new SD24_Latch(this))
+			using (SD16A_Latch frm2 = new SD16A_Latch(this))
 			{
 				try
 				{
@@ -754,7 +971,7 @@ namespace priroza
 			rng[0].mnmx = sd24_tbl_c;
 			rng[1].cmb = sd24_range_f;
 			rng[1].mnmx = sd24_tbl_f;
-			using (SD16A_Range frm2 = new SD16A_Range(this, rng))
+			using (SRS10A_Range frm2 = new SRS10A_Range(this, rng))
 			{
 				try
 				{
@@ -797,6 +1014,147 @@ namespace priroza
 
 				}
 			}
+		}
+
+		/* FP33 ボタン情報（行の並びは FP33_Button の func と同じ） */
+		public struct fp33_btn_tbl
+		{
+			public string md_str;
+			public uint op_inf;
+
+			public fp33_btn_tbl(string str, uint op)
+			{
+				md_str = str;
+				op_inf = op;
+			}
+		}
+
+		public fp33_btn_tbl[] fp33_btn_info = {
+			new fp33_btn_tbl(Properties.Resources.MSG_CONTROLLER, 0),
+			new fp33_btn_tbl(Properties.Resources.MSG_LCH_SET, 0),
+			new fp33_btn_tbl(Properties.Resources.MSG_FIX_SET, 0),
+			new fp33_btn_tbl(Properties.Resources.MSG_OUT_SET, 0),
+			new fp33_btn_tbl(Properties.Resources.MSG_AT_SET, 0),
+			new fp33_btn_tbl(Properties.Resources.MSG_PID_SET, 0),
+			new fp33_btn_tbl(Properties.Resources.MSG_ZONE_SET, 0),
+			new fp33_btn_tbl(Properties.Resources.MSG_EVENT_SET, 0),
+			new fp33_btn_tbl(Properties.Resources.MSG_DO_SET, 0),
+			new fp33_btn_tbl(Properties.Resources.MSG_MISC_SET, 0),
+			new fp33_btn_tbl(Properties.Resources.MSG_MISC2_SET, 0),
+			new fp33_btn_tbl(Properties.Resources.MSG_MISC3_SET, 0),
+			new fp33_btn_tbl(Properties.Resources.MSG_PROG_SET, 0),
+			new fp33_btn_tbl(Properties.Resources.MSG_DI_SET, 0),
+			new fp33_btn_tbl(Properties.Resources.MSG_REM_SET, 0x00300000),	// REM付き
+			new fp33_btn_tbl(Properties.Resources.MSG_ANA_SET, 0x000C0000),	// アナログ出力付き
+			new fp33_btn_tbl(Properties.Resources.MSG_ACT_SET, 0),
+			new fp33_btn_tbl(Properties.Resources.MSG_CT_SET, 0x00400000),	// CT付き
+			new fp33_btn_tbl(Properties.Resources.MSG_RANGE_SET, 0),
+			new fp33_btn_tbl(Properties.Resources.MSG_EXEC_SET, 0),
+			new fp33_btn_tbl(Properties.Resources.MSG_SQPM_SET, 0)};
+
+		/* FP33/SRP30 イベントレベル範囲（モード0～4の最小・最大） */
+		public short[,] lvl_sr33mnmx = new short[,] {
+			{-1999, 9999},
+			{-1999, 9999},
+			{-1999, 9999},
+			{0, 9999},
+			{0, 9999}};
+
+		/* FP33 入力レンジ（コード、名称）: 71以上はリニア入力 */
+		public struct_cmbbox[] fp33_range_c = {
+			new struct_cmbbox(1, "B 0-1800C"),
+			new struct_cmbbox(2, "R 0-1700C"),
+			new struct_cmbbox(3, "S 0-1700C"),
+			new struct_cmbbox(4, "K -199.9-400.0C"),
+			new struct_cmbbox(5, "K 0.0-800.0C"),
+			new struct_cmbbox(6, "K 0-1370C"),
+			new struct_cmbbox(7, "E 0.0-700.0C"),
+			new struct_cmbbox(8, "J 0.0-600.0C"),
+			new struct_cmbbox(9, "T -199.9-400.0C"),
+			new struct_cmbbox(10, "N 0-1300C"),
+			new struct_cmbbox(31, "Pt100 -200.0-600.0C"),
+			new struct_cmbbox(32, "Pt100 -100.0-100.0C"),
+			new struct_cmbbox(33, "JPt100 -200.0-500.0C"),
+			new struct_cmbbox(71, "0-10mV"),
+			new struct_cmbbox(72, "0-100mV"),
+			new struct_cmbbox(81, "0-1V"),
+			new struct_cmbbox(82, "1-5V"),
+			new struct_cmbbox(83, "0-10V"),
+			new struct_cmbbox(91, "4-20mA"),
+			new struct_cmbbox(92, "0-20mA")};
+		public struct_cmbbox[] fp33_range_f = {
+			new struct_cmbbox(1, "B 0-3300F"),
+			new struct_cmbbox(2, "R 0-3100F"),
+			new struct_cmbbox(3, "S 0-3100F"),
+			new struct_cmbbox(4, "K -300-750F"),
+			new struct_cmbbox(5, "K 0-1500F"),
+			new struct_cmbbox(6, "K 0-2500F"),
+			new struct_cmbbox(7, "E 0-1300F"),
+			new struct_cmbbox(8, "J 0-1100F"),
+			new struct_cmbbox(9, "T -300-750F"),
+			new struct_cmbbox(10, "N 0-2300F"),
+			new struct_cmbbox(31, "Pt100 -300.0-1100.0F"),
+			new struct_cmbbox(32, "Pt100 -150.0-200.0F"),
+			new struct_cmbbox(33, "JPt100 -300.0-900.0F"),
+			new struct_cmbbox(71, "0-10mV"),
+			new struct_cmbbox(72, "0-100mV"),
+			new struct_cmbbox(81, "0-1V"),
+			new struct_cmbbox(82, "1-5V"),
+			new struct_cmbbox(83, "0-10V"),
+			new struct_cmbbox(91, "4-20mA"),
+			new struct_cmbbox(92, "0-20mA")};
+
+		/* FP33 レンジごとのスケール（[行,0]既定の小数点、[行,1]小数点なし） */
+		public range_tbl[,] fp33_tbl_c = {
+			{new range_tbl(0, 1800, 0), new range_tbl(0, 1800, 0)},
+			{new range_tbl(0, 1700, 0), new range_tbl(0, 1700, 0)},
+			{new range_tbl(0, 1700, 0), new range_tbl(0, 1700, 0)},
+			{new range_tbl(-1999, 4000, 1), new range_tbl(-199, 400, 0)},
+			{new range_tbl(0, 8000, 1), new range_tbl(0, 800, 0)},
+			{new range_tbl(0, 1370, 0), new range_tbl(0, 1370, 0)},
+			{new range_tbl(0, 7000, 1), new range_tbl(0, 700, 0)},
+			{new range_tbl(0, 6000, 1), new range_tbl(0, 600, 0)},
+			{new range_tbl(-1999, 4000, 1), new range_tbl(-199, 400, 0)},
+			{new range_tbl(0, 1300, 0), new range_tbl(0, 1300, 0)},
+			{new range_tbl(-2000, 6000, 1), new range_tbl(-200, 600, 0)},
+			{new range_tbl(-1000, 1000, 1), new range_tbl(-100, 100, 0)},
+			{new range_tbl(-2000, 5000, 1), new range_tbl(-200, 500, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)}};
+		public range_tbl[,] fp33_tbl_f = {
+			{new range_tbl(0, 3300, 0), new range_tbl(0, 3300, 0)},
+			{new range_tbl(0, 3100, 0), new range_tbl(0, 3100, 0)},
+			{new range_tbl(0, 3100, 0), new range_tbl(0, 3100, 0)},
+			{new range_tbl(-300, 750, 0), new range_tbl(-300, 750, 0)},
+			{new range_tbl(0, 1500, 0), new range_tbl(0, 1500, 0)},
+			{new range_tbl(0, 2500, 0), new range_tbl(0, 2500, 0)},
+			{new range_tbl(0, 1300, 0), new range_tbl(0, 1300, 0)},
+			{new range_tbl(0, 1100, 0), new range_tbl(0, 1100, 0)},
+			{new range_tbl(-300, 750, 0), new range_tbl(-300, 750, 0)},
+			{new range_tbl(0, 2300, 0), new range_tbl(0, 2300, 0)},
+			{new range_tbl(-3000, 11000, 1), new range_tbl(-300, 1100, 0)},
+			{new range_tbl(-1500, 2000, 1), new range_tbl(-150, 200, 0)},
+			{new range_tbl(-3000, 9000, 1), new range_tbl(-300, 900, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)}};
+
+		/* プログラム終了動作リスト（0:OFF、1:ON） */
+		public void make_stop_cmb(ref ComboBox cmb)
+		{
+			struct_cmbbox[] stp = new struct_cmbbox[2];
+			stp[0] = new struct_cmbbox(0, Properties.Resources.MSG_OFF);
+			stp[1] = new struct_cmbbox(1, Properties.Resources.MSG_ON);
+			make_cmb(ref cmb, stp);
 		}
 
 		/* ----------------------------------------------------------------------- */
@@ -1247,7 +1605,7 @@ namespace priroza
 			}
 			else
 			{
-				using (SD16A_Range frm2 = new SD16A_Range(this, rng))
+				using (SRS10A_Range frm2 = new SRS10A_Range(this, rng))
 				{
 					try
 					{

@@ -33,6 +33,171 @@ namespace priroza
 			}
 			make_cmb(ref cmb,struct_cmd);
 		}	
+		/* SRS10A ボタン情報（行の並びは SRS10A_Button の sub と同じ） */
+		public struct srs10a_btn_tbl
+		{
+			public string md_str;
+			public uint op_inf;
+
+			public srs10a_btn_tbl(string str, uint op)
+			{
+				md_str = str;
+				op_inf = op;
+			}
+		}
+
+		public srs10a_btn_tbl[] srs10a_btn_info = {
+			new srs10a_btn_tbl(Properties.Resources.MSG_CONTROLLER, 0),
+			new srs10a_btn_tbl(Properties.Resources.MSG_LCH_SET, 0x02200000),		// EV付き
+			new srs10a_btn_tbl(Properties.Resources.MSG_FIX_SET, 0),
+			new srs10a_btn_tbl(Properties.Resources.MSG_OUT_SET, 0),
+			new srs10a_btn_tbl(Properties.Resources.MSG_AT_SET, 0),
+			new srs10a_btn_tbl(Properties.Resources.MSG_PID + "1" + Properties.Resources.MSG_SET, 0),
+			new srs10a_btn_tbl(Properties.Resources.MSG_PID + "2" + Properties.Resources.MSG_SET, 0),
+			new srs10a_btn_tbl(Properties.Resources.MSG_PID + "3" + Properties.Resources.MSG_SET, 0),
+			new srs10a_btn_tbl(Properties.Resources.MSG_EV1_SET, 0x00200000),		// EV1,2付き
+			new srs10a_btn_tbl(Properties.Resources.MSG_EV2_SET, 0x00200000),
+			new srs10a_btn_tbl(Properties.Resources.MSG_EV3_SET, 0x02000000),		// EV3(E)付き
+			new srs10a_btn_tbl(Properties.Resources.MSG_MISC_SET, 0),
+			new srs10a_btn_tbl(Properties.Resources.MSG_MISC2_SET, 0),
+			new srs10a_btn_tbl(Properties.Resources.MSG_PROG_SET, 0x00400000),		// プログラム付き
+			new srs10a_btn_tbl(Properties.Resources.MSG_DI_SET, 0x01020000),		// DI付き
+			new srs10a_btn_tbl(Properties.Resources.MSG_ANA_SET, 0x00180000),		// アナログ出力付き
+			new srs10a_btn_tbl(Properties.Resources.MSG_ACT_SET, 0),
+			new srs10a_btn_tbl(Properties.Resources.MSG_CT_SET, 0x00040000),		// CT付き
+			new srs10a_btn_tbl(Properties.Resources.MSG_RANGE_SET, 0)};
+
+		/* SRS10A 入力レンジ（コード、名称）: 15～18は単位なし、71以上はリニア入力 */
+		public struct_cmbbox[] srs10a_range_c = {
+			new struct_cmbbox(1, "B 0-1800C"),
+			new struct_cmbbox(2, "R 0-1700C"),
+			new struct_cmbbox(3, "S 0-1700C"),
+			new struct_cmbbox(4, "K -199.9-400.0C"),
+			new struct_cmbbox(5, "K 0.0-800.0C"),
+			new struct_cmbbox(6, "K 0-1370C"),
+			new struct_cmbbox(7, "E 0.0-700.0C"),
+			new struct_cmbbox(8, "J 0.0-600.0C"),
+			new struct_cmbbox(9, "T -199.9-400.0C"),
+			new struct_cmbbox(10, "N 0-1300C"),
+			new struct_cmbbox(31, "Pt100 -200.0-600.0C"),
+			new struct_cmbbox(32, "Pt100 -100.0-100.0C"),
+			new struct_cmbbox(33, "JPt100 -200.0-500.0C"),
+			new struct_cmbbox(71, "0-10mV"),
+			new struct_cmbbox(72, "0-100mV"),
+			new struct_cmbbox(81, "0-1V"),
+			new struct_cmbbox(82, "1-5V"),
+			new struct_cmbbox(83, "0-10V"),
+			new struct_cmbbox(85, "0-20mA"),
+			new struct_cmbbox(86, "4-20mA")};
+		public struct_cmbbox[] srs10a_range_f = {
+			new struct_cmbbox(1, "B 0-3300F"),
+			new struct_cmbbox(2, "R 0-3100F"),
+			new struct_cmbbox(3, "S 0-3100F"),
+			new struct_cmbbox(4, "K -300-750F"),
+			new struct_cmbbox(5, "K 0-1500F"),
+			new struct_cmbbox(6, "K 0-2500F"),
+			new struct_cmbbox(7, "E 0-1300F"),
+			new struct_cmbbox(8, "J 0-1100F"),
+			new struct_cmbbox(9, "T -300-750F"),
+			new struct_cmbbox(10, "N 0-2300F"),
+			new struct_cmbbox(31, "Pt100 -300.0-1100.0F"),
+			new struct_cmbbox(32, "Pt100 -150.0-200.0F"),
+			new struct_cmbbox(33, "JPt100 -300.0-900.0F"),
+			new struct_cmbbox(71, "0-10mV"),
+			new struct_cmbbox(72, "0-100mV"),
+			new struct_cmbbox(81, "0-1V"),
+			new struct_cmbbox(82, "1-5V"),
+			new struct_cmbbox(83, "0-10V"),
+			new struct_cmbbox(85, "0-20mA"),
+			new struct_cmbbox(86, "4-20mA")};
+
+		/* SRS10A レンジごとのスケール（[行,0]既定の小数点、[行,1]小数点なし） */
+		public range_tbl[,] srs10a_tbl_c = {
+			{new range_tbl(0, 1800, 0), new range_tbl(0, 1800, 0)},
+			{new range_tbl(0, 1700, 0), new range_tbl(0, 1700, 0)},
+			{new range_tbl(0, 1700, 0), new range_tbl(0, 1700, 0)},
+			{new range_tbl(-1999, 4000, 1), new range_tbl(-199, 400, 0)},
+			{new range_tbl(0, 8000, 1), new range_tbl(0, 800, 0)},
+			{new range_tbl(0, 1370, 0), new range_tbl(0, 1370, 0)},
+			{new range_tbl(0, 7000, 1), new range_tbl(0, 700, 0)},
+			{new range_tbl(0, 6000, 1), new range_tbl(0, 600, 0)},
+			{new range_tbl(-1999, 4000, 1), new range_tbl(-199, 400, 0)},
+			{new range_tbl(0, 1300, 0), new range_tbl(0, 1300, 0)},
+			{new range_tbl(-2000, 6000, 1), new range_tbl(-200, 600, 0)},
+			{new range_tbl(-1000, 1000, 1), new range_tbl(-100, 100, 0)},
+			{new range_tbl(-2000, 5000, 1), new range_tbl(-200, 500, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)}};
+		public range_tbl[,] srs10a_tbl_f = {
+			{new range_tbl(0, 3300, 0), new range_tbl(0, 3300, 0)},
+			{new range_tbl(0, 3100, 0), new range_tbl(0, 3100, 0)},
+			{new range_tbl(0, 3100, 0), new range_tbl(0, 3100, 0)},
+			{new range_tbl(-300, 750, 0), new range_tbl(-300, 750, 0)},
+			{new range_tbl(0, 1500, 0), new range_tbl(0, 1500, 0)},
+			{new range_tbl(0, 2500, 0), new range_tbl(0, 2500, 0)},
+			{new range_tbl(0, 1300, 0), new range_tbl(0, 1300, 0)},
+			{new range_tbl(0, 1100, 0), new range_tbl(0, 1100, 0)},
+			{new range_tbl(-300, 750, 0), new range_tbl(-300, 750, 0)},
+			{new range_tbl(0, 2300, 0), new range_tbl(0, 2300, 0)},
+			{new range_tbl(-3000, 11000, 1), new range_tbl(-300, 1100, 0)},
+			{new range_tbl(-1500, 2000, 1), new range_tbl(-150, 200, 0)},
+			{new range_tbl(-3000, 9000, 1), new range_tbl(-300, 900, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)}};
+
+		/* イベントレベル範囲（モード0～4の最小・最大、5以上はスケール範囲） */
+		public short[,] lvl_mnmx = new short[,] {
+			{0, 0},
+			{0, 2000},
+			{-1999, 0},
+			{0, 2000},
+			{0, 2000}};
+
+		/* プログラム運転モード（0:PRG、1:FIX） */
+		public void make_progmode_cmb(ref ComboBox cmb)
+		{
+			struct_cmbbox[] md = {
+				new struct_cmbbox(0, Properties.Resources.MSG_PRG),
+				new struct_cmbbox(1, Properties.Resources.MSG_FIX)};
+			make_cmb(ref cmb, md);
+		}
+		/* パターン数（3パターンの割り付けはない） */
+		public void make_pcnt_cmb(ref ComboBox cmb)
+		{
+			struct_cmbbox[] cnt = {
+				new struct_cmbbox(1, "1"),
+				new struct_cmbbox(2, "2"),
+				new struct_cmbbox(4, "4")};
+			make_cmb(ref cmb, cnt);
+		}
+		/* 開始パターン（1～パターン数） */
+		public void make_strptn_cmb(ref ComboBox cmb, int ptnc)
+		{
+			struct_cmbbox[] ptn = new struct_cmbbox[ptnc];
+			for (int i = 0; i < ptnc; i++)
+			{
+				ptn[i] = new struct_cmbbox(i + 1, (i + 1).ToString());
+			}
+			make_cmb(ref cmb, ptn);
+		}
+		/* ステップ時間単位（0:時/分、1:分/秒） */
+		public void make_tunit_cmb(ref ComboBox cmb)
+		{
+			struct_cmbbox[] tu = {
+				new struct_cmbbox(0, Properties.Resources.MSG_TIME_HM),
+				new struct_cmbbox(1, Properties.Resources.MSG_TIME_MS)};
+			make_cmb(ref cmb, tu);
+		}
 		public void SRS10A_Button(int x,int y)
 		{
 			int btn_x = x;

@@ -458,6 +458,122 @@ namespace priroza
         #endregion
 
         #region SR80 PANEL PROCESS
+        // One row per handler of SR80_Button, in the same order. Option bits: 21 events, 19-20
+        // heater break (CT), 17-18 remote, 14-15 analog output, 11 DI.
+        internal sr90_btn_tbl[] sr80_btn_info =
+        {
+            new sr90_btn_tbl(0, Resources.MSG_SV_SET),
+            new sr90_btn_tbl(0, Resources.MSG_OUT_SET),
+            new sr90_btn_tbl(0, Resources.MSG_AT_SET),
+            new sr90_btn_tbl(0, Resources.MSG_STBY_SET),
+            new sr90_btn_tbl(0, Resources.MSG_PID + "1"),
+            new sr90_btn_tbl(0, Resources.MSG_PID + "2"),
+            new sr90_btn_tbl(0, Resources.MSG_SVN_SET),
+            new sr90_btn_tbl(0x00200000, Resources.MSG_EV1_SET),
+            new sr90_btn_tbl(0x00200000, Resources.MSG_EV2_SET),
+            new sr90_btn_tbl(0x00200000, Resources.MSG_EV3_SET),
+            new sr90_btn_tbl(0, Resources.MSG_MISC_SET),
+            new sr90_btn_tbl(0, Resources.MSG_MISC2_SET),
+            new sr90_btn_tbl(0, Resources.MSG_MISC3_SET),
+            new sr90_btn_tbl(0x00000800, Resources.MSG_DI_SET),
+            new sr90_btn_tbl(0x00060000, Resources.MSG_REMSV_SET),
+            new sr90_btn_tbl(0x00060000, Resources.MSG_REM_SET),
+            new sr90_btn_tbl(0x0000C000, Resources.MSG_ANA_SET),
+            new sr90_btn_tbl(0, Resources.MSG_ACT_SET),
+            new sr90_btn_tbl(0x00180000, Resources.MSG_CT_SET),
+            new sr90_btn_tbl(0, Resources.MSG_RANGE_SET),
+        };
+
+        // Range tables by input (m_op_flg bits 29-31); column 1 is column 0 without decimals.
+        internal struct_cmbbox[] sr80_range_th =
+        {
+            new struct_cmbbox(1, "B  0 - 1800"),
+            new struct_cmbbox(2, "R  0 - 1700"),
+            new struct_cmbbox(3, "S  0 - 1700"),
+            new struct_cmbbox(4, "K  -199.9 - 400.0"),
+            new struct_cmbbox(5, "K  0.0 - 800.0"),
+            new struct_cmbbox(6, "K  0 - 1370"),
+            new struct_cmbbox(7, "E  0 - 700"),
+            new struct_cmbbox(8, "J  0 - 600"),
+            new struct_cmbbox(9, "T  -199.9 - 200.0"),
+            new struct_cmbbox(10, "N  0 - 1300"),
+        };
+        internal range_tbl[,] sr80_tbl_th =
+        {
+            { new range_tbl(0, 1800, 0), new range_tbl(0, 1800, 0) },
+            { new range_tbl(0, 1700, 0), new range_tbl(0, 1700, 0) },
+            { new range_tbl(0, 1700, 0), new range_tbl(0, 1700, 0) },
+            { new range_tbl(-1999, 4000, 1), new range_tbl(-199, 400, 0) },
+            { new range_tbl(0, 8000, 1), new range_tbl(0, 800, 0) },
+            { new range_tbl(0, 1370, 0), new range_tbl(0, 1370, 0) },
+            { new range_tbl(0, 700, 0), new range_tbl(0, 700, 0) },
+            { new range_tbl(0, 600, 0), new range_tbl(0, 600, 0) },
+            { new range_tbl(-1999, 2000, 1), new range_tbl(-199, 200, 0) },
+            { new range_tbl(0, 1300, 0), new range_tbl(0, 1300, 0) },
+        };
+        // Pt
+        internal struct_cmbbox[] sr80_range_pt =
+        {
+            new struct_cmbbox(31, "Pt100  -199.9 - 600.0"),
+            new struct_cmbbox(32, "Pt100  -100.0 - 100.0"),
+            new struct_cmbbox(33, "JPt100  -199.9 - 500.0"),
+        };
+        internal range_tbl[,] sr80_tbl_pt =
+        {
+            { new range_tbl(-1999, 6000, 1), new range_tbl(-199, 600, 0) },
+            { new range_tbl(-1000, 1000, 1), new range_tbl(-100, 100, 0) },
+            { new range_tbl(-1999, 5000, 1), new range_tbl(-199, 500, 0) },
+        };
+        // mV
+        internal struct_cmbbox[] sr80_range_mv =
+        {
+            new struct_cmbbox(71, "0 - 10 mV"),
+            new struct_cmbbox(72, "-10 - 10 mV"),
+            new struct_cmbbox(73, "0 - 20 mV"),
+            new struct_cmbbox(74, "0 - 50 mV"),
+            new struct_cmbbox(75, "10 - 50 mV"),
+            new struct_cmbbox(76, "0 - 100 mV"),
+        };
+        internal range_tbl[,] sr80_tbl_mv =
+        {
+            { new range_tbl(0, 1000, 1), new range_tbl(0, 100, 0) },
+            { new range_tbl(0, 1000, 1), new range_tbl(0, 100, 0) },
+            { new range_tbl(0, 1000, 1), new range_tbl(0, 100, 0) },
+            { new range_tbl(0, 1000, 1), new range_tbl(0, 100, 0) },
+            { new range_tbl(0, 1000, 1), new range_tbl(0, 100, 0) },
+            { new range_tbl(0, 1000, 1), new range_tbl(0, 100, 0) },
+        };
+        // V
+        internal struct_cmbbox[] sr80_range_v =
+        {
+            new struct_cmbbox(81, "-1 - 1 V"),
+            new struct_cmbbox(82, "0 - 1 V"),
+            new struct_cmbbox(83, "0 - 2 V"),
+            new struct_cmbbox(84, "0 - 5 V"),
+            new struct_cmbbox(85, "0 - 10 V"),
+            new struct_cmbbox(86, "1 - 5 V"),
+        };
+        internal range_tbl[,] sr80_tbl_v =
+        {
+            { new range_tbl(0, 1000, 1), new range_tbl(0, 100, 0) },
+            { new range_tbl(0, 1000, 1), new range_tbl(0, 100, 0) },
+            { new range_tbl(0, 1000, 1), new range_tbl(0, 100, 0) },
+            { new range_tbl(0, 1000, 1), new range_tbl(0, 100, 0) },
+            { new range_tbl(0, 1000, 1), new range_tbl(0, 100, 0) },
+            { new range_tbl(0, 1000, 1), new range_tbl(0, 100, 0) },
+        };
+        // mA
+        internal struct_cmbbox[] sr80_range_ma =
+        {
+            new struct_cmbbox(91, "0 - 20 mA"),
+            new struct_cmbbox(92, "4 - 20 mA"),
+        };
+        internal range_tbl[,] sr80_tbl_ma =
+        {
+            { new range_tbl(0, 1000, 1), new range_tbl(0, 100, 0) },
+            { new range_tbl(0, 1000, 1), new range_tbl(0, 100, 0) },
+        };
+
         /// <summary>
         /// Builds the SR80 settings buttons for the selected unit. A button is shown when its
         /// op_inf is 0 or shares a bit with the unit's option flags.
@@ -1031,6 +1147,41 @@ namespace priroza
         #endregion
 
         #region FP23 PANEL PROCESS
+        internal struct fp23_btn_tbl
+        {
+            public string md_str;
+            public uint op_inf;
+
+            public fp23_btn_tbl(string str, uint op)
+            {
+                md_str = str;
+                op_inf = op;
+            }
+        }
+
+        // One row per handler of FP23_Button, in the same order.
+        internal fp23_btn_tbl[] fp23_btn_info =
+        {
+            new fp23_btn_tbl(Resources.MSG_CONTROLLER, 0),
+            new fp23_btn_tbl(Resources.MSG_OUT_SET, 0),
+            new fp23_btn_tbl(Resources.MSG_AT_SET, 0),
+            new fp23_btn_tbl(Resources.MSG_PID_SET, 0),
+            new fp23_btn_tbl(Resources.MSG_ZONE_SET, 0),
+            new fp23_btn_tbl(Resources.MSG_EVENT_SET, 0),
+            new fp23_btn_tbl(Resources.MSG_DO + "1-5" + Resources.MSG_SET, 0),
+            new fp23_btn_tbl(Resources.MSG_DO + "6-13" + Resources.MSG_SET, 0),
+            new fp23_btn_tbl(Resources.MSG_MISC_SET, 0),
+            new fp23_btn_tbl(Resources.MSG_MISC2_SET, 0),
+            new fp23_btn_tbl(Resources.MSG_PROG_SET, 0),
+            new fp23_btn_tbl(Resources.MSG_DI_SET, 0),
+            new fp23_btn_tbl(Resources.MSG_ANA_SET, 0x0000F000),     // アナログ出力付き
+            new fp23_btn_tbl(Resources.MSG_ACT_SET, 0),
+            new fp23_btn_tbl(Resources.MSG_CT_SET, 0x00030000),      // CT付き
+            new fp23_btn_tbl(Resources.MSG_RANGE_SET, 0),
+            new fp23_btn_tbl(Resources.MSG_EXEC_SET, 0),
+            new fp23_btn_tbl(Resources.MSG_SQPM_SET, 0),
+        };
+
 
         /// <summary>
         /// Builds the FP23 settings buttons for the selected unit, using the same option filter as

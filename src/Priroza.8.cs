@@ -982,7 +982,7 @@ namespace priroza
             r_list[0].mnmx = fp93_tbl_c;
             r_list[1].cmb = fp93_range_f;
             r_list[1].mnmx = fp93_tbl_f;
-            using (SD16A_Range num = new SD16A_Range(this, r_list))
+            using (SRS10A_Range num = new SRS10A_Range(this, r_list))
             {
                 try
                 {

@@ -803,6 +803,147 @@ namespace priroza
             }
         }
 
+        /* SR23/FP23 入出力形態（アドレス96）: 2IN1OUTD以上は2ch */
+        public readonly short IOMD_1IN1OUT = 0;
+        public readonly short IOMD_1IN2OUT = 1;
+        public readonly short IOMD_2IN1OUTS = 2;
+        public readonly short IOMD_2IN2OUTS = 3;
+        public readonly short IOMD_2IN1OUTD = 4;
+        public readonly short IOMD_2IN2OUT = 5;
+
+        /* SR23 ボタン情報（行の並びは sr23_btn_fnc と同じ） */
+        public struct sr23_btn_tbl
+        {
+            public const int SR23_SERVO = 19;
+
+            public string md_str;
+            public uint op_inf;
+
+            public sr23_btn_tbl(string str, uint op)
+            {
+                md_str = str;
+                op_inf = op;
+            }
+        }
+
+        public sr23_btn_tbl[] sr23_btn_info = {
+            new sr23_btn_tbl(Properties.Resources.MSG_SV_SET, 0),
+            new sr23_btn_tbl(Properties.Resources.MSG_OUT_SET, 0),
+            new sr23_btn_tbl(Properties.Resources.MSG_AT_SET, 0),
+            new sr23_btn_tbl(Properties.Resources.MSG_STBY_SET, 0),
+            new sr23_btn_tbl(Properties.Resources.MSG_PID_SET, 0),
+            new sr23_btn_tbl(Properties.Resources.MSG_ZONE_SET, 0),
+            new sr23_btn_tbl(Properties.Resources.MSG_EVENT_SET, 0),
+            new sr23_btn_tbl(Properties.Resources.MSG_DO + "1-5" + Properties.Resources.MSG_SET, 0),
+            new sr23_btn_tbl(Properties.Resources.MSG_DO + "6-13" + Properties.Resources.MSG_SET, 0x00000600),    // DI/DO付き
+            new sr23_btn_tbl(Properties.Resources.MSG_MISC_SET, 0),
+            new sr23_btn_tbl(Properties.Resources.MSG_MISC2_SET, 0),
+            new sr23_btn_tbl(Properties.Resources.MSG_MISC3_SET, 0),
+            new sr23_btn_tbl(Properties.Resources.MSG_DI_SET, 0),
+            new sr23_btn_tbl(Properties.Resources.MSG_REMSV_SET, (uint)(Dratelio_ope.SR_OPEIN_2 | Dratelio_ope.SR_OUT_show)),
+            new sr23_btn_tbl(Properties.Resources.MSG_ANA_SET, (uint)(Dratelio_ope.SR_OUT1_MASK | Dratelio_ope.SR_OUT2_MASK)),
+            new sr23_btn_tbl(Properties.Resources.MSG_ACT_SET, 0),
+            new sr23_btn_tbl(Properties.Resources.MSG_CT_SET, 0x00030000),                                           // CT付き
+            new sr23_btn_tbl(Properties.Resources.MSG_RANGE_SET, 0),
+            new sr23_btn_tbl(Properties.Resources.MSG_SQPM_SET, 0),
+            new sr23_btn_tbl(Properties.Resources.MSG_SERVO_SET, (uint)(Dratelio_ope.SD24_POT | Dratelio_ope.SR_CHANNEL2))};
+
+        /* SR23/FP23 イベントレベル範囲（モード0～4の最小・最大） */
+        public short[,] lvl_sr23mnmx = new short[,] {
+            {0, 0},
+            {-25000, 25000},
+            {-25000, 25000},
+            {0, 25000},
+            {0, 25000}};
+
+        /* SR23/FP23 入力レンジ（コード、名称）: 71以上はリニア入力 */
+        public struct_cmbbox[] sr23_range_c = {
+            new struct_cmbbox(1, "B 0-1800C"),
+            new struct_cmbbox(2, "R 0-1700C"),
+            new struct_cmbbox(3, "S 0-1700C"),
+            new struct_cmbbox(4, "K -199.9-400.0C"),
+            new struct_cmbbox(5, "K 0.0-800.0C"),
+            new struct_cmbbox(6, "K 0-1370C"),
+            new struct_cmbbox(7, "E 0.0-700.0C"),
+            new struct_cmbbox(8, "J 0.0-600.0C"),
+            new struct_cmbbox(9, "T -199.9-400.0C"),
+            new struct_cmbbox(10, "N 0-1300C"),
+            new struct_cmbbox(31, "Pt100 -200.0-600.0C"),
+            new struct_cmbbox(32, "Pt100 -100.0-100.0C"),
+            new struct_cmbbox(33, "JPt100 -200.0-500.0C"),
+            new struct_cmbbox(71, "0-10mV"),
+            new struct_cmbbox(72, "0-100mV"),
+            new struct_cmbbox(81, "0-1V"),
+            new struct_cmbbox(82, "1-5V"),
+            new struct_cmbbox(83, "0-10V"),
+            new struct_cmbbox(91, "4-20mA"),
+            new struct_cmbbox(92, "0-20mA")};
+        public struct_cmbbox[] sr23_range_f = {
+            new struct_cmbbox(1, "B 0-3300F"),
+            new struct_cmbbox(2, "R 0-3100F"),
+            new struct_cmbbox(3, "S 0-3100F"),
+            new struct_cmbbox(4, "K -300-750F"),
+            new struct_cmbbox(5, "K 0-1500F"),
+            new struct_cmbbox(6, "K 0-2500F"),
+            new struct_cmbbox(7, "E 0-1300F"),
+            new struct_cmbbox(8, "J 0-1100F"),
+            new struct_cmbbox(9, "T -300-750F"),
+            new struct_cmbbox(10, "N 0-2300F"),
+            new struct_cmbbox(31, "Pt100 -300.0-1100.0F"),
+            new struct_cmbbox(32, "Pt100 -150.0-200.0F"),
+            new struct_cmbbox(33, "JPt100 -300.0-900.0F"),
+            new struct_cmbbox(71, "0-10mV"),
+            new struct_cmbbox(72, "0-100mV"),
+            new struct_cmbbox(81, "0-1V"),
+            new struct_cmbbox(82, "1-5V"),
+            new struct_cmbbox(83, "0-10V"),
+            new struct_cmbbox(91, "4-20mA"),
+            new struct_cmbbox(92, "0-20mA")};
+
+        /* SR23 レンジごとのスケール（[行,0]既定の小数点、[行,1]小数点なし） */
+        public range_tbl[,] sr23_tbl_c = {
+            {new range_tbl(0, 1800, 0), new range_tbl(0, 1800, 0)},
+            {new range_tbl(0, 1700, 0), new range_tbl(0, 1700, 0)},
+            {new range_tbl(0, 1700, 0), new range_tbl(0, 1700, 0)},
+            {new range_tbl(-1999, 4000, 1), new range_tbl(-199, 400, 0)},
+            {new range_tbl(0, 8000, 1), new range_tbl(0, 800, 0)},
+            {new range_tbl(0, 1370, 0), new range_tbl(0, 1370, 0)},
+            {new range_tbl(0, 7000, 1), new range_tbl(0, 700, 0)},
+            {new range_tbl(0, 6000, 1), new range_tbl(0, 600, 0)},
+            {new range_tbl(-1999, 4000, 1), new range_tbl(-199, 400, 0)},
+            {new range_tbl(0, 1300, 0), new range_tbl(0, 1300, 0)},
+            {new range_tbl(-2000, 6000, 1), new range_tbl(-200, 600, 0)},
+            {new range_tbl(-1000, 1000, 1), new range_tbl(-100, 100, 0)},
+            {new range_tbl(-2000, 5000, 1), new range_tbl(-200, 500, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)}};
+        public range_tbl[,] sr23_tbl_f = {
+            {new range_tbl(0, 3300, 0), new range_tbl(0, 3300, 0)},
+            {new range_tbl(0, 3100, 0), new range_tbl(0, 3100, 0)},
+            {new range_tbl(0, 3100, 0), new range_tbl(0, 3100, 0)},
+            {new range_tbl(-300, 750, 0), new range_tbl(-300, 750, 0)},
+            {new range_tbl(0, 1500, 0), new range_tbl(0, 1500, 0)},
+            {new range_tbl(0, 2500, 0), new range_tbl(0, 2500, 0)},
+            {new range_tbl(0, 1300, 0), new range_tbl(0, 1300, 0)},
+            {new range_tbl(0, 1100, 0), new range_tbl(0, 1100, 0)},
+            {new range_tbl(-300, 750, 0), new range_tbl(-300, 750, 0)},
+            {new range_tbl(0, 2300, 0), new range_tbl(0, 2300, 0)},
+            {new range_tbl(-3000, 11000, 1), new range_tbl(-300, 1100, 0)},
+            {new range_tbl(-1500, 2000, 1), new range_tbl(-150, 200, 0)},
+            {new range_tbl(-3000, 9000, 1), new range_tbl(-300, 900, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
+            {new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)}};
+
         /// <summary>
         /// Lays out the SR23 buttons with the same two-pass count-then-create scheme as
         /// MRM57_Button. Both passes must keep the same filter.
@@ -860,7 +1001,8 @@ namespace priroza
                sr23_ACT_Click,
                sr23_CT_Click,
                sr23_RANGE_Click,
-               sr23_SQPM_Click};
+               sr23_SQPM_Click,
+               sr23_SERVO_Click};
 
             btn_cnt = 0;
             for (i = 0; i < sr23_btn_info.Count(); i++)

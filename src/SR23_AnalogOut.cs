@@ -76,6 +76,15 @@ namespace priroza
         /// </summary>
         private ushort op;
 
+        /// <summary>
+        /// 出力チャンネル有無(機種オプション)
+        /// </summary>
+        public enum AnalogSetting : ushort
+        {
+            OUT1_SET = 0xc000,
+            OUT2_SET = 0x3000
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))

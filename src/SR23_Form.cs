@@ -65,17 +65,17 @@ namespace priroza
             dimd_tbl[] di_tbl = new dimd_tbl[]{
                 new dimd_tbl(DI_MODE.DIMD_NOP       , 0x0000    , "non"     ),
                 new dimd_tbl(DI_MODE.DIMD_MAN       , 0x0000    , "MAn"     ),
-                new dimd_tbl(2                      , OP_REM    , "REM"     ),
+                new dimd_tbl(2                      , 0x0000    , "Fn2"     ),
                 new dimd_tbl(DI_MODE.DIMD_AT        , 0x0000    , "At"      ),
                 new dimd_tbl(4                      , 0x0000    , "Fn4"     ),
                 new dimd_tbl(DI_MODE.DIMD_ACT1      , 0x0000    , "Act1"    ),
                 new dimd_tbl(DI_MODE.DIMD_ACT2      , 0x0000    , "Act2"    ),
                 new dimd_tbl(7                      , 0x0000    , "Fn7"     ),
                 new dimd_tbl(8                      , 0x0000    , "Fn8"     ),
-                new dimd_tbl(DI_MODE.DIMD_PTN_MAN   , 0x0000    , "SV_2bit" ),
-                new dimd_tbl(DI_MODE.DIMD_PATRN     , 0x0000    , "SV_3bit" ),
-                new dimd_tbl(DI_MODE.DIMD_SUP_ADV   , 0x0000    , "SV_4bit" ),
-                new dimd_tbl(DI_MODE.DIMD_CHG_ALL_SV, 0x0000    , "SV_ALL"  )
+                new dimd_tbl(DI_MODE.DIMD_PTN_MAN   , 0x0000    , "Ptn/MAn" ),
+                new dimd_tbl(DI_MODE.DIMD_PATRN     , 0x0000    , "Ptn"     ),
+                new dimd_tbl(DI_MODE.DIMD_SUP_ADV   , 0x0000    , "Sup/AdV" ),
+                new dimd_tbl(DI_MODE.DIMD_CHG_ALL_SV, 0x0000    , "SV No."  )
             };
             struct_cmbbox[] stc_di_tbl = new struct_cmbbox[di_tbl.Length];
             Int16 cnt = 0;
@@ -254,6 +254,85 @@ namespace priroza
             {
                 grp_log.Enabled = false;
             }
+        }
+
+        /// <summary>
+        /// DI1-10の動作種類(FP23)
+        /// </summary>
+        public static class DI_FPMODE
+        {
+            public const short DIMD_NOP = 0;            // 機能なし
+            public const short DIMD_RUN = 1;            // RUN
+            public const short DIMD_HLD = 3;            // HOLD
+            public const short DIMD_ADV = 4;            // ADV
+            public const short DIMD_FIX = 5;            // 固定値
+            public const short DIMD_PTN2 = 8;           // パターン選択 DI5:8-11, DI8:8-9
+            public const short DIMD_PTN5 = 11;
+            public const short DIMD_SEL2 = 12;          // DI2:12-14
+        }
+
+        /// <summary>
+        /// DI1-10の動作種類リスト(FP23)
+        /// </summary>
+        public void make_FP23di_cmb(ref ComboBox cmb, short di_inx)
+        {
+            dimd_tbl[] di_tbl = new dimd_tbl[]{
+                new dimd_tbl(DI_FPMODE.DIMD_NOP     , 0x0000    , "non"     ),
+                new dimd_tbl(DI_FPMODE.DIMD_RUN     , 0x0000    , "rUn"     ),
+                new dimd_tbl(2                      , 0x0000    , "rSt"     ),
+                new dimd_tbl(DI_FPMODE.DIMD_HLD     , 0x0000    , "HLd"     ),
+                new dimd_tbl(DI_FPMODE.DIMD_ADV     , 0x0000    , "AdV"     ),
+                new dimd_tbl(DI_FPMODE.DIMD_FIX     , 0x0000    , "FiX"     ),
+                new dimd_tbl(6                      , 0x0000    , "MAn"     ),
+                new dimd_tbl(7                      , 0x0000    , "Fn7"     ),
+                new dimd_tbl(8                      , 0x0000    , "Ptn_2bit"),
+                new dimd_tbl(9                      , 0x0000    , "Ptn_3bit"),
+                new dimd_tbl(10                     , 0x0000    , "Ptn_4bit"),
+                new dimd_tbl(11                     , 0x0000    , "Ptn_5bit"),
+                new dimd_tbl(12                     , 0x0000    , "Sel_2bit"),
+                new dimd_tbl(13                     , 0x0000    , "Sel_3bit"),
+                new dimd_tbl(14                     , 0x0000    , "Sel_4bit")
+            };
+            struct_cmbbox[] stc_di_tbl = new struct_cmbbox[di_tbl.Length];
+            Int16 cnt = 0;
+            for (int i = 0; i < di_tbl.Length; i++)
+            {
+                // 複数DIを使う機能はDI2(12-14)、DI5(8-11)、DI8(8-9)のみ
+                short md = di_tbl[i].di_md;
+                if ((md >= DI_FPMODE.DIMD_SEL2) && (di_inx != 1)) continue;
+                if ((md >= DI_FPMODE.DIMD_PTN2) && (md <= DI_FPMODE.DIMD_PTN5))
+                {
+                    if ((di_inx != 4) && (di_inx != 7)) continue;
+                    if ((di_inx == 7) && (md > 9)) continue;
+                }
+                stc_di_tbl[cnt] = new struct_cmbbox(md, di_tbl[i].md_str);
+                cnt++;
+            }
+            parent_form.make_cmb(ref cmb, stc_di_tbl);
+        }
+
+        /// <summary>
+        /// 論理演算ソースリスト(FP23) 1-16はFF選択不可
+        /// </summary>
+        public void make_FP23logsrc_cmb(ref ComboBox cmb)
+        {
+            cmb.Items.Clear();
+            cmb.Items.Add("non");
+            for (int i = 1; i <= 10; i++)
+            {
+                cmb.Items.Add("DI" + i.ToString());
+            }
+            for (int i = 1; i <= 3; i++)
+            {
+                cmb.Items.Add("EV" + i.ToString());
+            }
+            for (int i = 1; i <= 3; i++)
+            {
+                cmb.Items.Add("DO" + i.ToString());
+            }
+            cmb.Items.Add("RUN");
+            cmb.Items.Add("HLD");
+            cmb.Items.Add("END");
         }
     }
 }

@@ -6,6 +6,7 @@ namespace priroza
 {
     public partial class SR23_Zone : BaseSetForm
     {
+
         public SR23_Zone()
         {
             InitializeComponent();

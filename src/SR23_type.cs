@@ -240,7 +240,7 @@ namespace priroza
             parent_form.make_cmb(ref cmb, stru);
             // The value comes straight from bits 26-28, so it has to match one of the entries kept
             // by the filter above.
-            cmb.SelectedValue = (op >> 26 & 0x7);
+            cmb.SelectedValue = (short)(op >> 26 & 0x7);
         }
 
         //**************************************************************************
@@ -304,7 +304,7 @@ namespace priroza
                 w_cnt++;
             }
             parent_form.make_cmb(ref cmb, stru);
-            cmb.SelectedValue = sv;
+            cmb.SelectedValue = (short)sv;
         }
 
         //**************************************************************************
@@ -371,7 +371,7 @@ namespace priroza
                 j++;
             }
             parent_form.make_cmb(ref cmb, stru);
-            cmb.SelectedValue = sv;
+            cmb.SelectedValue = (short)sv;
         }
 
         //**************************************************************************
@@ -417,7 +417,7 @@ namespace priroza
             }
 
             parent_form.make_cmb(ref cmb, stru);
-            cmb.SelectedValue = (op >> 14 & 0x3);
+            cmb.SelectedValue = (short)(op >> 14 & 0x3);
         }
 
         //**************************************************************************
@@ -487,7 +487,7 @@ namespace priroza
                 j++;
             }
             parent_form.make_cmb(ref cmb, stru);
-            cmb.SelectedValue = sv;
+            cmb.SelectedValue = (short)sv;
         }
 
         //**************************************************************************

@@ -437,7 +437,7 @@ namespace priroza
             parent_form.make_cmb(ref cmb, list);
             // Selection goes by value, not by position, so skipped entries do not shift the
             // meaning; a field of 2 still selects "P".
-            cmb.SelectedValue = (int)((op >> 27) & 3);
+            cmb.SelectedValue = (short)((op >> 27) & 3);
         }
 
         /// <summary>
@@ -477,7 +477,7 @@ namespace priroza
                 j++;
             }
             parent_form.make_cmb(ref cmb, list);
-            cmb.SelectedValue = (op >> 24) & 7;
+            cmb.SelectedValue = (short)((op >> 24) & 7);
         }
 
         /// <summary>
@@ -543,7 +543,7 @@ namespace priroza
                 j++;
             }
             parent_form.make_cmb(ref cmb, list);
-            cmb.SelectedValue = mode;
+            cmb.SelectedValue = (short)(mode);
         }
 
         /// <summary>
@@ -580,7 +580,7 @@ namespace priroza
                 j++;
             }
             parent_form.make_cmb(ref cmb, list);
-            cmb.SelectedValue = (op >> 17) & 3;
+            cmb.SelectedValue = (short)((op >> 17) & 3);
         }
 
         /// <summary>
@@ -615,7 +615,7 @@ namespace priroza
                 j++;
             }
             parent_form.make_cmb(ref cmb, list);
-            cmb.SelectedValue = (op >> 14) & 3;
+            cmb.SelectedValue = (short)((op >> 14) & 3);
         }
 
         /// <summary>
@@ -658,7 +658,7 @@ namespace priroza
                 j++;
             }
             parent_form.make_cmb(ref cmb, list);
-            cmb.SelectedValue = (op >> 12) & 3;
+            cmb.SelectedValue = (short)((op >> 12) & 3);
         }
 
         /// <summary>

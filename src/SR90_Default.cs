@@ -12,6 +12,27 @@ namespace priroza
   {
     private IContainer components;
     private m_infomation w_infomation;
+
+    /// <summary>
+    /// Option bits of m_op_flg: opN is bit N (see SR90_Type); op1 is bit 0, the second output
+    /// that the other SR90 pages test.
+    /// </summary>
+    private static class m_st
+    {
+      public const uint op1 = 0x00000001;
+      public const uint op19 = 1u << 19;
+      public const uint op20 = 1u << 20;
+      public const uint op21 = 1u << 21;
+      public const uint op22 = 1u << 22;
+      public const uint op23 = 1u << 23;
+      public const uint op25 = 1u << 25;
+      public const uint op26 = 1u << 26;
+      public const uint op27 = 1u << 27;
+      public const uint op28 = 1u << 28;
+      public const uint op29 = 1u << 29;
+      public const uint op30 = 1u << 30;
+      public const uint op31 = 1u << 31;
+    }
     private uint op;
 
     protected override void Dispose( bool disposing )
@@ -78,7 +99,7 @@ namespace priroza
       Int16 mem_adr = 260;
       Int16 value = 0;
 
-      if ( Read_data( mem_adr, ref value, 0, adjust: true ) != 0 ) return true;
+      if ( Read_data( mem_adr, ref value, 0, true ) != 0 ) return true;
       if ( ( value & 0x0001 ) != 0 )
       {
         if ( this.w_cntl( 1 ) ) return true;

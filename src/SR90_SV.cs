@@ -24,19 +24,19 @@ namespace priroza
 		public override void Reading() { //値の読込
 			short[] dat = new short[2];
 			// Register 0x300 holds the setpoint.
-			if (Read_data((ushort)regist.sp00, ref sv_vol, 0) != 0) return;
+			if (Read_data((short)regist.sp00, ref sv_vol, 0) != 0) return;
 			//レンジ読み込み
-			if (Read_data(((ushort)regist.sp28_l), ref dat[0], 1) != 0) return;
+			if (Read_data(((short)regist.sp28_l), ref dat[0], 1) != 0) return;
 			svl = dat[0]; svh = dat[1];
 			//実行フラグ
-			if (Read_data(((ushort)regist.system_mode), ref dat[0], 0) != 0) return;
+			if (Read_data(((short)regist.system_mode), ref dat[0], 0) != 0) return;
 			if ((dat[0] & 0x1) != 0) exe_flg = true; //停止、リセット時はフラグ立たない→変更可能
 		}
 
 		public override void Writing() {//データ書込
 			// Nothing is written while bit 0 shows the controller running.
 			if (!exe_flg) {
-				Write_data((ushort)regist.sp00, sv_vol);
+				Write_data((short)regist.sp00, sv_vol);
 			}
 		}
 

@@ -261,7 +261,7 @@ namespace priroza
                 ii++;
             }
             parent_form.make_cmb(ref cmb, cbx);
-            cmb.SelectedValue = (int)((op >> 28) & 0x03);
+            cmb.SelectedValue = (short)((op >> 28) & 0x03);
 
         }
 
@@ -313,7 +313,7 @@ namespace priroza
             }
 
                 parent_form.make_cmb(ref cmb, cbx);
-                cmb.SelectedValue = val;
+                cmb.SelectedValue = (short)(val);
 
         }
 
@@ -389,7 +389,7 @@ namespace priroza
             }
 
             parent_form.make_cmb(ref cmb, cbx);
-            cmb.SelectedValue = val;
+            cmb.SelectedValue = (short)(val);
 
         }
 
@@ -434,7 +434,7 @@ namespace priroza
                 ii++;
             }
             parent_form.make_cmb(ref cmb, cbx);
-            cmb.SelectedValue = ((op >> 19) & 3);
+            cmb.SelectedValue = (short)(((op >> 19) & 3));
         }
 
         /// <summary>

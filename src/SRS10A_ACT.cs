@@ -118,12 +118,12 @@ namespace priroza
                     // Inside this block bit 0 is already known to be set, so each of these
                     // conditional expressions always picks its first address: 1543, 1540 and 1547.
                     // These match the addresses used in Reading.
-                    if (!di_act2 && 0 < Write_data((ushort)((parent_form.m_machine_type[parent_form.m_sel_index].m_op_flg & 0x1) == 1 ? 1543 : 1542), out_act2, true, false))
+                    if (!di_act2 && 0 < Write_data((short)((parent_form.m_machine_type[parent_form.m_sel_index].m_op_flg & 0x1) == 1 ? 1543 : 1542), out_act2, true, false))
                         return;
-                    if (0 < Write_data((ushort)((parent_form.m_machine_type[parent_form.m_sel_index].m_op_flg & 0x1) == 1 ? 1540 : 1539), out_c2, true, false))
+                    if (0 < Write_data((short)((parent_form.m_machine_type[parent_form.m_sel_index].m_op_flg & 0x1) == 1 ? 1540 : 1539), out_c2, true, false))
                         return;
                     //OUT2ソフト警報設定値の書き込み
-                    Write_data((ushort)((parent_form.m_machine_type[parent_form.m_sel_index].m_op_flg & 0x1) == 1 ? 1547 : 1550), out_soft2, true, false);
+                    Write_data((short)((parent_form.m_machine_type[parent_form.m_sel_index].m_op_flg & 0x1) == 1 ? 1547 : 1550), out_soft2, true, false);
                 }
             }
         }

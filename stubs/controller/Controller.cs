@@ -16,7 +16,7 @@ namespace controller
 {
     static class Controller
     {
-        const int PV = 0x0100, EXSV = 0x0101, SV = 0x0300, SVNO = 0x0106;
+        const int PV = 0x0100, EXSV = 0x0101, STATUS = 0x0104, SV = 0x0300, SVNO = 0x0106, RANGE = 0x0705, PTN_CNT = 2072;
         // Reply codes of the text protocol: "00" is success; these two are the stand-in's own.
         const string ERR_CMD = "01", ERR_BCC = "02";
         const int GAP = 100;    // ms of silence that ends a frame
@@ -84,8 +84,9 @@ namespace controller
             SortedDictionary<int, short> m;
             if (!banks.TryGetValue(unit * 16 + sub, out m))
             {
-                // PV and SV so monitoring shows a value; SV number 1, as the SV pages expect 1..n.
-                m = new SortedDictionary<int, short> { { PV, 250 }, { SV, 500 }, { SVNO, 1 } };
+                // Power-on values a unit never reads as 0: PV and SV so monitoring shows a value, SV
+                // number 1 (pages expect 1..n), input range 5 (K thermocouple) and one program pattern.
+                m = new SortedDictionary<int, short> { { PV, 250 }, { SV, 500 }, { SVNO, 1 }, { RANGE, 5 }, { PTN_CNT, 1 } };
                 banks[unit * 16 + sub] = m;
                 dirty = true;
             }
@@ -109,7 +110,14 @@ namespace controller
         {
             lock (banks)
             {
-                Bank(unit, sub)[adr] = data;
+                SortedDictionary<int, short> m = Bank(unit, sub);
+                m[adr] = data;
+                // Command registers show in the status the pages read back: the SV number chosen
+                // at 0x0180 at 0x0106, the COM/LOCAL switch at 0x018C in bit 8 of 0x0104.
+                if (adr == 0x0180) m[SVNO] = data;
+                short st;
+                m.TryGetValue(STATUS, out st);
+                if (adr == 0x018C) m[STATUS] = (short)(data != 0 ? st | 0x0100 : st & ~0x0100);
                 dirty = true;
                 Dump();
             }

@@ -18,6 +18,7 @@ namespace priroza
         public AlarmList(Priroza parent)
         {
             parent_form = parent;
+            machineInfo_Ini.SetFileName("Machine_info.ini");
             InitializeComponent();
         }
 
@@ -36,7 +37,6 @@ namespace priroza
         {
             Brivaria_type mt = parent_form.m_machine_type;
             int row = 0;
-            machineInfo_Ini.SetFileName("Machine_info.ini");
             for (int i = 0; i < mt.Count; i++)
             {
                 for (int j = 0; j < Brivaria_type.STATUS_SIZE; j++)

@@ -260,54 +260,54 @@ public class FP23_Exec
         // The high byte goes to the odd slot and the low byte to the even slot. For example,
         // 0x0305 gives cmb_1 = 3 and cmb_2 = 5. The mask drops the sign bits that >> copies in
         // from a negative short.
-        cmb_1.SelectedValue = (link1_2 >> 8) & 0x00FF;
+        cmb_1.SelectedValue = (short)((link1_2 >> 8) & 0x00FF);
         parent_form.make_fp23link_cmb(ref this.cmb_2, ptncnt);
-        cmb_2.SelectedValue = link1_2 & 0x00FF;
+        cmb_2.SelectedValue = (short)(link1_2 & 0x00FF);
 
         parent_form.make_fp23link_cmb(ref this.cmb_3, ptncnt);
-        cmb_3.SelectedValue = (link3_4 >> 8) & 0x00FF;
+        cmb_3.SelectedValue = (short)((link3_4 >> 8) & 0x00FF);
         parent_form.make_fp23link_cmb(ref this.cmb_4, ptncnt);
-        cmb_4.SelectedValue = link3_4 & 0x00FF;
+        cmb_4.SelectedValue = (short)(link3_4 & 0x00FF);
 
         parent_form.make_fp23link_cmb(ref this.cmb_5, ptncnt);
-        cmb_5.SelectedValue = (link5_6 >> 8) & 0x00FF;
+        cmb_5.SelectedValue = (short)((link5_6 >> 8) & 0x00FF);
         parent_form.make_fp23link_cmb(ref this.cmb_6, ptncnt);
-        cmb_6.SelectedValue = link5_6 & 0x00FF;
+        cmb_6.SelectedValue = (short)(link5_6 & 0x00FF);
 
         parent_form.make_fp23link_cmb(ref this.cmb_7, ptncnt);
-        cmb_7.SelectedValue = (link7_8 >> 8) & 0x00FF;
+        cmb_7.SelectedValue = (short)((link7_8 >> 8) & 0x00FF);
         parent_form.make_fp23link_cmb(ref this.cmb_8, ptncnt);
-        cmb_8.SelectedValue = link7_8 & 0x00FF;
+        cmb_8.SelectedValue = (short)(link7_8 & 0x00FF);
 
         parent_form.make_fp23link_cmb(ref this.cmb_9, ptncnt);
-        cmb_9.SelectedValue = (link9_10 >> 8) & 0x00FF;
+        cmb_9.SelectedValue = (short)((link9_10 >> 8) & 0x00FF);
         parent_form.make_fp23link_cmb(ref this.cmb_10, ptncnt);
-        cmb_10.SelectedValue = link9_10 & 0x00FF;
+        cmb_10.SelectedValue = (short)(link9_10 & 0x00FF);
 
         parent_form.make_fp23link_cmb(ref this.cmb_11, ptncnt);
-        cmb_11.SelectedValue = (link11_12 >> 8) & 0x00FF;
+        cmb_11.SelectedValue = (short)((link11_12 >> 8) & 0x00FF);
         parent_form.make_fp23link_cmb(ref this.cmb_12, ptncnt);
-        cmb_12.SelectedValue = link11_12 & 0x00FF;
+        cmb_12.SelectedValue = (short)(link11_12 & 0x00FF);
 
         parent_form.make_fp23link_cmb(ref this.cmb_13, ptncnt);
-        cmb_13.SelectedValue = (link13_14 >> 8) & 0x00FF;
+        cmb_13.SelectedValue = (short)((link13_14 >> 8) & 0x00FF);
         parent_form.make_fp23link_cmb(ref this.cmb_14, ptncnt);
-        cmb_14.SelectedValue = link13_14 & 0x00FF;
+        cmb_14.SelectedValue = (short)(link13_14 & 0x00FF);
 
         parent_form.make_fp23link_cmb(ref this.cmb_15, ptncnt);
-        cmb_15.SelectedValue = (link15_16 >> 8) & 0x00FF;
+        cmb_15.SelectedValue = (short)((link15_16 >> 8) & 0x00FF);
         parent_form.make_fp23link_cmb(ref this.cmb_16, ptncnt);
-        cmb_16.SelectedValue = link15_16 & 0x00FF;
+        cmb_16.SelectedValue = (short)(link15_16 & 0x00FF);
 
         parent_form.make_fp23link_cmb(ref this.cmb_17, ptncnt);
-        cmb_17.SelectedValue = (link17_18 >> 8) & 0x00FF;
+        cmb_17.SelectedValue = (short)((link17_18 >> 8) & 0x00FF);
         parent_form.make_fp23link_cmb(ref this.cmb_18, ptncnt);
-        cmb_18.SelectedValue = link17_18 & 0x00FF;
+        cmb_18.SelectedValue = (short)(link17_18 & 0x00FF);
 
         parent_form.make_fp23link_cmb(ref this.cmb_19, ptncnt);
-        cmb_19.SelectedValue = (link19_20 >> 8) & 0x00FF;
+        cmb_19.SelectedValue = (short)((link19_20 >> 8) & 0x00FF);
         parent_form.make_fp23link_cmb(ref this.cmb_20, ptncnt);
-        cmb_20.SelectedValue = link19_20 & 0x00FF;
+        cmb_20.SelectedValue = (short)(link19_20 & 0x00FF);
 
         // These controls are locked for the same condition under which Writing returns without
         // writing.

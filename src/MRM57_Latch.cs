@@ -98,8 +98,8 @@ namespace priroza
 			for (int i = 0; i < 4; i++)
 			{
 				this.lbl_ev[i] = new Label();
-				this.lbl_ev[i].Location = new System.Drawing.Point(20, 23 + 30 * i);
-				this.lbl_ev[i].Size = new System.Drawing.Size(60, 12);
+				this.lbl_ev[i].Location = new System.Drawing.Point(20, 22 + 30 * i);
+				this.lbl_ev[i].Size = new System.Drawing.Size(60, 16);
 				this.lbl_ev[i].Text = "EV" + (i + 1);
 				this.cmb_lch[i] = new ComboBox();
 				this.cmb_lch[i].DropDownStyle = ComboBoxStyle.DropDownList;

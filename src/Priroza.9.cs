@@ -120,7 +120,7 @@ namespace priroza
         private void acc_cde_StripButton_Click(object sender, EventArgs e)
         {
             string code;
-            using (AccessCode form = new AccessCode(Resources.HOME_CODE, Resources.HOME_CODE))
+            using (AccessCode form = new AccessCode(Resources.HOME_CODE, "Enter the access code."))
             {
                 if (form.ShowDialog() != DialogResult.OK) return;
                 code = form.code;

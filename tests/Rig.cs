@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using priroza;
 
@@ -86,6 +87,9 @@ public sealed class Rig : IDisposable
 
     public void Dispose()
     {
+        // Ends a polling thread that start_communication may have started.
+        typeof(Priroza).GetField("tread_endflg", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Form, true);
+        Thread.Sleep(300);
         Form.PortClose();
         Form.Dispose();
         foreach (Process p in new[] { controller, socat })

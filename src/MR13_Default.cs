@@ -4,6 +4,33 @@ namespace priroza
 {
     public partial class MR13_Default : BaseSetForm
     {
+        /// <summary>
+        /// Registers by name, at the addresses the other MR13 pages use for the same settings
+        /// (status 288, run/reset 400, PID groups from 1024, events from 1280, DI 1408, output
+        /// action 1536, program from 2048).
+        /// </summary>
+        enum RWTxtids
+        {
+            R_RUN_FIX = 288, W_RUN_FIX = 400,       // run state / run-reset
+            R_CNTL_CHG = 288, W_CNTL_CHG = 2048,    // program mode bit / fixed or program control
+            R_INST_SC = 276,                        // scale low, high
+            W_INST_SC = 778, W_INST_SCSV = 779,     // SV limits
+            W_SC_SET2 = 1556, W_I_MARK = 1557, W_DOOR_DISP = 1554, W_DOOR_OP = 1555,
+            W_RAMPIR = 802, W_SEGDISP = 2184,
+            W_LOOP_CNT = 2181, W_LOOP_CTYPE = 2182, W_LOOP_SEGNO = 2183,
+            W_IN_REM = 794, W_BAIAS = 0x0701, W_DIEXT = 1408,
+            W_EVA1 = 1280, W_EVB1 = 1281, W_EVH1 = 1282, W_EVD1 = 1283, W_EVM1 = 1284, W_EVS1 = 1286,
+            W_EVA2 = 1296, W_EVB2 = 1297, W_EVH2 = 1298, W_EVD2 = 1299, W_EVM2 = 1300, W_EVS2 = 1302,
+            W_PROPB1 = 1024, W_INTG1 = 1025, W_DIFF1 = 1026, W_PTYP1 = 1027, W_SSTIME1 = 1028,
+            W_OUTL1 = 1029, W_OUTH1 = 1030, W_OUTGR1 = 1031,
+            W_ACT1 = 1536, W_AL1PB = 1538, W_AL1TY = 1539,
+        }
+        /* m_op_flg bits (MR13_Type): 26 program, 21 DI, 25 events, 22-23 remote */
+        enum E_options : uint { CNT_256 = 0x04000000, DI_EXT = 0x00200000, EV_FUNC = 0x02000000, RMT_SP = 0x00C00000 }
+        /* bits of status 288 */
+        enum Rid { RUN = 0x0001, RST_STOP = 0x8000 }
+        enum Al_PB { OFF = 0, INI_PB = 1 }
+
         // Defining the structure.
         m_infomation w_infomation;
         /// <summary>

@@ -693,24 +693,24 @@ namespace priroza
 		// (AL3 and AL4 only with four alarms, f231) and bit 26 the communication/DI option.
 		internal sd24_btn_tbl[] sd24_btn_info =
 		{
-			new sd24_btn_tbl(0x18000000, "LATCH"),
-			new sd24_btn_tbl(0x18000000, "AL1"),
-			new sd24_btn_tbl(0x18000000, "AL2"),
-			new sd24_btn_tbl((uint)eModelOP_flg.f231, "AL3"),
-			new sd24_btn_tbl((uint)eModelOP_flg.f231, "AL4"),
-			new sd24_btn_tbl(0x04000000, "DI"),
+			new sd24_btn_tbl(0x18000000, Properties.Resources.MSG_LCH_SET),
+			new sd24_btn_tbl(0x18000000, Properties.Resources.MSG_AL1_SET),
+			new sd24_btn_tbl(0x18000000, Properties.Resources.MSG_AL2_SET),
+			new sd24_btn_tbl((uint)eModelOP_flg.f231, Properties.Resources.MSG_AL3_SET),
+			new sd24_btn_tbl((uint)eModelOP_flg.f231, Properties.Resources.MSG_AL4_SET),
+			new sd24_btn_tbl(0x04000000, Properties.Resources.MSG_DI_SET),
 			new sd24_btn_tbl(0, Properties.Resources.MSG_MISC_SET),
 			new sd24_btn_tbl(0, Properties.Resources.MSG_RANGE_SET),
-			new sd24_btn_tbl(0, "SEQ/PTN"),
-			new sd24_btn_tbl(0, "PASSWORD"),
+			new sd24_btn_tbl(0, Properties.Resources.MSG_SQPM_SET),
+			new sd24_btn_tbl(0, Properties.Resources.MSG_PW_SET),
 		};
 
 		// One row per handler of sd16a_Button, in the same order.
 		internal sd24_btn_tbl[] sd16a_btn_info =
 		{
-			new sd24_btn_tbl(0x18000000, "LATCH"),
-			new sd24_btn_tbl(0x18000000, "AL1"),
-			new sd24_btn_tbl(0x18000000, "AL2"),
+			new sd24_btn_tbl(0x18000000, Properties.Resources.MSG_LCH_SET),
+			new sd24_btn_tbl(0x18000000, Properties.Resources.MSG_AL1_SET),
+			new sd24_btn_tbl(0x18000000, Properties.Resources.MSG_AL2_SET),
 			new sd24_btn_tbl(0, Properties.Resources.MSG_MISC_SET),
 			new sd24_btn_tbl(0, Properties.Resources.MSG_RANGE_SET),
 		};

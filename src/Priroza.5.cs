@@ -660,6 +660,65 @@ namespace priroza
         }
         /* MR13-----------------------------------------------------*/
 
+        /* m_op_flg bits of the MR13 (MR13_Type): 26 program, 25 events, 22-23 remote, 21 DI */
+        public enum op_mode : uint
+        {
+            op_none = 0,
+            op_controller = 0x04000000,     // the run page goes with the program option
+            op_prg = 0x04000000,
+            op_ev1 = 0x02000000,
+            op_ev2 = 0x02000000,
+            op_ev3 = 0x02000000,
+            op_rem0 = 0x00400000,
+            op_remlock = 0x00800000,
+            op_di = 0x00200000,
+        }
+        public enum pid2_mode : uint { wait_time = 0x04000000 }
+        /* the MR13's sub address 1 is the channel that runs fixed-value and program control */
+        public enum oparation_mode { fix_mode = 1 }
+        public enum event_info { ev_set_off, ev_set_1, ev_set_2, ev_set_3, ev_set_4, ev_set_5, ev_set_6, ev_set_7, ev_set_8, ev_set_9, ev_set_10 }
+        public enum event_num { EV_1, EV_2, EV_3 }
+        /* PID group of MR13_PID: 0 fixed-value control, 1-3 the program's */
+        public enum pid_set_num { SEL_DEF, PID_1, PID_2, PID_3 }
+        public enum start_adr { REG_PARA_AT = 0x0104 }
+        public enum wite_adr { MR13_INIT = 0x0184 }
+
+        // One row per handler of MR13_Button, in the same order.
+        internal sr90_btn_tbl[] mr13_btn_info =
+        {
+            new sr90_btn_tbl((uint)op_mode.op_controller, Resources.MSG_CONTROLLER),
+            new sr90_btn_tbl(0, Resources.MSG_SV_SET),
+            new sr90_btn_tbl(0, Resources.MSG_AT_SET),
+            new sr90_btn_tbl(0, Resources.MSG_PID_SET),
+            new sr90_btn_tbl((uint)op_mode.op_ev1, Resources.MSG_EV1_SET),
+            new sr90_btn_tbl((uint)op_mode.op_ev2, Resources.MSG_EV2_SET),
+            new sr90_btn_tbl((uint)op_mode.op_ev3, Resources.MSG_EV3_SET),
+            new sr90_btn_tbl(0, Resources.MSG_MISC_SET),
+            new sr90_btn_tbl(0, Resources.MSG_MISC2_SET),
+            new sr90_btn_tbl((uint)op_mode.op_di, Resources.MSG_DI_SET),
+            new sr90_btn_tbl((uint)(op_mode.op_rem0 | op_mode.op_remlock), Resources.MSG_REM_SET),
+            new sr90_btn_tbl(0, Resources.MSG_ACT_SET),
+            new sr90_btn_tbl(0, Resources.MSG_RANGE_SET),
+            new sr90_btn_tbl((uint)op_mode.op_prg, Resources.MSG_PROG_SET),
+            new sr90_btn_tbl((uint)op_mode.op_prg, Resources.MSG_PRG_PID1_SET),
+            new sr90_btn_tbl((uint)op_mode.op_prg, Resources.MSG_PRG_PID2_SET),
+            new sr90_btn_tbl((uint)op_mode.op_prg, Resources.MSG_PRG_PID3_SET),
+        };
+
+        // The MR13 input type (m_op_flg bits 29-31, coded as for the SR80) picks the SR80 range list.
+        internal struct_cmbbox[] mr13_range
+        {
+            get { return new[] { sr80_range_th, sr80_range_pt, sr80_range_mv, sr80_range_v, sr80_range_ma }[mr13_input()]; }
+        }
+        internal range_tbl[,] mr13_tbl
+        {
+            get { return new[] { sr80_tbl_th, sr80_tbl_pt, sr80_tbl_mv, sr80_tbl_v, sr80_tbl_ma }[mr13_input()]; }
+        }
+        int mr13_input()
+        {
+            return (int)Math.Min(m_machine_type[m_sel_index].m_op_flg >> 29, 4u);
+        }
+
         public void MR13_Button(int x, int y)
         {
             Int16 conter = 0;
@@ -739,7 +798,7 @@ namespace priroza
                     if (dp_x > (GROUP_SIZE * (int)conn_num.conn_4) + (((int)conn_num.conn_3) * (int)btn_dp.x_add))
                     {
                         dp_x = x;
-                        dp_y = y + ((int)btn_dp.y_add);
+                        dp_y += (int)btn_dp.y_add;
                     }
                     conter++;
                 }
@@ -769,7 +828,7 @@ namespace priroza
                         if (dp_x > (GROUP_SIZE * (int)conn_num.conn_4) + (((int)conn_num.conn_3) * (int)btn_dp.x_add))
                         {
                             dp_x = x;
-                            dp_y = y + ((int)btn_dp.y_add);
+                            dp_y += (int)btn_dp.y_add;
                         }
                         conter++;
                     }

@@ -85,6 +85,36 @@ public sealed class Rig : IDisposable
         return 0;
     }
 
+    /// <summary>
+    /// A private field of a page or of the main form.
+    /// </summary>
+    public static object Field(object o, string name)
+    {
+        return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+    }
+
+    public static void SetField(object o, string name, object value)
+    {
+        o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(o, value);
+    }
+
+    /// <summary>
+    /// The captions of the model buttons that footer_Disp shows for the selected controller.
+    /// </summary>
+    public string Buttons()
+    {
+        Form.footer_Disp(Form.m_sel_index);
+        System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
+        foreach (System.Windows.Forms.Control c in Form.splitContainer2.Panel2.Controls)
+        {
+            if (c is System.Windows.Forms.Button && c.Location.Y > 5)
+            {
+                names.Add(c.Text);
+            }
+        }
+        return string.Join("|", names);
+    }
+
     public void Dispose()
     {
         // Ends a polling thread that start_communication may have started.

@@ -172,6 +172,7 @@ namespace priroza
                 for (int j = 0; j < CSV_10MIN; j++)
                 {
                     s_onof[i, j] = new Label();
+                    s_pic[i, j] = new PictureBox();
                 }
                 int slot = i;
                 m_call_back[i] = delegate (object sender, MouseEventArgs e) { Slot_Select(slot); };

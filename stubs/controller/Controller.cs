@@ -16,7 +16,7 @@ namespace controller
 {
     static class Controller
     {
-        const int PV = 0x0100, EXSV = 0x0101, STATUS = 0x0104, SV = 0x0300, SVNO = 0x0106, SC_H = 0x0115, RANGE = 0x0705, RANGE_SC_H = 0x0709, PTN_CNT = 2072;
+        const int PV = 0x0100, EXSV = 0x0101, STATUS = 0x0104, SV = 0x0300, SVNO = 0x0106, SC_H = 0x0115, RANGE = 0x0705, RANGE_SC_H = 0x0709, PTN_CNT = 2072, PTN_SEL = 2304, STP_SEL = 2305;
         // Reply codes of the text protocol: "00" is success; these two are the stand-in's own.
         const string ERR_CMD = "01", ERR_BCC = "02";
         const int GAP = 100;    // ms of silence that ends a frame
@@ -101,7 +101,7 @@ namespace controller
             {
                 SortedDictionary<int, short> m = Bank(unit, sub);
                 for (int i = 0; i < cnt; i++)
-                    m.TryGetValue((adr + i) & 0xFFFF, out d[i]);
+                    m.TryGetValue(Key(m, (adr + i) & 0xFFFF), out d[i]);
                 Dump();
             }
             return d;
@@ -112,7 +112,7 @@ namespace controller
             lock (banks)
             {
                 SortedDictionary<int, short> m = Bank(unit, sub);
-                m[adr] = data;
+                m[Key(m, adr)] = data;
                 // Command registers show in the status the pages read back: the SV number chosen
                 // at 0x0180 at 0x0106, the COM/LOCAL switch at 0x018C in bit 8 of 0x0104.
                 if (adr == 0x0180) m[SVNO] = data;
@@ -123,6 +123,19 @@ namespace controller
                 Dump();
             }
             Console.WriteLine("write unit " + unit + " sub " + sub + " " + adr.ToString("X4") + " = " + ((ushort)data).ToString("X4") + " (" + data + ")");
+        }
+
+        // The program window: the pattern block (2306-2383) belongs to the pattern chosen at 2304,
+        // the step block (2384-2447) to the step chosen at 2305 of that pattern. Such registers
+        // are kept under the address with the selection above it (shown so in the dump).
+        static int Key(SortedDictionary<int, short> m, int adr)
+        {
+            short ptn, stp;
+            m.TryGetValue(PTN_SEL, out ptn);
+            m.TryGetValue(STP_SEL, out stp);
+            if (adr >= 2306 && adr <= 2383) return adr | (ptn & 0xFF) << 16;
+            if (adr >= 2384 && adr <= 2447) return adr | (ptn & 0xFF) << 16 | (stp & 0x7F) << 24;
+            return adr;
         }
 
         // PV follows SV by a sixteenth of the difference a second, at least one count; the

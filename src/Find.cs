@@ -118,14 +118,21 @@ namespace priroza
             {
                 return;
             }
+            dataGridView1.EndEdit();
             foreach (DataGridViewRow r in dataGridView1.Rows)
             {
                 string name = (string)r.Cells[3].Value;
-                if ((r.Cells[2].Value == null) || (name == null) || (name == "") ||
-                    (name.IndexOfAny(System.IO.Path.GetInvalidFileNameChars()) >= 0))
+                if (r.Cells[2].Value == null)
+                {
+                    MessageBox.Show("Choose the model of each unit.");
+                    dataGridView1.CurrentCell = r.Cells[2];
+                    e.Cancel = true;
+                    return;
+                }
+                if ((name == null) || (name == "") || (name.IndexOfAny(System.IO.Path.GetInvalidFileNameChars()) >= 0))
                 {
                     MessageBox.Show(Properties.Resources.MSG_NAME_ERR);
-                    dataGridView1.CurrentCell = r.Cells[(r.Cells[2].Value == null) ? 2 : 3];
+                    dataGridView1.CurrentCell = r.Cells[3];
                     e.Cancel = true;
                     return;
                 }
@@ -230,6 +237,7 @@ namespace priroza
             this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.AllowUserToResizeRows = false;
             this.dataGridView1.RowHeadersWidth = 24;
+            this.dataGridView1.EditMode = DataGridViewEditMode.EditOnEnter;
             this.dataGridView1.Location = new System.Drawing.Point(12, 44);
             this.dataGridView1.Size = new System.Drawing.Size(604, 260);
             this.dataGridView1.Name = "dataGridView1";

@@ -191,7 +191,7 @@ namespace priroza
         private bool acc_cls_check()
         {
             if (m_cls_ok || ((m_acc_lock & (int)Lock_Mode.LOCK_CLOSE) == 0)) return true;
-            using (AccessCode form = new AccessCode(Resources.TITLE_APP_END, Resources.MSG_APP_END))
+            using (AccessCode form = new AccessCode(Resources.TITLE_APP_END, Resources.MSG_APP_END + " Enter the program exit password."))
             {
                 if (form.ShowDialog() != DialogResult.OK) return false;
                 if (form.code == m_pass_prgcls) return true;

@@ -214,6 +214,35 @@ public class ToolsTests
     }
 
     [Fact]
+    public void The_alarm_list_shows_an_alarm_the_polling_stamped()
+    {
+        using (Rig rig = new Rig(1))
+        {
+            rig.Select("SR93", 1);
+            // as Machine_info.ini's 0s/1s lines of SR90 load them
+            rig.Form.m_machine_type[0].m_status_com[0] = new m_status { com_adress = "0104", mask = 1 };
+            rig.Form.m_machine_type[0].m_status_com[1] = new m_status { com_adress = "0105", mask = 1, alert_flg = 1 };
+            rig.Form.Com_Write(0, 1, 0x0105, 0, 1);
+            rig.Form.start_communication();
+            for (int i = 0; i < 50 && rig.Form.m_machine_type[0].m_status_com[1].alert_date == null; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
+            rig.Form.m_com_flg = false;
+            typeof(Priroza).GetField("tread_endflg", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(rig.Form, true);
+            using (AlarmList list = new AlarmList(rig.Form))
+            {
+                list.Show();
+                DataGridView grid = list.Controls.OfType<DataGridView>().First();
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal(rig.Form.m_machine_type[0].m_status_com[1].alert_date, grid.Rows[0].Cells[0].Value);
+                Assert.Equal("SR93", grid.Rows[0].Cells[2].Value);
+                Assert.Equal("EV1", grid.Rows[0].Cells[3].Value);
+            }
+        }
+    }
+
+    [Fact]
     public void The_alarm_list_shows_the_lamp_caption_or_the_units_own_message()
     {
         Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);

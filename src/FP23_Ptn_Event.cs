@@ -152,7 +152,7 @@ namespace priroza
 	        // Disabling a group box also disables every box inside it, whatever state the
 	        // per-channel checks above gave.
 	        if ((prog_form.m_op_flg & prog_form.OP_DIO) != prog_form.OP_DIO)
-		        groupBox2.Enabled = false;
+		        grp_dio.Enabled = false;
 	        if ((prog_form.m_op_flg & prog_form.OP_DO) != prog_form.OP_DO)
 		        grp_do.Enabled = false;
         }

@@ -114,13 +114,12 @@ namespace priroza
             if (evdo_disp_check(1, 11)) txt_do12.Enabled = true; else txt_do12.Enabled = false;
             if (evdo_disp_check(1, 12)) txt_do13.Enabled = true; else txt_do13.Enabled = false;
             // Disabling a GroupBox disables every child, so this overrides the per-field checks
-            // above for txt_do1 to txt_do5 when the OP_DIO bit is clear.
+            // above for txt_do6 to txt_do9 when the OP_DIO bit is clear.
             if ((prog_form.m_op_flg & prog_form.OP_DIO) != prog_form.OP_DIO)
             {
-                groupBox2.Enabled = false;
+                grp_dio.Enabled = false;
             }
-            // When the OP_DO bit is clear, this disables txt_do10 to txt_do13 in the same way. The
-            // txt_do6 to txt_do9 group has no option check here.
+            // When the OP_DO bit is clear, this disables txt_do10 to txt_do13 in the same way.
             if ((prog_form.m_op_flg & prog_form.OP_DO) != prog_form.OP_DO)
             {
                 grp_do.Enabled = false;

@@ -1730,10 +1730,10 @@ namespace priroza {
 						return false;
 					if((str[3] < '0')||(str[3] > '9'))
 						return false;
-					// With keta 1, "30:5" becomes "030:05".
+					// "30:5" becomes "30:05", or "030:05" with keta 1.
 					if(keta == 1)
 						str = "0" + str;
-					str = str.Insert(4, "0");
+					str = str.Insert(str.Length - 1, "0");
 				}
 				else
 					return false;

@@ -64,11 +64,13 @@ namespace priroza
         /// </summary>
         private void ViewInit()
         {
-            // i is the index of the row just added. This holds only because the grid starts empty
-            // and AllowUserToAddRows is false, so there is no trailing new-row line. Every block
-            // must add one row before writing Rows[i] and increment i after it.
+            // i is the index of the row just added. This holds only because the grid is cleared
+            // first (a file read builds it again) and AllowUserToAddRows is false, so there is no
+            // trailing new-row line. Every block must add one row before writing Rows[i] and
+            // increment i after it.
             int i = 0;
 
+            dataGridView1.Rows.Clear();
             dataGridView1.Rows.Add();
             dataGridView1.Rows[i].Cells[0].Value = Properties.Resources.MSG_PRG_MD;	//	Property
             dataGridView1.Rows[i].Cells[1].Value = Properties.Resources.MSG_PROG_MODE;	//	"Operation mode";

@@ -620,6 +620,92 @@ namespace priroza
             }
             GC.Collect();
         }
+        // One row per handler of FP93_Button, in the same order. Bit 27 is the DO option and 25-26
+        // the analog output (the bits fp93_DO_Click and fp93_ANA_Click test).
+        internal sr90_btn_tbl[] fp93_btn_info =
+        {
+            new sr90_btn_tbl(0, Properties.Resources.MSG_CONTROLLER),
+            new sr90_btn_tbl(0, Properties.Resources.MSG_FIX_SET),
+            new sr90_btn_tbl(0, Properties.Resources.MSG_OUT_SET),
+            new sr90_btn_tbl(0, Properties.Resources.MSG_AT_SET),
+            new sr90_btn_tbl(0, Properties.Resources.MSG_PID_SET),
+            new sr90_btn_tbl(0, Properties.Resources.MSG_ZONE_SET),
+            new sr90_btn_tbl(0, Properties.Resources.MSG_EV1_SET),
+            new sr90_btn_tbl(0, Properties.Resources.MSG_EV2_SET),
+            new sr90_btn_tbl(0, Properties.Resources.MSG_EV3_SET),
+            new sr90_btn_tbl(0x08000000, Properties.Resources.MSG_DO_SET),
+            new sr90_btn_tbl(0, Properties.Resources.MSG_MISC_SET),
+            new sr90_btn_tbl(0, Properties.Resources.MSG_MISC2_SET),
+            new sr90_btn_tbl(0, Properties.Resources.MSG_PROG_SET),
+            new sr90_btn_tbl(0, Properties.Resources.MSG_DI_SET),
+            new sr90_btn_tbl(0x06000000, Properties.Resources.MSG_ANA_SET),
+            new sr90_btn_tbl(0, Properties.Resources.MSG_ACT_SET),
+            new sr90_btn_tbl(0, Properties.Resources.MSG_RANGE_SET),
+        };
+
+        // FP93 takes the input ranges of the FP family (FP33).
+        internal struct_cmbbox[] fp93_range_c { get { return fp33_range_c; } }
+        internal struct_cmbbox[] fp93_range_f { get { return fp33_range_f; } }
+        internal range_tbl[,] fp93_tbl_c { get { return fp33_tbl_c; } }
+        internal range_tbl[,] fp93_tbl_f { get { return fp33_tbl_f; } }
+
+        /* EV(flg 0)/DO(flg 1)の動作種類リスト */
+        public void make_evdo_cmb(ref ComboBox cmb, int flg)
+        {
+            // Events: FP93_Event takes the list position as the mode, so 0..7 stay contiguous
+            // (1-4 deviation rows of lvl_mnmx, 5-6 scale range, 7 none).
+            anacmd_tbl[] ev = {
+                new anacmd_tbl(0, 0, "non"), new anacmd_tbl(1, 0, "Hd"), new anacmd_tbl(2, 0, "Ld"),
+                new anacmd_tbl(3, 0, "od"), new anacmd_tbl(4, 0, "id"), new anacmd_tbl(5, 0, "HA"),
+                new anacmd_tbl(6, 0, "LA"), new anacmd_tbl(7, 0, "So") };
+            // DO: 4 and 5 drive several outputs (FP93_DIDO locks the rows they use).
+            anacmd_tbl[] dout = {
+                new anacmd_tbl(0, 0, "non"), new anacmd_tbl(1, 0, "rUn"), new anacmd_tbl(2, 0, "HLd"),
+                new anacmd_tbl(3, 0, "EndS"), new anacmd_tbl(4, 0, "Ptn No. (DO2-3)"),
+                new anacmd_tbl(5, 0, "Stp No. (DO1-4)"), new anacmd_tbl(6, 0, "tS1"), new anacmd_tbl(7, 0, "tS2") };
+            anacmd_tbl[] tbl = (flg == 0) ? ev : dout;
+            struct_cmbbox[] box = new struct_cmbbox[tbl.Length];
+            for (int i = 0; i < tbl.Length; i++)
+                box[i] = new struct_cmbbox(tbl[i].di_md, tbl[i].md_str);
+            make_cmb(ref cmb, box);
+        }
+
+        /* DI2-4(inx 0-2)の動作種類リスト */
+        public void make_di_cmb(ref ComboBox cmb, int inx)
+        {
+            // 5 uses DI2-DI4 and is offered on DI2 only, 4 uses DI3-DI4 and is offered on DI3 only.
+            anacmd_tbl[] di = {
+                new anacmd_tbl(0, 0, "non"), new anacmd_tbl(1, 0, "rUn"), new anacmd_tbl(2, 0, "HLd"),
+                new anacmd_tbl(3, 0, "AdV"), new anacmd_tbl(4, 0, "Ptn (DI3-4)"),
+                new anacmd_tbl(5, 0, "Ptn (DI2-4)"), new anacmd_tbl(6, 0, "FiX") };
+            struct_cmbbox[] box = new struct_cmbbox[di.Length];
+            short cnt = 0;
+            for (int i = 0; i < di.Length; i++)
+            {
+                if ((di[i].di_md == 5 && inx != 0) || (di[i].di_md == 4 && inx != 1))
+                    continue;
+                box[cnt++] = new struct_cmbbox(di[i].di_md, di[i].md_str);
+            }
+            make_cmb(ref cmb, box);
+        }
+
+        /* 待機動作リスト（0:OFF、1～3） */
+        public void make_evwait_cmb(ref ComboBox cmb)
+        {
+            struct_cmbbox[] wt = {
+                new struct_cmbbox(0, "OFF"), new struct_cmbbox(1, "1"),
+                new struct_cmbbox(2, "2"), new struct_cmbbox(3, "3") };
+            make_cmb(ref cmb, wt);
+        }
+
+        /* アナログ出力種類（0,1はスケール、2は0～100%） */
+        public void make_fp93ana_cmb(ref ComboBox cmb)
+        {
+            struct_cmbbox[] ana = {
+                new struct_cmbbox(0, "PV"), new struct_cmbbox(1, "SV"), new struct_cmbbox(2, "OUT") };
+            make_cmb(ref cmb, ana);
+        }
+
         //一括表示
         public void FP93_Button(int x, int y)
         {

@@ -283,8 +283,8 @@ namespace priroza
         {
             ComboBox cmb = new ComboBox();
             cmb.DropDownStyle = list ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
-            cmb.Location = new Point(96, y);
-            cmb.Size = new Size(100, 20);
+            cmb.Location = new Point(102, y);
+            cmb.Size = new Size(94, 20);
             cmb.Tag = i;
             grp.Controls.Add(cmb);
             return cmb;
@@ -295,13 +295,13 @@ namespace priroza
             Label lbl = new Label();
             lbl.Text = str;
             lbl.Location = new Point(x, y + 3);
-            lbl.Size = new Size(86, 15);
+            lbl.Size = new Size(92, 15);
             parent.Controls.Add(lbl);
         }
 
         private void InitializeComponent()
         {
-            string[] lbl_str = { "Mode", "Level", "Deadband", "Standby", "Delay", "Action", "Standby out" };
+            string[] lbl_str = { "Mode", "Level", "Hysteresis (d)", "Delay time (dL)", "Standby", "Output at error", "Output action" };
 
             grp_ev = new GroupBox[count];
             lbl_ch = new Label[count];
@@ -321,12 +321,12 @@ namespace priroza
                 lbl_ch[i] = new Label();
                 lbl_ch[i].Text = "Channel";
                 lbl_ch[i].Location = new Point(x + 8, 15);
-                lbl_ch[i].Size = new Size(86, 15);
+                lbl_ch[i].Size = new Size(92, 15);
                 cmb_ch[i] = new ComboBox();
                 cmb_ch[i].DropDownStyle = ComboBoxStyle.DropDownList;
                 cmb_ch[i].Items.AddRange(new object[] { "CH1", "CH2" });
-                cmb_ch[i].Location = new Point(x + 96, 12);
-                cmb_ch[i].Size = new Size(100, 20);
+                cmb_ch[i].Location = new Point(x + 102, 12);
+                cmb_ch[i].Size = new Size(94, 20);
                 cmb_ch[i].Tag = i;
                 cmb_ch[i].SelectedIndexChanged += new EventHandler(cmb_ch_SelectedIndexChanged);
                 this.Controls.Add(lbl_ch[i]);
@@ -347,8 +347,8 @@ namespace priroza
                 TextBox[] txt = { txt_evlvl[i], txt_evdf[i] };
                 for (int j = 0; j < 2; j++)
                 {
-                    txt[j].Location = new Point(96, 50 + j * 28);
-                    txt[j].Size = new Size(100, 19);
+                    txt[j].Location = new Point(102, 50 + j * 28);
+                    txt[j].Size = new Size(94, 19);
                     txt[j].TextAlign = HorizontalAlignment.Right;
                     txt[j].Tag = i;
                     grp_ev[i].Controls.Add(txt[j]);
@@ -357,15 +357,15 @@ namespace priroza
                 txt_evlvl[i].Leave += new EventHandler(txt_evlvl_Leave);
                 txt_evdf[i].Enter += new EventHandler(txt_evdf_Enter);
                 txt_evdf[i].Leave += new EventHandler(txt_evdf_Leave);
-                cmb_wait[i] = new_cmb(grp_ev[i], i, 106, true);
+                cmb_wait[i] = new_cmb(grp_ev[i], i, 134, true);
                 cmb_wait[i].Items.AddRange(new object[] { "0", "1", "2", "3" });
-                cmb_delay[i] = new_cmb(grp_ev[i], i, 134, false);
-                cmb_delay[i].Items.Add("Off");
+                cmb_delay[i] = new_cmb(grp_ev[i], i, 106, false);
+                cmb_delay[i].Items.Add("OFF");
                 cmb_delay[i].Enter += new EventHandler(cmb_delay_Enter);
                 cmb_delay[i].Leave += new EventHandler(cmb_delay_Leave);
-                cmb_act[i] = new_cmb(grp_ev[i], i, 162, true);
-                cmb_act[i].Items.AddRange(new object[] { "Normal open", "Normal close" });
-                cmb_stby[i] = new_cmb(grp_ev[i], i, 190, true);
+                cmb_act[i] = new_cmb(grp_ev[i], i, 190, true);
+                cmb_act[i].Items.AddRange(new object[] { "Normal", "Reverse" });
+                cmb_stby[i] = new_cmb(grp_ev[i], i, 162, true);
                 cmb_stby[i].Items.AddRange(new object[] { "OFF", "ON" });
                 this.Controls.Add(grp_ev[i]);
             }

@@ -230,7 +230,8 @@ namespace priroza
             struct_cmbbox[] stc_evdo_tbl = new struct_cmbbox[FP_EVMD_MAX + 1];
             for (int i = 0; i <= FP_EVMD_MAX; i++)
             {
-                stc_evdo_tbl[i] = new struct_cmbbox(i, (i < md_str.Length) ? md_str[i] : "Mode " + i.ToString());
+                stc_evdo_tbl[i] = new struct_cmbbox(i, (i < md_str.Length) ? md_str[i]
+                    : (i == 11) ? "Logic" : (i == 25) ? "Deviation" : (i == 26) ? "Band" : "Mode " + i.ToString());
             }
             parent_form.make_cmb(ref cmb, stc_evdo_tbl);
         }

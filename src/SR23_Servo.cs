@@ -92,12 +92,9 @@ namespace priroza
 
         }
 
-        /// <summary>
-        /// Unlike SD16A_Misc_Load, this handler does not call ComExec before filling the controls,
-        /// so the fields must already hold device values when the form loads.
-        /// </summary>
         private void SR23_Servo_Load(object sender, EventArgs e)
         {
+            ComExec(0, true);
 
             this.txt_motm.Text = this.parent_form.text_change(this.sev_mt, 0);
 
@@ -144,8 +141,7 @@ namespace priroza
         }
 
         /// <summary>
-        /// This handler only copies the controls back into the fields and never calls ComExec. The
-        /// scale passed for each field must match the one used in the Load handler.
+        /// The scale passed for each field must match the one used in the Load handler.
         /// </summary>
         private void btn_ok_Click(object sender, EventArgs e)
         {
@@ -165,7 +161,7 @@ namespace priroza
             this.sev_di5=(short)this.parent_form.vol_change(this.txt_di5.Text , 0);
             this.sev_di6=(short)this.parent_form.vol_change(this.txt_di6.Text , 0);
             this.sev_di7 = (short)this.parent_form.vol_change(this.txt_di7.Text, 0);
-
+            ComExec(1, true);
         }
 
         private void txt_motm_Leave(object sender, EventArgs e)

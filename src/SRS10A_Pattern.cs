@@ -281,19 +281,19 @@ namespace priroza
             // labels
             // 
             this.label1.Location = new Point(12, 18);
-            this.label1.Size = new Size(110, 12);
+            this.label1.Size = new Size(110, 17);
             this.label1.Text = Properties.Resources.MSG_END_STEP;
             this.label2.Location = new Point(12, 48);
-            this.label2.Size = new Size(110, 12);
+            this.label2.Size = new Size(110, 17);
             this.label2.Text = Properties.Resources.MSG_PTN_EXEC_CNT;
             this.label3.Location = new Point(12, 78);
-            this.label3.Size = new Size(110, 12);
+            this.label3.Size = new Size(110, 17);
             this.label3.Text = Properties.Resources.MSG_START_SV;
-            this.label4.Location = new Point(12, 108);
-            this.label4.Size = new Size(110, 24);
+            this.label4.Location = new Point(12, 102);
+            this.label4.Size = new Size(110, 32);
             this.label4.Text = Properties.Resources.MSG_GUA_ZONE;
             this.label5.Location = new Point(12, 144);
-            this.label5.Size = new Size(110, 12);
+            this.label5.Size = new Size(110, 17);
             this.label5.Text = Properties.Resources.MSG_PV_START;
             // 
             // cmb_stp

@@ -260,7 +260,7 @@ namespace priroza
 
             parent_form.make_cmb(ref cmb, cmb_ptbl);
             // Re-selects from op, so a rebuild keeps the current -2 choice.
-            cmb.SelectedValue = (op >> 29) & 0x03;
+            cmb.SelectedValue = (short)((op >> 29) & 0x03);
         }
 
         //-3型の仕様作成
@@ -364,7 +364,7 @@ namespace priroza
             }
 
             parent_form.make_cmb(ref cmb, cmb_ptbl);
-            cmb.SelectedValue = d_no;
+            cmb.SelectedValue = (short)d_no;
         }
 
         //ＡＮＡ出型の仕様作成
@@ -404,7 +404,7 @@ namespace priroza
             }
 
             parent_form.make_cmb(ref cmb, cmb_ptbl);
-            cmb.SelectedValue = (op >> 19) & 0x03;
+            cmb.SelectedValue = (short)((op >> 19) & 0x03);
 
         }
 
@@ -460,7 +460,7 @@ namespace priroza
             }
 
             parent_form.make_cmb(ref cmb, cmb_ptbl);
-            cmb.SelectedValue = d_no;
+            cmb.SelectedValue = (short)d_no;
         }
         
         //リストボックスのプロパティ＆セット

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -17,6 +18,100 @@ public class FP33Tests
     static string[] Items(ComboBox cmb)
     {
         return ((struct_cmbbox[])cmb.DataSource).Select(c => c.Name).ToArray();
+    }
+
+    static void Seed(Rig rig, int adr, int value)
+    {
+        Assert.Equal(0u, rig.Form.Com_Write(rig.Form.m_com_str, 1, (short)adr, rig.Form.m_com_bcc, (short)value));
+    }
+
+    static void Call(object o, string method, params object[] args)
+    {
+        o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+    }
+
+    [Fact]
+    public void Program_page_reads_a_pattern_edits_a_step_writes_it_and_saves_it_to_a_file()
+    {
+        using (Rig rig = new Rig(1))
+        {
+            rig.Select("FP33", 1);
+            Seed(rig, 2072, 2);         // two patterns: 90 steps each
+            Seed(rig, 779, 4000);       // SV high limit 400.0
+            for (int p = 1; p <= 2; p++)
+            {
+                Seed(rig, 2304, p);     // pattern window
+                Seed(rig, 2307, 3);     // three steps
+            }
+            Seed(rig, 2305, 1);
+            Seed(rig, 2384, 100);       // pattern 2, step 1: SV 10.0
+            using (FP33_PROG prog = new FP33_PROG(rig.Form))
+            {
+                prog.Reading_data();
+                Assert.Equal(90, prog.STEP_MAX);
+                Assert.Equal(3, prog.end_step[1]);
+                Assert.Equal(100, prog.step_sv[90]);
+
+                // the pattern page edits pattern 1: step 1 SV and time, TS1 ON off
+                prog.ptn_index = 0;
+                using (FP33_Pattern page = new FP33_Pattern(rig.Form, prog))
+                {
+                    page.Show();
+                    DataGridView grid = page.Controls.OfType<DataGridView>().Single();
+                    grid[0, 0].Value = "250.0";
+                    grid[1, 0].Value = "1:30";
+                    grid[3, 0].Value = "off";
+                    for (int c = 0; c < 4; c++)
+                    {
+                        Call(page, "grid_stp_CellEndEdit", grid, new DataGridViewCellEventArgs(c, 0));
+                    }
+                    Call(page, "btn_ok_Click", page, System.EventArgs.Empty);
+                }
+                Assert.Equal(2500, prog.step_sv[0]);
+                Assert.Equal(90, prog.step_tm[0]);      // time mode 0: minutes
+                Assert.Equal(-1, prog.ts1on_tm[0]);
+
+                prog.Writing_data();
+                // pattern 1, step 1 (the stand-in keeps the window registers under the selection)
+                Assert.Equal(2500, rig.Reg(2384 | 1 << 16 | 1 << 24));
+                Assert.Equal(90, rig.Reg(2385 | 1 << 16 | 1 << 24));
+
+                string file = Path.Combine(rig.Dir, "p.fp33");
+                prog.make_save_data();
+                FP33_PatternParameters.WriteBinaryData(file, prog.Save_data);
+                prog.step_sv[0] = 0;
+                object data;
+                FP33_PatternParameters.ReadBinaryData(file, out data);
+                prog.read_save_data((FP33_Pattern_Data)data);
+                Assert.Equal(2500, prog.step_sv[0]);
+                Assert.Equal(2, prog.ptn_cnt);
+            }
+        }
+    }
+
+    [Theory]
+    [InlineData("1:5", 0, "01:05")]
+    [InlineData("1.30", 0, "01:30")]
+    [InlineData("30:5", 0, "30:05")]
+    [InlineData("30:5", 1, "030:05")]
+    [InlineData("123:4", 1, "123:04")]
+    [InlineData("345:12", 1, "300:00")]     // top of the range
+    [InlineData("123:45", 0, null)]         // three-digit hours need keta 1
+    [InlineData("1:75", 0, null)]
+    public void Step_times_are_normalised_or_refused(string text, short keta, string result)
+    {
+        using (Rig rig = new Rig(1))
+        {
+            rig.Select("FP33", 1);
+            using (FP33_PROG prog = new FP33_PROG(rig.Form))
+            {
+                Assert.Equal(result != null, prog.TimeChk(ref text, 1, keta));
+                if (result != null)
+                {
+                    Assert.Equal(result, text);
+                }
+            }
+        }
     }
 
     [Theory]

@@ -156,7 +156,7 @@ namespace priroza
             this.ShowIcon = false;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Name = "SR80_DI";
-            this.Text = Properties.Resources.MSG_DI_SET;
+            this.Text = "SR80 DI setting";
             this.Load += new EventHandler(this.SR80_DI_Load);
             this.ResumeLayout(false);
         }

@@ -235,7 +235,7 @@ namespace priroza
             this.ShowIcon = false;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Name = "SR80_Misc2";
-            this.Text = Properties.Resources.MSG_MISC3_SET;
+            this.Text = "SR80 SV ramp setting";
             this.Load += new EventHandler(this.SR80_Misc2_Load);
             this.ResumeLayout(false);
         }

@@ -375,7 +375,7 @@ namespace priroza
             this.ShowIcon = false;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Name = "SR80_Range";
-            this.Text = Properties.Resources.MSG_RANGE_SET;
+            this.Text = "Range setting";
             this.Load += new EventHandler(this.SR80_Range_Load);
             this.ResumeLayout(false);
         }

@@ -177,7 +177,7 @@ namespace priroza
             this.ShowIcon = false;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Name = "SR80_SV";
-            this.Text = Properties.Resources.MSG_SV_SET;
+            this.Text = "SR80 SV setting";
             this.Load += new EventHandler(this.SR80_SV_Load);
             this.ResumeLayout(false);
         }

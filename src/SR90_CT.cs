@@ -247,7 +247,7 @@ namespace priroza
             this.ShowIcon = false;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Name = "SR90_CT";
-            this.Text = Properties.Resources.MSG_CT_SET;
+            this.Text = "CT setting";
             this.Load += new EventHandler(this.SR90_CT_Load);
             this.ResumeLayout(false);
         }

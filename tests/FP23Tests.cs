@@ -31,27 +31,30 @@ public class FP23Tests
                 page.str_ptn = 3;
                 for (int i = 0; i < page.ptn_cnt; i++)
                 {
-                    // the stand-in does not bank patterns: give every pattern the same values
-                    page.end_step[i] = 2;
-                    page.step_tm[page.get_step_index(i) + 1] = 0x0130;
-                    page.ptn_ev1[i] = 150;
+                    page.end_step[i] = (short)(1 + i % 3);
                 }
+                page.step_tm[page.get_step_index(5) + 1] = 0x0130;
+                page.ptn_ev1[19] = 150;
                 page.Writing_data();
                 Assert.Equal(0, page.com_return);
                 page.make_save_data();
                 FP23_PatternParameters.WriteBinaryData(file, page.Save_data);
             }
+            // the pattern block is banked by pattern (2304), the step block also by step (2305)
             Assert.Equal(3, rig.Reg(2050));
-            Assert.Equal(2, rig.Reg(2307));
-            Assert.Equal(0x0130, rig.Reg(2385));
-            Assert.Equal(150, rig.Reg(2322));
+            Assert.Equal(1, rig.Reg(2307 | 1 << 16));
+            Assert.Equal(3, rig.Reg(2307 | 6 << 16));
+            Assert.Equal(0x0130, rig.Reg(2385 | 6 << 16 | 2 << 24));
+            Assert.Equal(150, rig.Reg(2322 | 20 << 16));
 
             using (FP23_PROG page = new FP23_PROG(rig.Form))
             {
                 page.Reading_data();
                 Assert.Equal(3, page.str_ptn);
-                Assert.Equal(2, page.end_step[5]);
+                Assert.Equal(3, page.end_step[5]);
+                Assert.Equal(2, page.end_step[19]);
                 Assert.Equal(0x0130, page.step_tm[page.get_step_index(5) + 1]);
+                Assert.Equal(150, page.ptn_ev1[19]);
             }
             using (FP23_PROG page = new FP23_PROG(rig.Form))
             {
@@ -60,7 +63,7 @@ public class FP23Tests
                 page.read_save_data((FP23_Pattern_Data)data);
                 Assert.Equal(3, page.str_ptn);
                 Assert.Equal(150, page.ptn_ev1[19]);
-                Assert.Equal(0x0130, page.step_tm[page.get_step_index(19) + 1]);
+                Assert.Equal(0x0130, page.step_tm[page.get_step_index(5) + 1]);
             }
         }
     }

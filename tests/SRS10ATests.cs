@@ -30,10 +30,15 @@ public class SRS10ATests
             SR80Tests.Seed(rig, 778, -1999);       // SV limits
             SR80Tests.Seed(rig, 779, 9999);
             SR80Tests.Seed(rig, 768, 300);         // fixed SV1
-            SR80Tests.Seed(rig, 2307, 2);          // end step of the selected pattern
-            SR80Tests.Seed(rig, 2384, 500);        // step SV, time 1:30, PID 2
-            SR80Tests.Seed(rig, 2385, 0x0130);
-            SR80Tests.Seed(rig, 2386, 2);
+            SR80Tests.Seed(rig, 2304, 1);          // pattern 1: two steps
+            SR80Tests.Seed(rig, 2307, 2);
+            for (short stp = 1; stp <= 2; stp++)
+            {
+                SR80Tests.Seed(rig, 2305, stp);    // step SV, time 1:30, PID 2
+                SR80Tests.Seed(rig, 2384, 400 + stp * 100);
+                SR80Tests.Seed(rig, 2385, 0x0130);
+                SR80Tests.Seed(rig, 2386, 2);
+            }
             SR80Tests.Seed(rig, 0x0104, status);
             using (SRS10A_PROG page = new SRS10A_PROG(rig.Form))
             {
@@ -43,14 +48,16 @@ public class SRS10ATests
                 if (written)
                 {
                     Assert.Equal(2, page.end_step[0]);
-                    Assert.Equal(new short[] { 500, 0x0130, 2 }, new[] { page.step_sv[1], page.step_tm[1], page.step_pid[1] });
+                    Assert.Equal(new short[] { 500, 600 }, page.step_sv.Take(2));
+                    Assert.Equal(new short[] { 0x0130, 2 }, new[] { page.step_tm[1], page.step_pid[1] });
                 }
                 page.fix_sv[1] = 450;
-                page.step_sv[1] = 600;
+                page.step_sv[1] = 700;
                 page.Writing_data();
             }
             Assert.Equal(written ? 450 : 0, rig.Reg(769));
-            Assert.Equal(written ? 600 : 500, rig.Reg(2384));
+            Assert.Equal(500, rig.Reg(2384 | 1 << 16 | 1 << 24));
+            Assert.Equal(written ? 700 : 600, rig.Reg(2384 | 1 << 16 | 2 << 24));
         }
     }
 
@@ -140,6 +147,34 @@ public class SRS10ATests
             rig.Form.make_SRS10Aevdo_cmb(ref cmb);
             Assert.Equal(count, Items(cmb).Length);
             Assert.Equal(new[] { "NON", "Hd", "Ld", "od", "id", "HA", "LA" }, Items(cmb).Take(7));
+        }
+    }
+
+    [Theory]
+    [InlineData(0x40000000u, "Y,I,P,V", 2, "N", 0)]              // OUT1 P, no OUT2
+    [InlineData(0x40040000u, "Y,P", 2, "N", 0)]                  // bit 18 (SPCOM): OUT1 not I/V
+    [InlineData(0x02000000u, "Y,I,P,V", 0, "E", 5)]              // no OUT2, EV2 fitted
+    [InlineData(0x0C000000u, "Y,I,P,V", 0, "Y,I,P,V", 3)]        // OUT2 P
+    public void Model_page_lists_and_selects_output_kinds_from_the_option_bits(uint op, string out1, short sel1, string out2, short sel2)
+    {
+        using (Rig rig = new Rig(1))
+        using (Form host = new Form())
+        {
+            rig.Select("SRS13A", 1, op);
+            m_infomation info = rig.Form.m_machine_type[rig.Form.m_sel_index];
+            ComboBox cmb1 = new ComboBox();
+            ComboBox cmb2 = new ComboBox();
+            host.Controls.Add(cmb1);
+            host.Controls.Add(cmb2);
+            using (SRS10A_Type page = new SRS10A_Type(rig.Form, ref info))
+            {
+                page.make_out_cmb(ref cmb1);
+                page.make_out2_cmb(ref cmb2);
+            }
+            Assert.Equal(out1, string.Join(",", Items(cmb1)));
+            Assert.Equal(sel1, (short)cmb1.SelectedValue);
+            Assert.Equal(out2, string.Join(",", Items(cmb2)));
+            Assert.Equal(sel2, (short)cmb2.SelectedValue);
         }
     }
 

@@ -225,7 +225,7 @@ namespace priroza
  
             parent_form.make_cmb(ref cmb, cmblst);
 
-            cmb.SelectedValue = set;
+            cmb.SelectedValue = (short)set;
 
         }
 

@@ -256,7 +256,7 @@ namespace priroza
             parent_form.make_cmb(ref cmb, str_cmbbox);
             // Set after the list is built so the default is a listed value. Example: op 0x10000000
             // gives field 2, so "4" is preselected.
-            cmb.SelectedValue = def_flg;
+            cmb.SelectedValue = (short)def_flg;
         }
 
         //--動作設定一覧文字列表示--//

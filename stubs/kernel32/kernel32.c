@@ -124,7 +124,7 @@ unsigned int WritePrivateProfileString(const char *sect, const char *key, const 
 	int s, e, k, i, ok;
 	char *line, *p;
 	FILE *f;
-	if (!sect) return 0;
+	if (!sect || !file) return 0;
 	load(file, &l);
 	find_section(&l, sect, &s, &e);
 	if (!key) {

@@ -357,25 +357,25 @@ namespace priroza
         private void ViewInit()
         {
             parent_form.make_progmode_cmb(ref cmb_prog);
-            cmb_prog.SelectedValue = prog_mode;
+            set_value(cmb_prog, prog_mode);
             cmb_prog.Enabled = !di_fix;
             parent_form.make_pcnt_cmb(ref cmb_ptncnt);
-            cmb_ptncnt.SelectedValue = ptn_cnt;
+            set_value(cmb_ptncnt, ptn_cnt);
             cmb_ptncnt.Enabled = !prun_flg;
             parent_form.make_strptn_cmb(ref cmb_strptn, ptn_cnt);
-            cmb_strptn.SelectedValue = str_ptn;
+            set_value(cmb_strptn, str_ptn);
             cmb_strptn.Enabled = !prun_flg && !di_sptn;
             parent_form.make_tunit_cmb(ref cmb_timeunit);
-            cmb_timeunit.SelectedValue = time_unit;
+            set_value(cmb_timeunit, time_unit);
             cmb_timeunit.Enabled = !prun_flg;
             parent_form.make_stop_cmb(ref cmb_stop);
-            cmb_stop.SelectedValue = stop_mode;
+            set_value(cmb_stop, stop_mode);
             struct_cmbbox[] so = {
                 new struct_cmbbox(0, Properties.Resources.MSG_HLD),
                 new struct_cmbbox(1, Properties.Resources.MSG__RUN.Trim('_')),
                 new struct_cmbbox(2, Properties.Resources.MSG__RST.Trim('_')) };
             parent_form.make_cmb(ref cmb_somode, so);
-            cmb_somode.SelectedValue = so_mode;
+            set_value(cmb_somode, so_mode);
             txt_fixsv.Text = parent_form.text_change(fix_sv, 99);
             txt_pidno.Text = parent_form.text_change(pid_no, 0);
             for (int i = 0; i < btn_p.Length; i++)
@@ -389,6 +389,14 @@ namespace priroza
                 grp_ptn.Enabled = false;
                 btn_setdisp.Enabled = false;
             }
+        }
+
+        // リストに無い値は先頭を選ぶ
+        private void set_value(ComboBox cmb, short val)
+        {
+            cmb.SelectedValue = val;
+            if ((cmb.SelectedIndex < 0) && (cmb.Items.Count > 0))
+                cmb.SelectedIndex = 0;
         }
 
         private short txt_vol(TextBox txt, short dp, short min, short max)
@@ -420,7 +428,7 @@ namespace priroza
             ptn_cnt = (short)cmb_ptncnt.SelectedValue;
             str_ptn = 1;
             parent_form.make_strptn_cmb(ref cmb_strptn, ptn_cnt);
-            cmb_strptn.SelectedValue = str_ptn;
+            set_value(cmb_strptn, str_ptn);
             for (int i = 0; i < end_step.Length; i++)
             {
                 if ((end_step[i] < 1) || (end_step[i] > step_max()))

@@ -130,7 +130,7 @@ namespace priroza
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "ACT";
+            this.Text = "Control action";
             this.Load += new EventHandler(this.MR13_ACT_Load);
             this.ResumeLayout(false);
         }

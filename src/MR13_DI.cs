@@ -84,7 +84,7 @@ namespace priroza
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "DI";
+            this.Text = "DI setting";
             this.Load += new EventHandler(this.MR13_DI_Load);
             this.ResumeLayout(false);
         }

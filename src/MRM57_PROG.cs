@@ -622,7 +622,7 @@ namespace priroza
             parent_form.make_strptn_cmb(ref this.cmb_strptn, (short)this.cmb_ptncnt.SelectedValue);
             // Changing the pattern count resets the start pattern to 1, since the old one may no
             // longer exist.
-            this.cmb_strptn.SelectedValue = 1;
+            this.cmb_strptn.SelectedValue = (short)1;
             ptn_cnt = (short)this.cmb_ptncnt.SelectedValue;
             str_ptn = 1;
             // データの初期化

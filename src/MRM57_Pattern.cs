@@ -130,6 +130,7 @@ namespace priroza
                 dataGridView1.Rows[i].ReadOnly = (i > cmb_stp.SelectedIndex);
                 dataGridView1.Rows[i].DefaultCellStyle.ForeColor = (i > cmb_stp.SelectedIndex) ? Color.Gray : SystemColors.ControlText;
             }
+            dataGridView1.Invalidate();
         }
 
         private void cmb_stp_Enter(object sender, EventArgs e)

@@ -705,12 +705,14 @@ namespace priroza
 			new sd24_btn_tbl(0, Properties.Resources.MSG_PW_SET),
 		};
 
-		// One row per handler of sd16a_Button, in the same order.
+		// One row per handler of sd16a_Button, in the same order. On the SD16A bit 29 is the
+		// alarm option and bits 27-28 the analog output (SD24_Type, SD16A_Default).
 		internal sd24_btn_tbl[] sd16a_btn_info =
 		{
-			new sd24_btn_tbl(0x18000000, Properties.Resources.MSG_LCH_SET),
-			new sd24_btn_tbl(0x18000000, Properties.Resources.MSG_AL1_SET),
-			new sd24_btn_tbl(0x18000000, Properties.Resources.MSG_AL2_SET),
+			new sd24_btn_tbl(0x20000000, Properties.Resources.MSG_LCH_SET),
+			new sd24_btn_tbl(0x20000000, Properties.Resources.MSG_AL1_SET),
+			new sd24_btn_tbl(0x20000000, Properties.Resources.MSG_AL2_SET),
+			new sd24_btn_tbl(0x18000000, Properties.Resources.MSG_ANA_SET),
 			new sd24_btn_tbl(0, Properties.Resources.MSG_MISC_SET),
 			new sd24_btn_tbl(0, Properties.Resources.MSG_RANGE_SET),
 		};
@@ -741,6 +743,7 @@ namespace priroza
 					new msg_func(sd24_LCH_Click),
 					new msg_func(sd24_AL1_Click),
 					new msg_func(sd24_AL2_Click),
+					new msg_func(sd16a_ANA_Click),
 					new msg_func(sd16a_MISC_Click),
 					new msg_func(sd24_RANGE_Click),
 				};
@@ -759,6 +762,21 @@ namespace priroza
 						btn.Enabled = false;
 					btn.Click += func[i].Invoke;
 					x1 += 101;
+				}
+			}
+		}
+
+		private void sd16a_ANA_Click(Object sender, EventArgs e)
+		{
+			using (SD16A_AnalogOut frm2 = new SD16A_AnalogOut(this))
+			{
+				try
+				{
+					frm2.ShowDialog();
+					Para_Rang_Label("");
+				}
+				catch
+				{
 				}
 			}
 		}

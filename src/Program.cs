@@ -8,7 +8,6 @@ namespace priroza
         [STAThread]
         static void Main()
         {
-            Application.EnableVisualStyles();
             Application.Run(new Priroza());
         }
     }

@@ -57,12 +57,12 @@ namespace priroza
 
         private void txt_val_Enter(object sender, EventArgs e)
         {
-            parent_form.Para_Rang_Label("AL" + (al_inx + 1) + " (-1999 - 9999 Unit)");
+            parent_form.Para_Rang_Label("AL" + (al_inx + 1) + " (-9999 - 10000 Unit)");
         }
 
         private void txt_val_Leave(object sender, EventArgs e)
         {
-            Check(txt_val, -1999, 9999, 99);
+            Check(txt_val, -9999, 10000, 99);
         }
 
         private void txt_hys_Enter(object sender, EventArgs e)

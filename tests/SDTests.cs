@@ -27,7 +27,8 @@ public class SDTests
     [InlineData("SD24", 0x00000000u, "MISC|RANGE|SQPM|PW")]
     [InlineData("SD24", 0x10000000u, "LCH|AL1|AL2|MISC|RANGE|SQPM|PW")]      // two alarms
     [InlineData("SD24", 0x0C000000u, "LCH|AL1|AL2|AL3|AL4|DI|MISC|RANGE|SQPM|PW")]
-    [InlineData("SD16A", 0x08000000u, "LCH|AL1|AL2|MISC|RANGE")]
+    [InlineData("SD16A", 0x20000000u, "LCH|AL1|AL2|MISC|RANGE")]    // alarm option
+    [InlineData("SD16A", 0x08000000u, "ANA|MISC|RANGE")]            // analog output
     public void The_button_row_follows_the_alarm_and_DI_options(string model, uint op, string row)
     {
         using (Rig rig = new Rig(1))
@@ -36,7 +37,7 @@ public class SDTests
             System.Collections.Generic.Dictionary<string, string> text = new System.Collections.Generic.Dictionary<string, string> {
                 { "LCH", R.MSG_LCH_SET }, { "AL1", R.MSG_AL1_SET }, { "AL2", R.MSG_AL2_SET }, { "AL3", R.MSG_AL3_SET },
                 { "AL4", R.MSG_AL4_SET }, { "DI", R.MSG_DI_SET }, { "MISC", R.MSG_MISC_SET }, { "RANGE", R.MSG_RANGE_SET },
-                { "SQPM", R.MSG_SQPM_SET }, { "PW", R.MSG_PW_SET } };
+                { "SQPM", R.MSG_SQPM_SET }, { "PW", R.MSG_PW_SET }, { "ANA", R.MSG_ANA_SET } };
             Assert.Equal(string.Join("|", System.Array.ConvertAll(row.Split('|'), t => text[t])), rig.Buttons());
         }
     }

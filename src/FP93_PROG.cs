@@ -407,7 +407,8 @@ namespace priroza
             return (short)vol;
         }
 
-        private void btn_ok_Click(object sender, EventArgs e)
+        // 画面の値を取り込む
+        private void view_get()
         {
             prog_mode = (short)cmb_prog.SelectedValue;
             ptn_cnt = (short)cmb_ptncnt.SelectedValue;
@@ -417,6 +418,11 @@ namespace priroza
             so_mode = (short)cmb_somode.SelectedValue;
             fix_sv = txt_vol(txt_fixsv, 99, sv_l, sv_h);
             pid_no = txt_vol(txt_pidno, 0, 0, 6);
+        }
+
+        private void btn_ok_Click(object sender, EventArgs e)
+        {
+            view_get();
             ComExec(1, true);
         }
 
@@ -479,6 +485,7 @@ namespace priroza
 
         private void btn_setdisp_Click(object sender, EventArgs e)
         {
+            view_get();
             using (FP93_PatternParameters frm = new FP93_PatternParameters(parent_form, this))
             {
                 try

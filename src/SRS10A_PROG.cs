@@ -512,7 +512,7 @@ namespace priroza
         private void cmb_ptncnt_SelectionChangeCommitted(object sender, EventArgs e)
         {
             parent_form.make_strptn_cmb(ref cmb_strptn, (short)cmb_ptncnt.SelectedValue);
-            cmb_strptn.SelectedValue = 1;
+            cmb_strptn.SelectedValue = (short)1;
             ptn_cnt = (short)cmb_ptncnt.SelectedValue;
             str_ptn = 1;
             for (int i = 0; i < 4; i++)

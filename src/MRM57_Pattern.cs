@@ -5,11 +5,60 @@ using System.Windows.Forms;
 namespace priroza
 {
     /// <summary>
-    /// MRM57 パターン編集（prog_form.ptn_index のパターン）。OKでプログラム画面の値へ戻す
+    /// What a pattern page edits of its program page: MRM57_PROG and its twin SRS10A_PROG.
+    /// </summary>
+    public interface IPatternProg
+    {
+        int ptn_index { get; }
+        short ptn_cnt { get; }
+        short sv_l { get; }
+        short sv_h { get; }
+        short[] end_step { get; }
+        short[] exec_cnt { get; }
+        short[] start_sv { get; }
+        short[] gua_zone { get; }
+        short[] pv_start { get; }
+        short[] step_sv { get; }
+        short[] step_tm { get; }
+        short[] step_pid { get; }
+        int get_step_index(int ptn_inx);
+        bool TimeChk(ref string str, int flg = 1);
+        /// <summary>Whether the unit has the pattern events, and their page.</summary>
+        bool ptn_event_on { get; }
+        void ptn_event();
+    }
+
+    public partial class MRM57_PROG : IPatternProg
+    {
+        int IPatternProg.ptn_index { get { return ptn_index; } }
+        short IPatternProg.ptn_cnt { get { return ptn_cnt; } }
+        short IPatternProg.sv_l { get { return sv_l; } }
+        short IPatternProg.sv_h { get { return sv_h; } }
+        short[] IPatternProg.end_step { get { return end_step; } }
+        short[] IPatternProg.exec_cnt { get { return exec_cnt; } }
+        short[] IPatternProg.start_sv { get { return start_sv; } }
+        short[] IPatternProg.gua_zone { get { return gua_zone; } }
+        short[] IPatternProg.pv_start { get { return pv_start; } }
+        short[] IPatternProg.step_sv { get { return step_sv; } }
+        short[] IPatternProg.step_tm { get { return step_tm; } }
+        short[] IPatternProg.step_pid { get { return step_pid; } }
+        bool IPatternProg.ptn_event_on { get { return true; } }
+
+        void IPatternProg.ptn_event()
+        {
+            using (MRM57_Ptn_Event set = new MRM57_Ptn_Event(this.parent_form, this))
+            {
+                set.ShowDialog();
+            }
+        }
+    }
+
+    /// <summary>
+    /// パターン編集（prog_form.ptn_index のパターン）。OKでプログラム画面の値へ戻す
     /// </summary>
     public class MRM57_Pattern : BaseSetForm
     {
-        MRM57_PROG prog_form;
+        IPatternProg prog_form;
         // 編集中のパターン番号と最大ステップ数
         int ptn;
         int stp_max;
@@ -39,7 +88,7 @@ namespace priroza
             InitializeComponent();
         }
 
-        public MRM57_Pattern(Priroza fm, MRM57_PROG pm)
+        public MRM57_Pattern(Priroza fm, IPatternProg pm)
             : base(fm)
         {
             prog_form = pm;
@@ -87,6 +136,7 @@ namespace priroza
             }
             // PVスタート
             cmb_pvst.SelectedIndex = (prog_form.pv_start[ptn] == 0) ? 0 : 1;
+            btn_event.Enabled = prog_form.ptn_event_on;
             dataGridView1.CurrentCell = null;
         }
 
@@ -110,15 +160,12 @@ namespace priroza
         // イベントレベル
         private void btn_event_Click(object sender, EventArgs e)
         {
-            using (MRM57_Ptn_Event set = new MRM57_Ptn_Event(this.parent_form, prog_form))
+            try
             {
-                try
-                {
-                    set.ShowDialog();
-                }
-                catch (Exception)
-                {
-                }
+                prog_form.ptn_event();
+            }
+            catch (Exception)
+            {
             }
         }
 
@@ -280,19 +327,19 @@ namespace priroza
             // labels
             // 
             this.label1.Location = new Point(12, 18);
-            this.label1.Size = new Size(110, 16);
+            this.label1.Size = new Size(110, 17);
             this.label1.Text = Properties.Resources.MSG_END_STEP;
             this.label2.Location = new Point(12, 48);
-            this.label2.Size = new Size(110, 16);
+            this.label2.Size = new Size(110, 17);
             this.label2.Text = Properties.Resources.MSG_PTN_EXEC_CNT;
             this.label3.Location = new Point(12, 78);
-            this.label3.Size = new Size(110, 16);
+            this.label3.Size = new Size(110, 17);
             this.label3.Text = Properties.Resources.MSG_START_SV;
-            this.label4.Location = new Point(12, 108);
-            this.label4.Size = new Size(110, 30);
+            this.label4.Location = new Point(12, 102);
+            this.label4.Size = new Size(110, 32);
             this.label4.Text = Properties.Resources.MSG_GUA_ZONE;
             this.label5.Location = new Point(12, 144);
-            this.label5.Size = new Size(110, 16);
+            this.label5.Size = new Size(110, 17);
             this.label5.Text = Properties.Resources.MSG_PV_START;
             // 
             // cmb_stp

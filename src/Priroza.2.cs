@@ -717,11 +717,22 @@ namespace priroza
 			new sd24_btn_tbl(0, Properties.Resources.MSG_RANGE_SET),
 		};
 
-		// The SD24 and SD16A take the same input range codes as the SR90.
-		internal struct_cmbbox[] sd24_range_c { get { return sr90_range_c; } }
-		internal struct_cmbbox[] sd24_range_f { get { return sr90_range_f; } }
-		internal range_tbl[,] sd24_tbl_c { get { return sr90_tbl_c; } }
-		internal range_tbl[,] sd24_tbl_f { get { return sr90_tbl_f; } }
+		// The SD24 and SD16A take the SR90's input range codes and the current input 95 that
+		// SD24_Default writes (scale 0.00 - 100.00).
+		internal struct_cmbbox[] sd24_range_c { get { return sr90_range_c.Concat(sd24_range_95).ToArray(); } }
+		internal struct_cmbbox[] sd24_range_f { get { return sr90_range_f.Concat(sd24_range_95).ToArray(); } }
+		internal range_tbl[,] sd24_tbl_c { get { return sd24_tbl(sr90_tbl_c); } }
+		internal range_tbl[,] sd24_tbl_f { get { return sd24_tbl(sr90_tbl_f); } }
+		static readonly struct_cmbbox[] sd24_range_95 = { new struct_cmbbox(95, "4 - 20 mA") };
+
+		static range_tbl[,] sd24_tbl(range_tbl[,] tbl)
+		{
+			int n = tbl.GetLength(0);
+			range_tbl[,] all = new range_tbl[n + 1, 2];
+			Array.Copy(tbl, all, tbl.Length);
+			all[n, 0] = all[n, 1] = new range_tbl(0, 10000, 2);
+			return all;
+		}
 
 		/* m_alt_cnt: inputs of an SD24 or SD16A, and the first value slot that they leave unused */
 		public enum single_dual { single = 0, ALT_D = 2 }

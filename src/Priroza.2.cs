@@ -1089,93 +1089,12 @@ namespace priroza
 			{0, 9999},
 			{0, 9999}};
 
-		/* FP33 入力レンジ（コード、名称）: 71以上はリニア入力 */
-		public struct_cmbbox[] fp33_range_c = {
-			new struct_cmbbox(1, "B 0-1800C"),
-			new struct_cmbbox(2, "R 0-1700C"),
-			new struct_cmbbox(3, "S 0-1700C"),
-			new struct_cmbbox(4, "K -199.9-400.0C"),
-			new struct_cmbbox(5, "K 0.0-800.0C"),
-			new struct_cmbbox(6, "K 0-1370C"),
-			new struct_cmbbox(7, "E 0.0-700.0C"),
-			new struct_cmbbox(8, "J 0.0-600.0C"),
-			new struct_cmbbox(9, "T -199.9-400.0C"),
-			new struct_cmbbox(10, "N 0-1300C"),
-			new struct_cmbbox(31, "Pt100 -200.0-600.0C"),
-			new struct_cmbbox(32, "Pt100 -100.0-100.0C"),
-			new struct_cmbbox(33, "JPt100 -200.0-500.0C"),
-			new struct_cmbbox(71, "0-10mV"),
-			new struct_cmbbox(72, "0-100mV"),
-			new struct_cmbbox(81, "0-1V"),
-			new struct_cmbbox(82, "1-5V"),
-			new struct_cmbbox(83, "0-10V"),
-			new struct_cmbbox(91, "4-20mA"),
-			new struct_cmbbox(92, "0-20mA")};
-		public struct_cmbbox[] fp33_range_f = {
-			new struct_cmbbox(1, "B 0-3300F"),
-			new struct_cmbbox(2, "R 0-3100F"),
-			new struct_cmbbox(3, "S 0-3100F"),
-			new struct_cmbbox(4, "K -300-750F"),
-			new struct_cmbbox(5, "K 0-1500F"),
-			new struct_cmbbox(6, "K 0-2500F"),
-			new struct_cmbbox(7, "E 0-1300F"),
-			new struct_cmbbox(8, "J 0-1100F"),
-			new struct_cmbbox(9, "T -300-750F"),
-			new struct_cmbbox(10, "N 0-2300F"),
-			new struct_cmbbox(31, "Pt100 -300.0-1100.0F"),
-			new struct_cmbbox(32, "Pt100 -150.0-200.0F"),
-			new struct_cmbbox(33, "JPt100 -300.0-900.0F"),
-			new struct_cmbbox(71, "0-10mV"),
-			new struct_cmbbox(72, "0-100mV"),
-			new struct_cmbbox(81, "0-1V"),
-			new struct_cmbbox(82, "1-5V"),
-			new struct_cmbbox(83, "0-10V"),
-			new struct_cmbbox(91, "4-20mA"),
-			new struct_cmbbox(92, "0-20mA")};
+		/* FP33 入力レンジ: SR23 と同じコード（71以上はリニア入力） */
+		public struct_cmbbox[] fp33_range_c { get { return sr23_range_c; } }
+		public struct_cmbbox[] fp33_range_f { get { return sr23_range_f; } }
 
-		/* FP33 レンジごとのスケール（[行,0]既定の小数点、[行,1]小数点なし） */
-		public range_tbl[,] fp33_tbl_c = {
-			{new range_tbl(0, 1800, 0), new range_tbl(0, 1800, 0)},
-			{new range_tbl(0, 1700, 0), new range_tbl(0, 1700, 0)},
-			{new range_tbl(0, 1700, 0), new range_tbl(0, 1700, 0)},
-			{new range_tbl(-1999, 4000, 1), new range_tbl(-199, 400, 0)},
-			{new range_tbl(0, 8000, 1), new range_tbl(0, 800, 0)},
-			{new range_tbl(0, 1370, 0), new range_tbl(0, 1370, 0)},
-			{new range_tbl(0, 7000, 1), new range_tbl(0, 700, 0)},
-			{new range_tbl(0, 6000, 1), new range_tbl(0, 600, 0)},
-			{new range_tbl(-1999, 4000, 1), new range_tbl(-199, 400, 0)},
-			{new range_tbl(0, 1300, 0), new range_tbl(0, 1300, 0)},
-			{new range_tbl(-2000, 6000, 1), new range_tbl(-200, 600, 0)},
-			{new range_tbl(-1000, 1000, 1), new range_tbl(-100, 100, 0)},
-			{new range_tbl(-2000, 5000, 1), new range_tbl(-200, 500, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)}};
-		public range_tbl[,] fp33_tbl_f = {
-			{new range_tbl(0, 3300, 0), new range_tbl(0, 3300, 0)},
-			{new range_tbl(0, 3100, 0), new range_tbl(0, 3100, 0)},
-			{new range_tbl(0, 3100, 0), new range_tbl(0, 3100, 0)},
-			{new range_tbl(-300, 750, 0), new range_tbl(-300, 750, 0)},
-			{new range_tbl(0, 1500, 0), new range_tbl(0, 1500, 0)},
-			{new range_tbl(0, 2500, 0), new range_tbl(0, 2500, 0)},
-			{new range_tbl(0, 1300, 0), new range_tbl(0, 1300, 0)},
-			{new range_tbl(0, 1100, 0), new range_tbl(0, 1100, 0)},
-			{new range_tbl(-300, 750, 0), new range_tbl(-300, 750, 0)},
-			{new range_tbl(0, 2300, 0), new range_tbl(0, 2300, 0)},
-			{new range_tbl(-3000, 11000, 1), new range_tbl(-300, 1100, 0)},
-			{new range_tbl(-1500, 2000, 1), new range_tbl(-150, 200, 0)},
-			{new range_tbl(-3000, 9000, 1), new range_tbl(-300, 900, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)}};
+		public range_tbl[,] fp33_tbl_c { get { return sr23_tbl_c; } }
+		public range_tbl[,] fp33_tbl_f { get { return sr23_tbl_f; } }
 
 		/* プログラム終了動作リスト（0:OFF、1:ON） */
 		public void make_stop_cmb(ref ComboBox cmb)

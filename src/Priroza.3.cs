@@ -112,48 +112,8 @@ namespace priroza
 			new struct_cmbbox(86, "4-20mA")};
 
 		/* SRS10A レンジごとのスケール（[行,0]既定の小数点、[行,1]小数点なし） */
-		public range_tbl[,] srs10a_tbl_c = {
-			{new range_tbl(0, 1800, 0), new range_tbl(0, 1800, 0)},
-			{new range_tbl(0, 1700, 0), new range_tbl(0, 1700, 0)},
-			{new range_tbl(0, 1700, 0), new range_tbl(0, 1700, 0)},
-			{new range_tbl(-1999, 4000, 1), new range_tbl(-199, 400, 0)},
-			{new range_tbl(0, 8000, 1), new range_tbl(0, 800, 0)},
-			{new range_tbl(0, 1370, 0), new range_tbl(0, 1370, 0)},
-			{new range_tbl(0, 7000, 1), new range_tbl(0, 700, 0)},
-			{new range_tbl(0, 6000, 1), new range_tbl(0, 600, 0)},
-			{new range_tbl(-1999, 4000, 1), new range_tbl(-199, 400, 0)},
-			{new range_tbl(0, 1300, 0), new range_tbl(0, 1300, 0)},
-			{new range_tbl(-2000, 6000, 1), new range_tbl(-200, 600, 0)},
-			{new range_tbl(-1000, 1000, 1), new range_tbl(-100, 100, 0)},
-			{new range_tbl(-2000, 5000, 1), new range_tbl(-200, 500, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)}};
-		public range_tbl[,] srs10a_tbl_f = {
-			{new range_tbl(0, 3300, 0), new range_tbl(0, 3300, 0)},
-			{new range_tbl(0, 3100, 0), new range_tbl(0, 3100, 0)},
-			{new range_tbl(0, 3100, 0), new range_tbl(0, 3100, 0)},
-			{new range_tbl(-300, 750, 0), new range_tbl(-300, 750, 0)},
-			{new range_tbl(0, 1500, 0), new range_tbl(0, 1500, 0)},
-			{new range_tbl(0, 2500, 0), new range_tbl(0, 2500, 0)},
-			{new range_tbl(0, 1300, 0), new range_tbl(0, 1300, 0)},
-			{new range_tbl(0, 1100, 0), new range_tbl(0, 1100, 0)},
-			{new range_tbl(-300, 750, 0), new range_tbl(-300, 750, 0)},
-			{new range_tbl(0, 2300, 0), new range_tbl(0, 2300, 0)},
-			{new range_tbl(-3000, 11000, 1), new range_tbl(-300, 1100, 0)},
-			{new range_tbl(-1500, 2000, 1), new range_tbl(-150, 200, 0)},
-			{new range_tbl(-3000, 9000, 1), new range_tbl(-300, 900, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)},
-			{new range_tbl(0, 1000, 1), new range_tbl(0, 1000, 0)}};
+		public range_tbl[,] srs10a_tbl_c { get { return sr23_tbl_c; } }
+		public range_tbl[,] srs10a_tbl_f { get { return sr23_tbl_f; } }
 
 		/* イベントレベル範囲（モード0～4の最小・最大、5以上はスケール範囲） */
 		public short[,] lvl_mnmx = new short[,] {

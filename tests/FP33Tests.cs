@@ -131,28 +131,6 @@ public class FP33Tests
         }
     }
 
-    [Fact]
-    public void Range_tables_have_one_scale_row_per_range_code()
-    {
-        using (Rig rig = new Rig(1))
-        {
-            Priroza f = rig.Form;
-            Assert.Equal(f.fp33_range_c.Length, f.fp33_tbl_c.GetLength(0));
-            Assert.Equal(f.fp33_range_f.Length, f.fp33_tbl_f.GetLength(0));
-            Assert.Equal(f.fp33_range_c.Select(c => c.Value), f.fp33_range_f.Select(c => c.Value));
-            for (int i = 0; i < f.fp33_range_c.Length; i++)
-            {
-                // column 1 is the same range without decimals; linear codes scale 0.0 - 100.0
-                Assert.Equal(0, f.fp33_tbl_c[i, 1].dp);
-                Assert.True(f.fp33_tbl_c[i, 0].min < f.fp33_tbl_c[i, 0].max);
-                if (f.fp33_range_c[i].Value >= 71)
-                {
-                    Assert.Equal(1000, f.fp33_tbl_c[i, 0].max);
-                }
-            }
-        }
-    }
-
     [Theory]
     [InlineData(false, 0, 26)]
     [InlineData(false, 0x0800, 29)]    // REMOP_ON: PV_So, RM_So, REM

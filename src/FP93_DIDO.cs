@@ -71,9 +71,9 @@ namespace priroza
             {
                 if ((short)this.cmb_1.SelectedValue == 5)
                 {
-                    this.cmb_2.SelectedValue = 0;
+                    this.cmb_2.SelectedValue = (short)0;
                     this.cmb_2.Enabled = false;
-                    this.cmb_3.SelectedValue = 0;
+                    this.cmb_3.SelectedValue = (short)0;
                     this.cmb_3.Enabled = false;
                 }
                 else
@@ -91,7 +91,7 @@ namespace priroza
         {
             if ((short)this.cmb_2.SelectedValue == 4)
             {
-                this.cmb_3.SelectedValue = 0;
+                this.cmb_3.SelectedValue = (short)0;
                 this.cmb_3.Enabled = false;
             }
             else

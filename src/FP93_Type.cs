@@ -158,7 +158,7 @@ namespace priroza
             }
             parent_form.make_cmb(ref cmb, sctCmbBox1);
             // Example: op = 0x04000000 gives (op >> 25) & 3 = 2, which selects the entry "4".
-            cmb.SelectedValue = (op >> 25 & 0x03);
+            cmb.SelectedValue = (short)(op >> 25 & 0x03);
         }
 
         /// <summary> 仕様設定 </summary>

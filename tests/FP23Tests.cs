@@ -11,10 +11,6 @@ using Xunit;
 /// </summary>
 public class FP23Tests
 {
-    static string Caption(string name)
-    {
-        return (string)typeof(priroza.Properties.Resources).GetProperty(name, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-    }
 
     [Fact]
     public void Program_page_reads_writes_saves_and_loads_patterns()
@@ -124,7 +120,7 @@ public class FP23Tests
             rig.Form.FP23_Button(5, 33);
             string[] texts = rig.Form.splitContainer2.Panel2.Controls.OfType<Button>().Select(b => b.Text).ToArray();
             Assert.Equal(count, texts.Length);
-            Assert.Contains(Caption(caption), texts);
+            Assert.Contains(Rig.Caption(caption), texts);
         }
     }
 

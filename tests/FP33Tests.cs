@@ -10,10 +10,6 @@ using Xunit;
 /// </summary>
 public class FP33Tests
 {
-    static string Caption(string name)
-    {
-        return (string)typeof(priroza.Properties.Resources).GetProperty(name, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-    }
 
     static string[] Items(ComboBox cmb)
     {
@@ -127,7 +123,7 @@ public class FP33Tests
             rig.Form.FP33_Button(5, 33);
             string[] texts = rig.Form.splitContainer2.Panel2.Controls.OfType<Button>().Select(b => b.Text).ToArray();
             Assert.Equal(count, texts.Length);
-            Assert.Contains(Caption(caption), texts);
+            Assert.Contains(Rig.Caption(caption), texts);
         }
     }
 

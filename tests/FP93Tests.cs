@@ -158,7 +158,7 @@ public class FP93Tests
             Assert.Equal(17, rig.Form.fp93_btn_info.Length);
             if (caption != null)
             {
-                Assert.Contains(SR80Tests.Caption(caption), texts);
+                Assert.Contains(Rig.Caption(caption), texts);
             }
         }
     }

@@ -132,8 +132,8 @@ public class MRM57Tests
             rig.Form.MRM57_Button(5, 33);
             string[] texts = rig.Form.splitContainer2.Panel2.Controls.OfType<Button>().Select(b => b.Text).ToArray();
             Assert.Equal(count, texts.Length);
-            Assert.Contains(SR80Tests.Caption(shown), texts);
-            Assert.DoesNotContain(SR80Tests.Caption(hidden), texts);
+            Assert.Contains(Rig.Caption(shown), texts);
+            Assert.DoesNotContain(Rig.Caption(hidden), texts);
         }
     }
 

@@ -93,6 +93,15 @@ public sealed class Rig : IDisposable
         return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
     }
 
+    /// <summary>
+    /// A resource text by its name; a name that is no resource is the text itself.
+    /// </summary>
+    public static string Caption(string name)
+    {
+        PropertyInfo p = typeof(priroza.Properties.Resources).GetProperty(name, BindingFlags.NonPublic | BindingFlags.Static);
+        return (p == null) ? name : (string)p.GetValue(null);
+    }
+
     public static void SetField(object o, string name, object value)
     {
         o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(o, value);

@@ -10,11 +10,6 @@ using Xunit;
 /// </summary>
 public class SR23Tests
 {
-    static string Caption(string name)
-    {
-        PropertyInfo p = typeof(priroza.Properties.Resources).GetProperty(name, BindingFlags.NonPublic | BindingFlags.Static);
-        return (p == null) ? name : (string)p.GetValue(null);
-    }
 
     static void Seed(Rig rig, short adr, short data)
     {
@@ -86,7 +81,7 @@ public class SR23Tests
             rig.Form.SR23_Button(5, 33);
             string[] texts = rig.Form.splitContainer2.Panel2.Controls.OfType<Button>().Select(b => b.Text).ToArray();
             Assert.Equal(count, texts.Length);
-            Assert.Contains(texts, t => t.StartsWith(Caption(caption)));
+            Assert.Contains(texts, t => t.StartsWith(Rig.Caption(caption)));
         }
     }
 

@@ -10,20 +10,8 @@ using Xunit;
 /// </summary>
 public class SR80Tests
 {
-    internal static object Field(object o, string name)
-    {
-        return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-    }
 
-    internal static void Field(object o, string name, object value)
-    {
-        o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(o, value);
-    }
 
-    internal static string Caption(string name)
-    {
-        return (string)typeof(priroza.Properties.Resources).GetProperty(name, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-    }
 
     internal static void Seed(Rig rig, int adr, int value, short unit = 1)
     {
@@ -44,7 +32,7 @@ public class SR80Tests
             using (SR80_SV page = new SR80_SV(rig.Form))
             {
                 page.Reading_data();
-                short[] sv = (short[])Field(page, "sv_vol");
+                short[] sv = (short[])Rig.Field(page, "sv_vol");
                 Assert.Equal(new short[] { 500, 600 }, sv);
                 sv[0] = 1234;
                 page.Writing_data();
@@ -70,9 +58,9 @@ public class SR80Tests
             using (SR80_Range page = new SR80_Range(rig.Form, tbl))
             {
                 page.Reading_data();
-                Field(page, "range", rig.Form.sr80_range_th[inx].Value);
-                Field(page, "range_inx", (short)inx);
-                Field(page, "dp", (short)1);
+                Rig.SetField(page, "range", rig.Form.sr80_range_th[inx].Value);
+                Rig.SetField(page, "range_inx", (short)inx);
+                Rig.SetField(page, "dp", (short)1);
                 page.Writing_data();
             }
             Assert.Equal(range_written ? rig.Form.sr80_range_th[inx].Value : 99, rig.Reg(0x0705));
@@ -95,7 +83,7 @@ public class SR80Tests
             rig.Form.SR80_Button(10, 10);
             string[] texts = rig.Form.splitContainer2.Panel2.Controls.OfType<Button>().Select(b => b.Text).ToArray();
             Assert.Equal(count, texts.Length);
-            Assert.Contains(Caption(caption), texts);
+            Assert.Contains(Rig.Caption(caption), texts);
         }
     }
 

@@ -24,11 +24,11 @@ public class SR90Tests
             SR80Tests.Seed(rig, 1425, 200);
             using (SR90_CT page = new SR90_CT(rig.Form))
             {
-                SR80Tests.Field(page, "ct2_flg", typeof(SR90_CT).GetMethod("ct2_check", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(page, null));
+                Rig.SetField(page, "ct2_flg", typeof(SR90_CT).GetMethod("ct2_check", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(page, null));
                 page.Reading_data();
-                Assert.Equal((short)200, SR80Tests.Field(page, "hb_s2"));
-                SR80Tests.Field(page, "hb_s1", (short)123);
-                SR80Tests.Field(page, "hb_s2", (short)0);
+                Assert.Equal((short)200, Rig.Field(page, "hb_s2"));
+                Rig.SetField(page, "hb_s1", (short)123);
+                Rig.SetField(page, "hb_s2", (short)0);
                 page.Writing_data();
             }
             Assert.Equal(123, rig.Reg(1424));
@@ -49,7 +49,7 @@ public class SR90Tests
             rig.Form.SR90_Button(10, 10);
             string[] texts = rig.Form.splitContainer2.Panel2.Controls.OfType<Button>().Select(b => b.Text).ToArray();
             Assert.Equal(count, texts.Length);
-            Assert.Contains(SR80Tests.Caption(caption), texts);
+            Assert.Contains(Rig.Caption(caption), texts);
         }
     }
 

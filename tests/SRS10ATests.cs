@@ -107,7 +107,7 @@ public class SRS10ATests
             rig.Form.SRS10A_Button(5, 33);
             string[] texts = rig.Form.splitContainer2.Panel2.Controls.OfType<Button>().Select(b => b.Text).ToArray();
             Assert.Equal(count, texts.Length);
-            Assert.Contains(SR80Tests.Caption(caption), texts);
+            Assert.Contains(Rig.Caption(caption), texts);
         }
     }
 

@@ -16,7 +16,7 @@ namespace controller
 {
     static class Controller
     {
-        const int PV = 0x0100, EXSV = 0x0101, STATUS = 0x0104, SV = 0x0300, SVNO = 0x0106, SC_H = 0x0115, PIDNO = 0x0107, SV_H = 0x030B, ANA_H = 0x05B5, RANGE = 0x0705, RANGE_SC_H = 0x0709, PTN_CNT = 2072, STR_PTN = 2050, PTN_SEL = 2304, STP_SEL = 2305;
+        const int PV = 0x0100, EXSV = 0x0101, STATUS = 0x0104, SV = 0x0300, SVNO = 0x0106, SC_H = 0x0115, PIDNO = 0x0107, SV_H = 0x030B, ANA_H = 0x05B5, RANGE = 0x0705, RANGE2 = 0x0261, RANGE3 = 0x0731, RANGE_SC_H = 0x0709, PTN_CNT = 2072, STR_PTN = 2050, PTN_SEL = 2304, STP_SEL = 2305;
         // Reply codes of the text protocol: "00" is success; these two are the stand-in's own.
         const string ERR_CMD = "01", ERR_BCC = "02";
         const int GAP = 100;    // ms of silence that ends a frame
@@ -86,8 +86,9 @@ namespace controller
             {
                 // Power-on values a unit never reads as 0: PV and SV so monitoring shows a value, SV
                 // and PID numbers 1 (pages expect 1..n), input range 5 (K thermocouple, scale and SV
-                // limit 0.0 - 800.0), analog output high 100.0 %, one program pattern starting at 1.
-                m = new SortedDictionary<int, short> { { PV, 250 }, { SV, 500 }, { SVNO, 1 }, { PIDNO, 1 }, { SC_H, 8000 }, { SV_H, 8000 }, { ANA_H, 1000 }, { RANGE, 5 }, { RANGE_SC_H, 8000 }, { PTN_CNT, 1 }, { STR_PTN, 1 } };
+                // limit 0.0 - 800.0; the other two inputs' ranges too), analog output high 100.0 %, one
+                // program pattern starting at 1.
+                m = new SortedDictionary<int, short> { { PV, 250 }, { SV, 500 }, { SVNO, 1 }, { PIDNO, 1 }, { SC_H, 8000 }, { SV_H, 8000 }, { ANA_H, 1000 }, { RANGE, 5 }, { RANGE2, 5 }, { RANGE3, 5 }, { RANGE_SC_H, 8000 }, { PTN_CNT, 1 }, { STR_PTN, 1 } };
                 banks[unit * 16 + sub] = m;
                 dirty = true;
             }

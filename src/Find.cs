@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace priroza
@@ -65,13 +66,14 @@ namespace priroza
                 {
                     if (parent_form.m_machine_type[i].m_no == adr)
                     {
-                        row_add(adr, parent_form.m_machine_type[i].m_sub, parent_form.m_machine_type[i].m_type_name, parent_form.m_machine_type[i].m_disp_name, i);
+                        row_add(adr, parent_form.m_machine_type[i].m_sub, parent_form.m_machine_type[i].m_type_name, parent_form.m_machine_type[i].m_disp_name, i,
+                            parent_form.m_machine_type[i].m_op_flg, parent_form.m_machine_type[i].m_alt_cnt);
                         known = true;
                     }
                 }
                 if (!known)
                 {
-                    row_add(adr, 1, null, "Unit " + adr, -1);
+                    row_add(adr, 1, null, "Unit " + adr, -1, 0, 0);
                 }
             }
             scan_flg = false;
@@ -81,7 +83,7 @@ namespace priroza
             btn_stop.Enabled = false;
         }
 
-        public void row_add(int adr, int sub, string model, string name, int old_inx)
+        public void row_add(int adr, int sub, string model, string name, int old_inx, uint op, int alt_cnt)
         {
             int row = dataGridView1.Rows.Add();
             dataGridView1.Rows[row].Cells[0].Value = adr.ToString();
@@ -95,7 +97,9 @@ namespace priroza
                 ((DataGridViewComboBoxCell)dataGridView1.Rows[row].Cells[2]).Items.Add(model);
                 dataGridView1.Rows[row].Cells[2].Value = model;
             }
-            dataGridView1.Rows[row].Cells[3].Value = name;
+            dataGridView1.Rows[row].Cells[3].Value = op.ToString("X8");
+            dataGridView1.Rows[row].Cells[4].Value = alt_cnt.ToString();
+            dataGridView1.Rows[row].Cells[5].Value = name;
             dataGridView1.Rows[row].Tag = old_inx;
         }
 
@@ -121,23 +125,37 @@ namespace priroza
             dataGridView1.EndEdit();
             foreach (DataGridViewRow r in dataGridView1.Rows)
             {
-                string name = (string)r.Cells[3].Value;
-                if (r.Cells[2].Value == null)
+                int col;
+                string msg = row_check(r, out col);
+                if (msg != null)
                 {
-                    MessageBox.Show("Choose the model of each unit.");
-                    dataGridView1.CurrentCell = r.Cells[2];
-                    e.Cancel = true;
-                    return;
-                }
-                if ((name == null) || (name == "") || (name.IndexOfAny(System.IO.Path.GetInvalidFileNameChars()) >= 0))
-                {
-                    MessageBox.Show(Properties.Resources.MSG_NAME_ERR);
-                    dataGridView1.CurrentCell = r.Cells[3];
+                    MessageBox.Show(msg);
+                    dataGridView1.CurrentCell = r.Cells[col];
                     e.Cancel = true;
                     return;
                 }
             }
             machine_set();
+        }
+
+        /// <summary>
+        /// The message for the first cell of row r that OK refuses, and its column; null when the
+        /// row can be registered.
+        /// </summary>
+        public string row_check(DataGridViewRow r, out int col)
+        {
+            string name = (string)r.Cells[5].Value;
+            uint op;
+            int alt;
+            col = 2;
+            if (r.Cells[2].Value == null) return "Choose the model of each unit.";
+            col = 3;
+            if (!uint.TryParse((string)r.Cells[3].Value, NumberStyles.HexNumber, null, out op)) return "Enter the option bits in hex (0 to FFFFFFFF).";
+            col = 4;
+            if (!int.TryParse((string)r.Cells[4].Value, out alt) || (alt < 0) || (alt > 4)) return "Enter an alarm count from 0 to 4.";
+            col = 5;
+            if ((name == null) || (name == "") || (name.IndexOfAny(System.IO.Path.GetInvalidFileNameChars()) >= 0)) return Properties.Resources.MSG_NAME_ERR;
+            return null;
         }
 
         /// <summary>
@@ -180,7 +198,9 @@ namespace priroza
                 info.m_no = short.Parse((string)r.Cells[0].Value);
                 info.m_sub = short.Parse((string)r.Cells[1].Value);
                 info.m_type_name = (string)r.Cells[2].Value;
-                info.m_disp_name = (string)r.Cells[3].Value;
+                info.m_op_flg = uint.Parse((string)r.Cells[3].Value, NumberStyles.HexNumber);
+                info.m_alt_cnt = int.Parse((string)r.Cells[4].Value);
+                info.m_disp_name = (string)r.Cells[5].Value;
                 parent_form.m_machine_type.Add(info);
             }
             for (int g = 0; g < parent_form.m_gourp_brivaria.Count; g++)
@@ -248,13 +268,17 @@ namespace priroza
             col.HeaderText = "Model";
             col.Items.AddRange(model_tbl);
             this.dataGridView1.Columns.Add(col);
+            this.dataGridView1.Columns.Add("op", "Options (hex)");
+            this.dataGridView1.Columns.Add("alarms", "Alarms");
             this.dataGridView1.Columns.Add("name", "Display name");
             this.dataGridView1.Columns[0].ReadOnly = true;
             this.dataGridView1.Columns[0].Width = 70;
             this.dataGridView1.Columns[1].ReadOnly = true;
             this.dataGridView1.Columns[1].Width = 50;
-            this.dataGridView1.Columns[2].Width = 140;
-            this.dataGridView1.Columns[3].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            this.dataGridView1.Columns[2].Width = 110;
+            this.dataGridView1.Columns[3].Width = 90;
+            this.dataGridView1.Columns[4].Width = 50;
+            this.dataGridView1.Columns[5].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             Label lbl3 = new Label();
             lbl3.Location = new System.Drawing.Point(12, 312);
             lbl3.Size = new System.Drawing.Size(420, 32);

@@ -84,12 +84,26 @@ public class ToolsTests
                 Assert.False(find.unit_check(2));
                 Assert.True(find.unit_check(3));
                 // as the scan lists them: unit 1 new, unit 3 registered before, unit 5 silent
-                find.row_add(1, 1, "FP23", "New", -1);
-                find.row_add(3, 1, "SR93", "Old", 0);
+                find.row_add(1, 1, "FP23", "New", -1, 0, 0);
+                find.row_add(3, 1, "SR93", "Old", 0, 0, 0);
+                // the options and alarm count entered for the new unit; OK refuses what does not parse
+                DataGridViewRow r = find.Controls.OfType<DataGridView>().Single().Rows[0];
+                int col;
+                r.Cells[3].Value = "1G";
+                Assert.NotNull(find.row_check(r, out col));
+                Assert.Equal(3, col);
+                r.Cells[3].Value = "00100040";
+                r.Cells[4].Value = "5";
+                Assert.NotNull(find.row_check(r, out col));
+                Assert.Equal(4, col);
+                r.Cells[4].Value = "3";
+                Assert.Null(find.row_check(r, out col));
                 find.machine_set();
             }
             Assert.Equal(2, rig.Form.m_machine_type.Count);
             Assert.Equal("FP23", rig.Form.m_machine_type[0].m_type_name);
+            Assert.Equal(0x00100040u, rig.Form.m_machine_type[0].m_op_flg);
+            Assert.Equal(3, rig.Form.m_machine_type[0].m_alt_cnt);
             Assert.Equal(1, rig.Form.m_machine_type[0].m_no);
             Assert.Equal("Old", rig.Form.m_machine_type[1].m_disp_name);
             Assert.Equal(3, rig.Form.m_machine_type[1].m_no);
@@ -219,12 +233,17 @@ public class ToolsTests
         using (Rig rig = new Rig(1))
         {
             rig.Select("SR93", 1);
-            // as Machine_info.ini's 0s/1s lines of SR90 load them
+            // as Machine_info.ini's 0s-3s lines of SR90 load them; EV2 and EV3 on, only EV1 and EV3 listed
             rig.Form.m_machine_type[0].m_status_com[0] = new m_status { com_adress = "0104", mask = 1 };
-            rig.Form.m_machine_type[0].m_status_com[1] = new m_status { com_adress = "0105", mask = 1, alert_flg = 1 };
-            rig.Form.Com_Write(0, 1, 0x0105, 0, 1);
+            for (int e = 0; e < 3; e++)
+                rig.Form.m_machine_type[0].m_status_com[e + 1] = new m_status { com_adress = "0105", mask = (short)(1 << e), alert_flg = 1 };
+            rig.Form.m_machine_type.m_info[0].m_alt_cnt = 3;
+            rig.Form.m_machine_type.m_info[0].m_alt_chk = 0x05;
+            rig.Form.m_machine_type.m_info[0].m_alt_ms1 = "First-alarm";
+            rig.Form.m_machine_type.m_info[0].m_alt_ms3 = "Third-alarm";
+            rig.Form.Com_Write(0, 1, 0x0105, 0, 6);
             rig.Form.start_communication();
-            for (int i = 0; i < 50 && rig.Form.m_machine_type[0].m_status_com[1].alert_date == null; i++)
+            for (int i = 0; i < 50 && rig.Form.m_machine_type[0].m_status_com[3].alert_date == null; i++)
             {
                 System.Threading.Thread.Sleep(100);
             }
@@ -235,9 +254,9 @@ public class ToolsTests
                 list.Show();
                 DataGridView grid = list.Controls.OfType<DataGridView>().First();
                 Assert.Equal(1, grid.Rows.Count);
-                Assert.Equal(rig.Form.m_machine_type[0].m_status_com[1].alert_date, grid.Rows[0].Cells[0].Value);
+                Assert.Equal(rig.Form.m_machine_type[0].m_status_com[3].alert_date, grid.Rows[0].Cells[0].Value);
                 Assert.Equal("SR93", grid.Rows[0].Cells[2].Value);
-                Assert.Equal("EV1", grid.Rows[0].Cells[3].Value);
+                Assert.Equal("Third-alarm", grid.Rows[0].Cells[3].Value);
             }
         }
     }

@@ -39,12 +39,15 @@ namespace priroza
             int row = 0;
             for (int i = 0; i < mt.Count; i++)
             {
+                int n = 0;
                 for (int j = 0; j < Brivaria_type.STATUS_SIZE; j++)
                 {
                     m_status st = mt[i].m_status_com[j];
                     if (st.com_adress == null) break;
-                    if ((st.alert_flg == 0) || (st.alert_date == null)) continue;
-                    string msg = alert_name(i, j, st.alert_flg);
+                    if (st.alert_flg == 0) continue;
+                    n++;    // the unit's alarm lamps are its alarms 1, 2, ... in their order
+                    if (st.alert_date == null) continue;
+                    string msg = alert_name(i, j, n);
                     if (msg == null) continue;
                     if (row >= dataGridView1.Rows.Count) dataGridView1.Rows.Add();
                     dataGridView1.Rows[row].SetValues(st.alert_date, st.alert_time, mt[i].m_disp_name, msg);

@@ -34,7 +34,6 @@ namespace priroza
             // btn_ok
             // 
             resources.ApplyResources(this.btn_ok, "btn_ok");
-            this.btn_ok.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btn_ok.Name = "btn_ok";
             this.btn_ok.UseVisualStyleBackColor = true;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);

@@ -49,12 +49,14 @@ namespace priroza
         }
 
         /// <summary>
-        /// OK has DialogResult.OK, so the form starts closing right after this handler returns. The
-        /// password is stored and written here, before FormClosing runs its own checks.
+        /// OK sets DialogResult.OK once ok_flg is set, so FormClosing runs its own checks whether
+        /// the close starts at once (Mono) or right after this handler returns (Windows). The
+        /// password is stored and written here.
         /// </summary>
         private void btn_ok_Click(object sender, EventArgs e)
         {
             ok_flg = true;
+            this.DialogResult = DialogResult.OK;
             // The entry and its confirmation must match exactly. If they differ, nothing is
             // stored, and FormClosing reports the mismatch.
             if (txt_np.Text == txt_cnp.Text == true)

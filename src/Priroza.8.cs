@@ -652,12 +652,14 @@ namespace priroza
         /* EV(flg 0)/DO(flg 1)の動作種類リスト */
         public void make_evdo_cmb(ref ComboBox cmb, int flg)
         {
-            // Events: FP93_Event takes the list position as the mode, so 0..7 stay contiguous
-            // (1-4 deviation rows of lvl_mnmx, 5-6 scale range, 7 none).
+            // Events: FP93_Event takes the list position as the mode, so 0..12 stay contiguous
+            // (1-4 deviation rows of lvl_mnmx, 5-6 scale range, from 7 none; 12 is FP93_Default's EV3).
             anacmd_tbl[] ev = {
                 new anacmd_tbl(0, 0, "non"), new anacmd_tbl(1, 0, "Hd"), new anacmd_tbl(2, 0, "Ld"),
                 new anacmd_tbl(3, 0, "od"), new anacmd_tbl(4, 0, "id"), new anacmd_tbl(5, 0, "HA"),
-                new anacmd_tbl(6, 0, "LA"), new anacmd_tbl(7, 0, "So") };
+                new anacmd_tbl(6, 0, "LA"), new anacmd_tbl(7, 0, "So"), new anacmd_tbl(8, 0, "RUN"),
+                new anacmd_tbl(9, 0, "ROT1"), new anacmd_tbl(10, 0, "COM"), new anacmd_tbl(11, 0, "STEPS"),
+                new anacmd_tbl(12, 0, "PTNS") };
             // DO: 4 and 5 drive several outputs (FP93_DIDO locks the rows they use).
             anacmd_tbl[] dout = {
                 new anacmd_tbl(0, 0, "non"), new anacmd_tbl(1, 0, "rUn"), new anacmd_tbl(2, 0, "HLd"),

@@ -173,7 +173,7 @@ public class FP93Tests
             rig.Select("FP93", 1);
             // FP93_Event takes the list position as the mode
             f.make_evdo_cmb(ref cmb, 0);
-            Assert.Equal(Enumerable.Range(0, 8).Select(v => (short)v), Values(cmb));
+            Assert.Equal(Enumerable.Range(0, 13).Select(v => (short)v), Values(cmb));
             // FP93_DIDO locks the rows after DO 5 and 4
             f.make_evdo_cmb(ref cmb, 1);
             Assert.Contains((short)4, Values(cmb));
@@ -191,6 +191,21 @@ public class FP93Tests
             Assert.Equal(new short[] { 0, 1, 2 }, Values(cmb));
             Assert.Equal(f.fp93_range_c.Length, f.fp93_tbl_c.GetLength(0));
             Assert.Equal(f.fp93_range_f.Length, f.fp93_tbl_f.GetLength(0));
+        }
+    }
+
+    [Fact]
+    public void Event_page_opens_on_the_event_the_factory_default_wrote()
+    {
+        using (Rig rig = new Rig(1))
+        {
+            rig.Select("FP93", 1);
+            using (new FP93_Default(rig.Form)) { }
+            using (FP93_Event page = new FP93_Event(rig.Form, 2))
+            {
+                page.Show();
+                Assert.Equal((short)12, ((ComboBox)Rig.Field(page, "cmb_evmd")).SelectedValue);
+            }
         }
     }
 

@@ -16,7 +16,7 @@ namespace controller
 {
     static class Controller
     {
-        const int PV = 0x0100, EXSV = 0x0101, STATUS = 0x0104, SV = 0x0300, SVNO = 0x0106, SC_H = 0x0115, PIDNO = 0x0107, SV_H = 0x030B, ANA_H = 0x05B5, RANGE = 0x0705, RANGE2 = 0x0261, RANGE3 = 0x0731, RANGE_SC_H = 0x0709, PTN_CNT = 2072, STR_PTN = 2050, PTN_SEL = 2304, STP_SEL = 2305;
+        const int PV = 0x0100, EXSV = 0x0101, STATUS = 0x0104, MODE = 0x0120, SV = 0x0300, SVNO = 0x0106, PIDNO = 0x0107, SV_H = 0x030B, ANA_H = 0x05B5, RANGE = 0x0705, RANGE2 = 0x0261, RANGE3 = 0x0731, RANGE_SC_H = 0x0709, PTN_CNT = 2072, STR_PTN = 2050, PTN_SEL = 2304, STP_SEL = 2305;
         // Reply codes of the text protocol: "00" is success; these two are the stand-in's own.
         const string ERR_CMD = "01", ERR_BCC = "02";
         const int GAP = 100;    // ms of silence that ends a frame
@@ -88,7 +88,7 @@ namespace controller
                 // and PID numbers 1 (pages expect 1..n), input range 5 (K thermocouple, scale and SV
                 // limit 0.0 - 800.0; the other two inputs' ranges too), analog output high 100.0 %, one
                 // program pattern starting at 1.
-                m = new SortedDictionary<int, short> { { PV, 250 }, { SV, 500 }, { SVNO, 1 }, { PIDNO, 1 }, { SC_H, 8000 }, { SV_H, 8000 }, { ANA_H, 1000 }, { RANGE, 5 }, { RANGE2, 5 }, { RANGE3, 5 }, { RANGE_SC_H, 8000 }, { PTN_CNT, 1 }, { STR_PTN, 1 } };
+                m = new SortedDictionary<int, short> { { PV, 250 }, { SV, 500 }, { SVNO, 1 }, { PIDNO, 1 }, { SV_H, 8000 }, { ANA_H, 1000 }, { RANGE, 5 }, { RANGE2, 5 }, { RANGE3, 5 }, { RANGE_SC_H, 8000 }, { PTN_CNT, 1 }, { STR_PTN, 1 } };
                 banks[unit * 16 + sub] = m;
                 dirty = true;
             }
@@ -115,11 +115,22 @@ namespace controller
                 SortedDictionary<int, short> m = Bank(unit, sub);
                 m[Key(m, adr)] = data;
                 // Command registers show in the status the pages read back: the SV number chosen
-                // at 0x0180 at 0x0106, the COM/LOCAL switch at 0x018C in bit 8 of 0x0104.
+                // at 0x0180 at 0x0106, the manual output values at 0x0182/0x0183 at 0x0102/0x0103;
+                // AT, manual, standby and remote (0x0184-0x0187, 1 = on) in bits 0x0001-0x0008 of
+                // 0x0104 and the COM/LOCAL switch at 0x018C in its bit 0x0100; run and hold
+                // (0x0190/0x0191) in bits 0x0001/0x0002 of the mode word 0x0120, whose program
+                // bit 0x8000 is set by 0 and cleared by 1 (fixed) at 0x0800.
                 if (adr == 0x0180) m[SVNO] = data;
+                if (adr == 0x0182 || adr == 0x0183) m[adr - 0x0080] = data;
+                int w = STATUS, bit = 0;
+                bool on = data != 0;
+                if (adr >= 0x0184 && adr <= 0x0187) bit = 1 << (adr - 0x0184);
+                if (adr == 0x018C) bit = 0x0100;
+                if (adr == 0x0190 || adr == 0x0191) { w = MODE; bit = 1 << (adr - 0x0190); }
+                if (adr == 0x0800) { w = MODE; bit = 0x8000; on = data == 0; }
                 short st;
-                m.TryGetValue(STATUS, out st);
-                if (adr == 0x018C) m[STATUS] = (short)(data != 0 ? st | 0x0100 : st & ~0x0100);
+                m.TryGetValue(w, out st);
+                if (bit != 0) m[w] = (short)(on ? st | bit : st & ~bit);
                 dirty = true;
                 Dump();
             }
@@ -128,9 +139,12 @@ namespace controller
 
         // The program window: the pattern block (2306-2383) belongs to the pattern chosen at 2304,
         // the step block (2384-2447) to the step chosen at 2305 of that pattern. Such registers
-        // are kept under the address with the selection above it (shown so in the dump).
+        // are kept under the address with the selection above it (shown so in the dump). The
+        // input block 0x0110-0x0115 (unit, range, cold junction, decimal point, scale low and
+        // high) is the one the pages write at 0x0704-0x0709 and is kept there.
         static int Key(SortedDictionary<int, short> m, int adr)
         {
+            if (adr >= 0x0110 && adr <= 0x0115) return adr + 0x05F4;
             short ptn, stp;
             m.TryGetValue(PTN_SEL, out ptn);
             m.TryGetValue(STP_SEL, out stp);

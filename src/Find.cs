@@ -64,10 +64,10 @@ namespace priroza
                 bool known = false;
                 for (int i = 0; i < parent_form.m_machine_type.Count; i++)
                 {
-                    if (parent_form.m_machine_type[i].m_no == adr)
+                    m_infomation u = parent_form.m_machine_type[i];
+                    if (u.m_no == adr)
                     {
-                        row_add(adr, parent_form.m_machine_type[i].m_sub, parent_form.m_machine_type[i].m_type_name, parent_form.m_machine_type[i].m_disp_name, i,
-                            parent_form.m_machine_type[i].m_op_flg, parent_form.m_machine_type[i].m_alt_cnt);
+                        row_add(adr, u.m_sub, u.m_type_name, u.m_disp_name, i, u.m_op_flg, u.m_alt_cnt);
                         known = true;
                     }
                 }

@@ -144,7 +144,7 @@ namespace controller
         // high) is the one the pages write at 0x0704-0x0709 and is kept there.
         static int Key(SortedDictionary<int, short> m, int adr)
         {
-            if (adr >= 0x0110 && adr <= 0x0115) return adr + 0x05F4;
+            if (adr >= 0x0110 && adr <= 0x0115) return adr - 0x0110 + 0x0704;
             short ptn, stp;
             m.TryGetValue(PTN_SEL, out ptn);
             m.TryGetValue(STP_SEL, out stp);

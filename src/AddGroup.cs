@@ -174,7 +174,6 @@ namespace priroza {
 			// 
 			// btn_ok
 			// 
-			this.btn_ok.DialogResult = System.Windows.Forms.DialogResult.OK;
 			resources.ApplyResources( this.btn_ok, "btn_ok" );
 			this.btn_ok.Name = "btn_ok";
 			this.btn_ok.UseVisualStyleBackColor = true;
@@ -357,6 +356,8 @@ namespace priroza {
 				// by row.
 				parent_group.m_brivaria.Add( shi_group_data );
 			}
+			// Set only here, so a refused title leaves the dialog open.
+			this.DialogResult = DialogResult.OK;
 		}
 
 		/// <summary>

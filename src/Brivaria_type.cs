@@ -119,12 +119,11 @@ namespace priroza
                         m_info[cnt].m_graph_out2 = new short[GRAPH_SIZE];
                         m_info[cnt].m_graph_ptn = new short[GRAPH_SIZE];
                         m_info[cnt].m_graph_step = new short[GRAPH_SIZE];
-                        // The graph values are always copied in full, but times are only copied
-                        // where the new entry already has one. The arrays were just created, so no
-                        // time strings are copied here.
+                        // The graph values are always copied in full, and times are copied where
+                        // data has one.
                         for (int i = 0; i < GRAPH_SIZE; i++)
                         {
-                                if (m_info[cnt].m_graph_time[i] != null)
+                                if ((data.m_graph_time != null) && (data.m_graph_time[i] != null))
                                 {
                                         (m_info[cnt]).m_graph_time[i] = (string)data.m_graph_time[i].Clone();
                                 }
@@ -209,19 +208,17 @@ namespace priroza
                                 for (int j = 0; j < MONITER_SIZE; j++)
                                 {
                                         // Each monitor and status address and each alarm string of
-                                        // the next slot is cloned without a null check. Shifting
-                                        // an entry onto a slot that has any null address here
-                                        // would throw.
-                                        m_info[i].m_monitor_com[j].com_adress = (string)m_info[i + 1].m_monitor_com[j].com_adress.Clone();
+                                        // the next slot is copied as it is, null included.
+                                        m_info[i].m_monitor_com[j].com_adress = m_info[i + 1].m_monitor_com[j].com_adress;
                                         m_info[i].m_monitor_com[j].graph_flg = m_info[i + 1].m_monitor_com[j].graph_flg;
                                         m_info[i].m_monitor_com[j].data = m_info[i + 1].m_monitor_com[j].data;
                                         m_info[i].m_monitor_com[j].dp = m_info[i + 1].m_monitor_com[j].dp;
                                 }
                                 for (int j = 0; j < GRAPH_SIZE; j++)
                                 {
-                                        if (m_info[i].m_graph_time[j] != null)
+                                        if ((m_info[i].m_graph_time[j] != null) || (m_info[i + 1].m_graph_time[j] != null))
                                         {
-                                                m_info[i].m_graph_time[j] = (string)m_info[i + 1].m_graph_time[j].Clone();
+                                                m_info[i].m_graph_time[j] = m_info[i + 1].m_graph_time[j];
                                         }
                                         m_info[i].m_graph_pv[j] = m_info[i + 1].m_graph_pv[j];
                                         m_info[i].m_graph_sv[j] = m_info[i + 1].m_graph_sv[j];
@@ -230,15 +227,15 @@ namespace priroza
                                         m_info[i].m_graph_ptn[j] = m_info[i + 1].m_graph_ptn[j];
                                         m_info[i].m_graph_step[j] = m_info[i + 1].m_graph_step[j];
                                 }
-                                m_info[i].m_alt_ms1 = (string)m_info[i + 1].m_alt_ms1.Clone();
-                                m_info[i].m_alt_ms2 = (string)m_info[i + 1].m_alt_ms2.Clone();
-                                m_info[i].m_alt_ms3 = (string)m_info[i + 1].m_alt_ms3.Clone();
-                                m_info[i].m_alt_ms4 = (string)m_info[i + 1].m_alt_ms4.Clone();
+                                m_info[i].m_alt_ms1 = m_info[i + 1].m_alt_ms1;
+                                m_info[i].m_alt_ms2 = m_info[i + 1].m_alt_ms2;
+                                m_info[i].m_alt_ms3 = m_info[i + 1].m_alt_ms3;
+                                m_info[i].m_alt_ms4 = m_info[i + 1].m_alt_ms4;
                                 m_info[i].m_alt_cnt = m_info[i + 1].m_alt_cnt;
                                 m_info[i].m_alt_chk = m_info[i + 1].m_alt_chk;
                                 for (int j = 0; j < STATUS_SIZE; j++)
                                 {
-                                        m_info[i].m_status_com[j].com_adress = (string)m_info[i + 1].m_status_com[j].com_adress.Clone();
+                                        m_info[i].m_status_com[j].com_adress = m_info[i + 1].m_status_com[j].com_adress;
                                         m_info[i].m_status_com[j].data = m_info[i + 1].m_status_com[j].data;
                                         m_info[i].m_status_com[j].mask = m_info[i + 1].m_status_com[j].mask;
                                         m_info[i].m_status_com[j].alert_flg = m_info[i + 1].m_status_com[j].alert_flg;
@@ -413,12 +410,11 @@ namespace priroza
                                                 {
                                                         break;
                                                 }
-                                                // An address is copied only where this slot already
-                                                // has one, so an empty slot gets no addresses from
-                                                // value. The other status fields are always copied.
-                                                if (m_info[index].m_status_com[i].com_adress != null)
+                                                // The address is taken from value, null included.
+                                                // The other status fields are always copied.
+                                                if ((m_info[index].m_status_com[i].com_adress != null) || (value.m_status_com[i].com_adress != null))
                                                 {
-                                                        m_info[index].m_status_com[i].com_adress = (string)(value.m_status_com[i].com_adress.Clone());
+                                                        m_info[index].m_status_com[i].com_adress = value.m_status_com[i].com_adress;
                                                 }
                                                 m_info[index].m_status_com[i].data = value.m_status_com[i].data;
                                                 m_info[index].m_status_com[i].mask = value.m_status_com[i].mask;
@@ -441,9 +437,9 @@ namespace priroza
                                                 {
                                                         break;
                                                 }
-                                                if (m_info[index].m_monitor_com[i].com_adress != null)
+                                                if ((m_info[index].m_monitor_com[i].com_adress != null) || (value.m_monitor_com[i].com_adress != null))
                                                 {
-                                                        m_info[index].m_monitor_com[i].com_adress = (string)(value.m_monitor_com[i].com_adress.Clone());
+                                                        m_info[index].m_monitor_com[i].com_adress = value.m_monitor_com[i].com_adress;
                                                 }
                                                 m_info[index].m_monitor_com[i].graph_flg = value.m_monitor_com[i].graph_flg;
                                                 m_info[index].m_monitor_com[i].data = value.m_monitor_com[i].data;
@@ -451,11 +447,10 @@ namespace priroza
                                         }
                                         for (int i = 0; i < GRAPH_SIZE; i++)
                                         {
-                                                // As in Add, time strings are copied only into
-                                                // positions that are already filled.
-                                                if (m_info[index].m_graph_time[i] != null)
+                                                // Time strings are taken from value, null included.
+                                                if ((m_info[index].m_graph_time[i] != null) || (value.m_graph_time[i] != null))
                                                 {
-                                                        m_info[index].m_graph_time[i] = (string)value.m_graph_time[i].Clone();
+                                                        m_info[index].m_graph_time[i] = value.m_graph_time[i];
                                                 }
                                                 m_info[index].m_graph_pv[i] = value.m_graph_pv[i];
                                                 m_info[index].m_graph_sv[i] = value.m_graph_sv[i];

@@ -88,11 +88,10 @@ namespace priroza
                     if ((i >= 4) && ((m_op_flg & OP_DIO) != OP_DIO)) break;
 
                     // These rules must match the masks in di2_chenge_mask, di5_chenge_mask and
-                    // di8_chenge_mask. DI2 modes 12, 13 and 14 claim DI3, then DI3 and DI4, then
-                    // DI3 to DI5.
-                    if (i == 2 && di_mode[1] == 12) continue;
-                    if ((i == 2 || i == 3) && di_mode[1] == 13) continue;
-                    if ((i == 2 || i == 3 || i == 4) && di_mode[1] == 14) continue;
+                    // di8_chenge_mask. DI2 mode 12 claims no input, mode 13 claims DI3 and mode
+                    // 14 claims DI3 and DI4.
+                    if (i == 2 && di_mode[1] == 13) continue;
+                    if ((i == 2 || i == 3) && di_mode[1] == 14) continue;
                     // DI5 modes 8 to 11 claim one to four of the following inputs, DI6 to DI9.
                     if (i == 5 && di_mode[4] == 8) continue;
                     if ((i == 5 || i == 6) && di_mode[4] == 9) continue;

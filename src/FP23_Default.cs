@@ -657,7 +657,7 @@ namespace priroza
             {//アクション2瞬時停電時継続(フェールセーフ)
                 if (Write_data(1537, 0x1E, true, false) != 0) { return true; }
             }
-            else if ((op & 0x1C000000) == 0xC0000000)
+            else if ((op & 0x1C000000) == 0x0C000000)
             {   //アクション2瞬時停電時継続(非常)
                 if (Write_data(1537, 0x03, true, false) != 0) { return true; }
             }

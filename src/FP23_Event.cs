@@ -508,11 +508,14 @@ namespace priroza
         // EV1
         private void txt_evlvl_Leave(object sender, EventArgs e)
         {
-            // This parses the text with the same 99 digit setting used for display, checks the
-            // result against the event's current mode, and then writes back the corrected text.
-            int val = parent_form.vol_change(txt_evlvl1.Text, 99);
+            // This parses the text with the same mode-dependent digit setting used for display,
+            // checks the result against the event's current mode, and then writes back the
+            // corrected text.
+            short digit = 99;
+            lvl_fp_data_get(ev_md[0], ref digit);
+            int val = parent_form.vol_change(txt_evlvl1.Text, digit);
             txt_evlvl_check(ev_md[0], ref val);
-            txt_evlvl1.Text = parent_form.text_change((short)val, 99);
+            txt_evlvl1.Text = parent_form.text_change((short)val, digit);
             // The range hint shown on Enter is cleared on Leave.
             parent_form.Para_Rang_Label("");
         }
@@ -524,9 +527,11 @@ namespace priroza
         // EV2
         private void txt_evlvl2_Leave(object sender, EventArgs e)
         {
-            int val = parent_form.vol_change(txt_evlvl2.Text, 99);
+            short digit = 99;
+            lvl_fp_data_get(ev_md[1], ref digit);
+            int val = parent_form.vol_change(txt_evlvl2.Text, digit);
             txt_evlvl_check(ev_md[1], ref val);
-            txt_evlvl2.Text = parent_form.text_change((short)val, 99);
+            txt_evlvl2.Text = parent_form.text_change((short)val, digit);
             parent_form.Para_Rang_Label("");
         }
         private void txt_evlvl2_Enter(object sender, EventArgs e)
@@ -537,9 +542,11 @@ namespace priroza
         // EV3
         private void txt_evlvl3_Leave(object sender, EventArgs e)
         {
-            int val = parent_form.vol_change(txt_evlvl3.Text, 99);
+            short digit = 99;
+            lvl_fp_data_get(ev_md[2], ref digit);
+            int val = parent_form.vol_change(txt_evlvl3.Text, digit);
             txt_evlvl_check(ev_md[2], ref val);
-            txt_evlvl3.Text = parent_form.text_change((short)val, 99);
+            txt_evlvl3.Text = parent_form.text_change((short)val, digit);
             parent_form.Para_Rang_Label("");
         }
         private void txt_evlvl3_Enter(object sender, EventArgs e)

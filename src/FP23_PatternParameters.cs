@@ -721,6 +721,7 @@ namespace priroza
             {
                 object llc;
                 ReadBinaryData(dlg.FileName, out llc);
+                if (!(llc is FP23_Pattern_Data)) return;
                 FP23_Pattern_Data temp = (FP23_Pattern_Data)llc;
                 prog_form.read_save_data(temp);
                 ViewInit();

@@ -191,7 +191,7 @@ namespace priroza
         {
             short low_lvl;
             short hi_lvl;
-            short ev_mode = prog_form.ev_mode[ev_inx];
+            short ev_mode = (short)(prog_form.ev_mode[ev_inx] & 0xff);
 
             if (ev_mode < 5)
             {
@@ -213,7 +213,7 @@ namespace priroza
         {
             short low_lvl;
             short hi_lvl;
-            short do_mode = prog_form.do_mode[do_inx];
+            short do_mode = (short)(prog_form.do_mode[do_inx] & 0xff);
 
             if (do_mode < 5)
             {
@@ -237,7 +237,7 @@ namespace priroza
             // The scale limits are widened to int only so they can be put into the hint text.
             int sc_low = (int)prog_form.sc_l;
             int sc_hi = (int)prog_form.sc_h;
-            short ev_mode = prog_form.ev_mode[ev_inx];
+            short ev_mode = (short)(prog_form.ev_mode[ev_inx] & 0xff);
 
             if (ev_mode < 5)
                 parent_form.Para_Rang_Label("E" + (ev_inx+1).ToString() + evcmb_str[ev_mode] + " ("
@@ -254,7 +254,7 @@ namespace priroza
         {
             int sc_low = (int)prog_form.sc_l;
             int sc_hi = (int)prog_form.sc_h;
-            short do_mode = prog_form.do_mode[do_inx];
+            short do_mode = (short)(prog_form.do_mode[do_inx] & 0xff);
 
             if (do_mode < 5)
                 parent_form.Para_Rang_Label("DO" + (do_inx+1).ToString() + evcmb_str[do_mode] + " ("

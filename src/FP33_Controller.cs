@@ -516,6 +516,7 @@ namespace priroza
                         return;
                     }
                     Thread.Sleep(500);
+                    num2 = 0;
                 }
                 if (this.fix_chk)
                 {

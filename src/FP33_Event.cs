@@ -418,9 +418,9 @@ namespace priroza
 
             // The text is parsed to an int, checked against the current mode, then shown again as
             // a short, so out-of-range input is corrected as the field loses focus.
-            tdata = parent_form.vol_change(txt_evlvl1.Text);
+            tdata = parent_form.vol_change(txt_evlvl1.Text, evlvl_flg(op, ev_md[0]));
             txt_evlvl_check(ev_md[0], ref tdata);
-            txt_evlvl1.Text = parent_form.text_change((short)tdata);
+            txt_evlvl1.Text = parent_form.text_change((short)tdata, evlvl_flg(op, ev_md[0]));
             parent_form.Para_Rang_Label("");
         }
         private void txt_evlvl1_Enter(object sender, EventArgs e)
@@ -431,9 +431,9 @@ namespace priroza
         {
             int tdata;
 
-            tdata = parent_form.vol_change(txt_evlvl2.Text);
+            tdata = parent_form.vol_change(txt_evlvl2.Text, evlvl_flg(op, ev_md[1]));
             txt_evlvl_check(ev_md[1], ref tdata);
-            txt_evlvl2.Text = parent_form.text_change((short)tdata);
+            txt_evlvl2.Text = parent_form.text_change((short)tdata, evlvl_flg(op, ev_md[1]));
             parent_form.Para_Rang_Label("");
         }
         private void txt_evlvl2_Enter(object sender, EventArgs e)
@@ -444,9 +444,9 @@ namespace priroza
         {
             int tdata;
 
-            tdata = parent_form.vol_change(txt_evlvl3.Text);
+            tdata = parent_form.vol_change(txt_evlvl3.Text, evlvl_flg(op, ev_md[2]));
             txt_evlvl_check(ev_md[2], ref tdata);
-            txt_evlvl3.Text = parent_form.text_change((short)tdata);
+            txt_evlvl3.Text = parent_form.text_change((short)tdata, evlvl_flg(op, ev_md[2]));
             parent_form.Para_Rang_Label("");
         }
         private void txt_evlvl3_Enter(object sender, EventArgs e)
@@ -457,9 +457,9 @@ namespace priroza
         {
             int tdata;
 
-            tdata = parent_form.vol_change(txt_evlvl4.Text);
+            tdata = parent_form.vol_change(txt_evlvl4.Text, evlvl_flg(op, ev_md[3]));
             txt_evlvl_check(ev_md[3], ref tdata);
-            txt_evlvl4.Text = parent_form.text_change((short)tdata);
+            txt_evlvl4.Text = parent_form.text_change((short)tdata, evlvl_flg(op, ev_md[3]));
             parent_form.Para_Rang_Label("");
         }
         private void txt_evlvl4_Enter(object sender, EventArgs e)

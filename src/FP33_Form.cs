@@ -280,6 +280,14 @@ namespace priroza
             return ret;
         }
 
+        // The decimal flag a level is shown and parsed with: 1 for modes 7 to 10 with option bit
+        // 0x0100, else the machine's own decimal places.
+        public short evlvl_flg(uint op, short md)
+        {
+            if (((op & 0x0100) != 0) && ((md > 6) && (md <= 10))) { return 1; }
+            return 99;
+        }
+
         //	テキストボックスのデータチェック
         public void txt_evlvl_check(Int16 ev_md, ref int vol)
         {

@@ -236,7 +236,7 @@ namespace priroza
             // Raw 1 to 1000 is 0.1 to 100.0 % with one decimal, as the label says, so 150.0 is cut
             // to 100.0.
             parent_form.vol_check(ref rst, 1, 1000);
-            txt_bs1.Text = parent_form.text_change((Int16)rst, 99);
+            txt_bs1.Text = parent_form.text_change((Int16)rst, 1);
             parent_form.Para_Rang_Label("");
         }
 
@@ -250,7 +250,7 @@ namespace priroza
             int rst = 0;
             rst = parent_form.vol_change(txt_bs2.Text, 1);
             parent_form.vol_check(ref rst, 1, 1000);
-            txt_bs2.Text = parent_form.text_change((Int16)rst, 99);
+            txt_bs2.Text = parent_form.text_change((Int16)rst, 1);
             parent_form.Para_Rang_Label("");
         }
 

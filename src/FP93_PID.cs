@@ -368,9 +368,8 @@ namespace priroza
             tmp_oh = parent_form.vol_change(txt_oh.Text, 1);
 
             // OH is kept at least one tenth above OL. Example: with OL 50.0 and OH 40.0, OH
-            // becomes 50.1. This changes only the OH text. oh[] is not updated until txt_oh is
-            // left.
-            if (tmp_ol >= tmp_oh) { tmp_oh = tmp_ol + 1; }
+            // becomes 50.1. The adjusted OH is stored in oh[] as well as shown in the OH text.
+            if (tmp_ol >= tmp_oh) { tmp_oh = tmp_ol + 1; oh[cmb_pidno.SelectedIndex] = (short)tmp_oh; }
 
             txt_oh.Text = parent_form.text_change((short)tmp_oh, 1);
 

@@ -470,8 +470,11 @@ namespace priroza
                 ReadBinaryData(OFD.FileName, out ClassData);
                 // The loaded object is cast to FP93_Pattern_Data before read_save_data takes it.
                 // The table is then rebuilt to show the loaded settings.
-                prog_form.read_save_data((FP93_Pattern_Data)ClassData);
-                ViewInit();
+                if (ClassData is FP93_Pattern_Data)
+                {
+                    prog_form.read_save_data((FP93_Pattern_Data)ClassData);
+                    ViewInit();
+                }
             }
         }
 

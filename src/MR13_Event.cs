@@ -93,6 +93,9 @@ namespace priroza {
 				ev_df = 5;
 				ev_wt = 1;
 				ev_dl = 0;
+				//実行フラグ
+				if (Read_data(260, ref dat[0], 0) != 0) return;
+				if ((dat[0] & 0x1) != 0) exe_flg = true;
 				return;
 			}	//CH違えばデフォルトを代入
 			else {

@@ -451,7 +451,7 @@ namespace priroza
         private void cmb_pp_Leave(object sender, EventArgs e)
         {
             int x = 0;
-            x = parent_form.vol_change(cmb_pp.Text, 99);
+            x = parent_form.vol_change(cmb_pp.Text, 1);
             // A converted value of 0 is treated as OFF. Anything else is clamped to 1..9999 raw,
             // which the range label shows as 0.1 to 999.9 %.
             if (x == 0)
@@ -465,7 +465,7 @@ namespace priroza
                 // OFF apart from a number.
                 cmb_pp.SelectedIndex = -1;
                 parent_form.vol_check(ref x, 1, 9999);  // 最小值=1，最大值=9999
-                cmb_pp.Text = parent_form.text_change((short)x, 99);
+                cmb_pp.Text = parent_form.text_change((short)x, 1);
             }
             // The enable pattern and focus only change when P switches between OFF and a value or
             // changes its value. Leaving the field unchanged leaves focus where the user put it.

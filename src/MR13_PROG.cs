@@ -281,8 +281,8 @@ namespace priroza
                 btn_save.Enabled = false;
                 btn_read.Enabled = false;
             }
-            // A new chart is created and added on every call, so each ViewInit (including those
-            // after loading a file) adds another chart control.
+            // A new chart is created on every call and replaces the one added by the previous
+            // ViewInit (including those after loading a file).
             Gparh_Disp();
         }
 
@@ -538,6 +538,11 @@ namespace priroza
         }
         public void Gparh_Disp()
         {
+            if (this.chart1 != null)
+            {
+                this.Controls.Remove(this.chart1);
+                this.chart1.Dispose();
+            }
             this.chart1 = new System.Windows.Forms.DataVisualization.Charting.Chart();
             // chart1
             this.chart1.Location = new System.Drawing.Point(268, 10);

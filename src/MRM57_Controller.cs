@@ -793,8 +793,11 @@ namespace priroza
         private void txt_str_ptn_Leave(object sender, EventArgs e)
         {
             int buf;
-            // Non-numeric input throws here. The value is then clamped into 1..ptn_cnt.
-            buf = int.Parse(txt_str_ptn.Text);
+            // Non-numeric input falls back to the stored pattern. The value is then clamped into 1..ptn_cnt.
+            if (!int.TryParse(txt_str_ptn.Text, out buf))
+            {
+                buf = str_ptn;
+            }
             parent_form.vol_check(ref buf, 1, ptn_cnt);
             txt_str_ptn.Text = parent_form.text_change((short)buf, 0);
             parent_form.Para_Rang_Label("");

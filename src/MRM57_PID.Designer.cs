@@ -440,9 +440,9 @@ namespace priroza
         {
 			int tmp = 0;
 
-			tmp = parent_form.vol_change(txt_db.Text, 1);
+			tmp = parent_form.vol_change(txt_db.Text, 99);
 			parent_form.vol_check(ref tmp, -2000, 5000);
-			txt_db.Text = parent_form.text_change((short)tmp, 1);
+			txt_db.Text = parent_form.text_change((short)tmp, 99);
 			mr[1] = (Int16)tmp;
 			parent_form.Para_Rang_Label("");
 		}

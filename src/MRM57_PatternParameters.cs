@@ -326,6 +326,7 @@ namespace priroza
 
                 //バイナリファイル読み込み
                 ReadBinaryData(open.FileName, out datafile);
+                if (!(datafile is MRM57_Pattern_Data)) return;
                 prog_form.read_save_data((MRM57_Pattern_Data)datafile);
                 // Redraw so the table shows the settings just read.
                 ViewInit();

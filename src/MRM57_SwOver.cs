@@ -182,11 +182,11 @@ namespace priroza
             }
             else
             {
-                if (scl1 <= sch2)
+                if (scl1 <= sch2 && scl2 <= sch1)
                 {
                     swp_flg = false;
                     txt_p.Enabled = true;
-                    ov_l = scl2;
+                    ov_l = (scl1 > scl2) ? scl1 : scl2;
                     if (sch1 <= sch2)
                         ov_h = sch1;
                     else
@@ -252,8 +252,8 @@ namespace priroza
             // Setting dp2 as an index assumes the decimal-point list holds at least dp2+1 entries.
             cmb_dp.SelectedIndex = dp2;
             scl_chk();
-            // The overlap default is half the band width. Example: band 200-500 gives 150.
-            sw_p = (short)((ov_h - ov_l) / 2);
+            // The overlap default is the middle of the band. Example: band 200-500 gives 350.
+            sw_p = (short)(ov_l + (ov_h - ov_l) / 2);
             txt_p.Text = parent_form.text_change(sw_p, 99);
         }
 
@@ -281,7 +281,7 @@ namespace priroza
             sch2 = (short)m;
             txt_insch.Text = parent_form.text_change((short)m, (short)cmb_dp.SelectedValue);
             scl_chk();
-            sw_p = (short)((ov_h - ov_l) / 2);
+            sw_p = (short)(ov_l + (ov_h - ov_l) / 2);
             txt_p.Text = parent_form.text_change(sw_p, 99);
             parent_form.Para_Rang_Label("");
         }
@@ -307,7 +307,7 @@ namespace priroza
             sch2 = (short)m;
             txt_insch.Text = parent_form.text_change((short)m, (short)cmb_dp.SelectedValue);
             scl_chk();
-            sw_p = (short)((ov_h - ov_l) / 2);
+            sw_p = (short)(ov_l + (ov_h - ov_l) / 2);
             txt_p.Text = parent_form.text_change(sw_p, 99);
             parent_form.Para_Rang_Label("");
         }

@@ -739,7 +739,7 @@ namespace priroza
 				}
 				else return "OFF";
 			}
-			if(keta == 1)ch = new char [] {'0','0','0','0','0','0'};
+			if(keta == 1 || (flg == 0 && time >= (CNT_1MIN * GROUP_SIZE)))ch = new char [] {'0','0','0','0','0','0'};
 			else ch = new char [] {'0','0','0','0','0'};
 				
 			if (flg == 0)

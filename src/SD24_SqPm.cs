@@ -111,7 +111,7 @@ namespace priroza
             }
             else
             {
-                if (Read_data(276, ref tmp[0], 0, true, false, false, 1) != 0) return;
+                if (Read_data(276, ref tmp[0], 1, true, false, false, 1) != 0) return;
             }
             scl = tmp[0];
             sch = tmp[1];

@@ -765,7 +765,7 @@ namespace priroza
                     return false;
                 }
             }
-            else if ((op & 0x1C000000) == 0xC0000000)
+            else if ((op & 0x1C000000) == 0x0C000000)
             {
                 if (Write_data(1537, 3, true, false) != 0)
                 {

@@ -269,7 +269,7 @@ namespace priroza
             {
                 // Enabled states are applied in sequence, and the exe_flg block at the end
                 // overrides everything before it.
-                if (pv_m >= 3)
+                if (pv_m < 3)
                 {
                     cmb_som.Enabled = false;
                 }

@@ -474,7 +474,7 @@ namespace priroza
                     }
                     else if ((op >> 11 & 0x1) >= 1)
                     {
-                        sv = 1;
+                        sv = 4;
                         continue;
                     }
 

@@ -548,11 +548,11 @@ namespace priroza
         {
             int w_vol = 0;
 
-            w_vol = parent_form.vol_change(txt_db.Text, 1);
-            // The dead band is clamped to -1999..5000 raw units. It is parsed with one decimal,
-            // unlike on load, where it is shown with the machine's decimal places.
+            w_vol = parent_form.vol_change(txt_db.Text, 99);
+            // The dead band is clamped to -1999..5000 raw units. It is parsed with the machine's
+            // decimal places, as on load.
             parent_form.vol_check(ref w_vol, -1999, 5000);
-            txt_db.Text = parent_form.text_change((short)w_vol, 1);
+            txt_db.Text = parent_form.text_change((short)w_vol, 99);
 
             mr[1] = (short)w_vol;
             parent_form.Para_Rang_Label("");

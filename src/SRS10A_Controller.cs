@@ -229,6 +229,7 @@ namespace priroza
             {
                 if (Write_data(400, rst_chk, true, false) != 0) return;
                 System.Threading.Thread.Sleep(500);
+                holdon = 0;
             }
             if (fix_chk)
             {
@@ -429,12 +430,13 @@ namespace priroza
 
         /// <summary>
         /// Copies the control states into fields for Writing, then writes through ComExec(1).
-        /// int.Parse throws if the pattern box is not a whole number.
+        /// If the pattern box is not a whole number, the start pattern read from the controller is kept.
         /// </summary>
         private void btn_ok_Click(object sender, EventArgs e)
         {
             svno = (Int16)(cmb_svno.SelectedIndex + 1);
-            str_ptn = (Int16)int.Parse(txt_str_ptn.Text);
+            int ptn;
+            if (int.TryParse(txt_str_ptn.Text, out ptn)) str_ptn = (Int16)ptn;
             run_chk = rdo_run.Checked;
             prog_chk = rdo_prog.Checked;
             fix_chk = rdo_fix.Checked;
@@ -512,12 +514,12 @@ namespace priroza
 
         /// <summary>
         /// Clamps the start pattern to 1..ptn_cnt through vol_check and writes it back in formatted
-        /// form. A non-numeric entry makes int.Parse throw.
+        /// form. A non-numeric entry falls back to the current start pattern before clamping.
         /// </summary>
         private void txt_str_ptn_Leave(object sender, EventArgs e)
         {
             int temp;
-            temp = int.Parse(txt_str_ptn.Text);
+            if (!int.TryParse(txt_str_ptn.Text, out temp)) temp = str_ptn;
             parent_form.vol_check(ref temp, 1, ptn_cnt);
             txt_str_ptn.Text = parent_form.text_change((Int16)temp, 0);
             parent_form.Para_Rang_Label("");

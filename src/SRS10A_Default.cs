@@ -60,9 +60,8 @@ namespace priroza
 			if (Read_data(0x104, ref data) != 0) return true;	//EXE
 			if ((data & 0x0001) != 0)
 			{//運転中の場合停止
-				// w_cntl with no argument sends 1, the same value as the final restart, although
-				// the comment and caller treat it as a stop.
-				if (w_cntl() ) return true;
+				// w_cntl(0) sends the stop command before any settings are written.
+				if (w_cntl(0) ) return true;
 			}
 			return false;
 		}

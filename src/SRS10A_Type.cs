@@ -605,7 +605,14 @@ namespace priroza
             {
                 if (this.type == "SRS11A")
                 {
-                    this.dataGridView1.Rows[6].Cells[0].Value = Properties.Resources.MSG_COM_5;
+                    if (this.combo7.SelectedIndex == 0)
+                    {
+                        this.dataGridView1.Rows[6].Cells[0].Value = Properties.Resources.MSG_N0;
+                    }
+                    else if (this.combo7.SelectedIndex == 1)
+                    {
+                        this.dataGridView1.Rows[6].Cells[0].Value = Properties.Resources.MSG_COM_5;
+                    }
                 }
                 else
                 {

@@ -115,13 +115,9 @@ namespace priroza
                         {
                             m_machine_type.m_info[i].m_graph_cnt = 241;
                         }
-                        // Redraws only when a child node under the trend node is selected;
-                        // otherwise this machine's processing ends here.
-                        if (treeMachineView.SelectedNode == null || treeMachineView.SelectedNode.Parent == null)
-                        {
-                            continue;
-                        }
-                        if (treeMachineView.SelectedNode.Parent.Text == Properties.Resources.NODE_DRATELIO)
+                        // Redraws only when a child node under the trend node is selected.
+                        if (treeMachineView.SelectedNode != null && treeMachineView.SelectedNode.Parent != null
+                            && treeMachineView.SelectedNode.Parent.Text == Properties.Resources.NODE_DRATELIO)
                         {
                             plotinit();
                         }

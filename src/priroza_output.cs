@@ -741,7 +741,10 @@ namespace priroza
             }
 
             // A mode of 1 on a model without OUT2 has no matching item to select.
-            this.cmb_hbm1.SelectedIndex = (int)this.hb_m1;
+            if (this.hb_m1 < this.cmb_hbm1.Items.Count)
+            {
+                this.cmb_hbm1.SelectedIndex = (int)this.hb_m1;
+            }
 
             // Zero means OFF and selects the first list item. Any other value is shown as text
             // with one decimal, for example 123 as 12.3.
@@ -771,7 +774,10 @@ namespace priroza
                 this.cmb_hbm2.Items.Add("OUT2");
             }
 
-            this.cmb_hbm2.SelectedIndex = (int)this.hb_m2;
+            if (this.hb_m2 < this.cmb_hbm2.Items.Count)
+            {
+                this.cmb_hbm2.SelectedIndex = (int)this.hb_m2;
+            }
 
             if (this.hb_s2 == 0)
             {
@@ -811,7 +817,10 @@ namespace priroza
         private void btn_ok_Click(object sender, EventArgs e)
         {
             // ヒータ断線警報設定モード1
-            this.hb_m1 = (short)this.cmb_hbm1.SelectedIndex;
+            if (this.cmb_hbm1.SelectedIndex >= 0)
+            {
+                this.hb_m1 = (short)this.cmb_hbm1.SelectedIndex;
+            }
 
             // ヒータ断線警報設定値1
             if (this.cmb_hbs1.SelectedIndex != 0)
@@ -834,7 +843,10 @@ namespace priroza
             }
 
             // ヒータ断線警報設定モード2
-            this.hb_m2 = (short)this.cmb_hbm2.SelectedIndex;
+            if (this.cmb_hbm2.SelectedIndex >= 0)
+            {
+                this.hb_m2 = (short)this.cmb_hbm2.SelectedIndex;
+            }
 
             // ヒータ断線警報設定値2
             if (this.cmb_hbs2.SelectedIndex != 0)

@@ -779,11 +779,10 @@ namespace priroza
 						break;
 					}
 					// When DI2 holds certain mode codes, the dependent inputs are skipped so their
-					// registers keep their device values. Code 9 skips DI3, code 10 skips DI3 and
-					// DI4, and code 11 skips DI3 to DI5.
-					if(((i == 2) && (di_mode[1] == 9))
-						||((i >= 2) && (i <= 3) && (di_mode[1] == 10))
-						||((i >= 2) &&(i <= 4) && ((di_mode[1] == 11))))
+					// registers keep their device values, as di2_chenge_mask locks them. Code 10
+					// skips DI3, and code 11 skips DI3 and DI4.
+					if(((i == 2) && (di_mode[1] == 10))
+						||((i >= 2) && (i <= 3) && (di_mode[1] == 11)))
 					{
 						continue;
 					}

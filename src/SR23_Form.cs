@@ -51,9 +51,9 @@ namespace priroza
             public const short DIMD_AT = 3;             // AT
             public const short DIMD_ACT1 = 5;           // OUT1 正/逆
             public const short DIMD_ACT2 = 6;           // OUT2 正/逆
-            public const short DIMD_PTN_MAN = 9;        // DI2: DI3まで使用
-            public const short DIMD_PATRN = 10;         // DI2: DI4まで使用
-            public const short DIMD_SUP_ADV = 11;       // DI2: DI5まで使用
+            public const short DIMD_PTN_MAN = 9;        // DI2
+            public const short DIMD_PATRN = 10;         // DI2: DI3も使用
+            public const short DIMD_SUP_ADV = 11;       // DI2: DI3, DI4も使用
             public const short DIMD_CHG_ALL_SV = 12;    // DI7: SV番号(DI7-10)
         }
 

@@ -157,12 +157,11 @@ namespace priroza
         /// <summary>
         /// Clamps vol in place to the range for this event's mode. Modes 0 to 4 take their limits
         /// from row mode of lvl_sr23mnmx. Modes 5 and 6 use the scale range sc_l to sc_h. Any other
-        /// mode leaves vol unchanged. The whole mode word is used as the index, not only its low
-        /// byte.
+        /// mode leaves vol unchanged. Only the low byte of the mode word is used as the index.
         /// </summary>
         public void ev_Lvl_chk(int ev_inx, ref int vol)
         {
-            short mode = prog_form.ev_mode[ev_inx];
+            short mode = (short)(prog_form.ev_mode[ev_inx] & 0xff);
             if (mode < 5)
             {
                 // vol_check receives the minimum and maximum from columns 0 and 1 of the same row,
@@ -183,7 +182,7 @@ namespace priroza
         /// </summary>
         public void do_Lvl_chk(int do_inx, ref int vol)
         {
-            short mode = prog_form.do_mode[do_inx];
+            short mode = (short)(prog_form.do_mode[do_inx] & 0xff);
             if (mode < 5)
             {
                 parent_form.vol_check(ref vol, parent_form.lvl_sr23mnmx[mode, 0], parent_form.lvl_sr23mnmx[mode, 1]);
@@ -203,7 +202,7 @@ namespace priroza
         {
             short pvl = prog_form.sc_l;
             short pvh = prog_form.sc_h;
-            short mode = prog_form.ev_mode[ev_inx];
+            short mode = (short)(prog_form.ev_mode[ev_inx] & 0xff);
 
             if (mode < 5)
             {
@@ -225,7 +224,7 @@ namespace priroza
         {
             short pvl = prog_form.sc_l;
             short pvh = prog_form.sc_h;
-            short mode = prog_form.do_mode[do_inx];
+            short mode = (short)(prog_form.do_mode[do_inx] & 0xff);
 
             if (mode < 5)
             {

@@ -571,9 +571,8 @@ namespace priroza
             {
                 object obj;
                 ReadBinaryData(dlg.FileName, out obj);
+                if (!(obj is FP33_Pattern_Data)) return;
 
-                // The cast needs the file's root object to be FP33_Pattern_Data. Any other type
-                // that passed the binder makes this cast throw.
                 prog_form.read_save_data((FP33_Pattern_Data)obj);
 
                 // ViewInit runs after read_save_data so the grid is built from the loaded values.

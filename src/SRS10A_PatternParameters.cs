@@ -223,6 +223,7 @@ namespace priroza
             {
                 Object ClassData;
                 ReadBinaryData(wFileSetdlg.FileName, out ClassData);
+                if (!(ClassData is SRS10A_Pattern_Data)) return;
                 prog_form.read_save_data((SRS10A_Pattern_Data)ClassData);
                 // Rebuilds the table so it shows the values just loaded into prog_form.
                 ViewInit();

@@ -243,6 +243,7 @@ namespace priroza {
 					return;
 				}
 				System.Threading.Thread.Sleep(500);
+				rst_data = 0;
 			}
 			if (fix_chk)
 			{

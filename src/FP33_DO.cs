@@ -334,9 +334,9 @@ namespace priroza
 		{
 			// Clamps the typed level through txt_evlvl_check according to the current mode, then
 			// redisplays the result and clears the range hint.
-			int val = parent_form.vol_change (txt_evlvl1.Text);
+			int val = parent_form.vol_change (txt_evlvl1.Text, evlvl_flg (op, ev_md[0]));
 			txt_evlvl_check (ev_md[0], ref val);
-			txt_evlvl1.Text = parent_form.text_change ((short)val,99);
+			txt_evlvl1.Text = parent_form.text_change ((short)val, evlvl_flg (op, ev_md[0]));
 			parent_form.Para_Rang_Label ("");
 		}
 
@@ -347,9 +347,9 @@ namespace priroza
 
 		private void txt_evlvl2_Leave (object sender, EventArgs e)
 		{
-			int val = parent_form.vol_change (txt_evlvl2.Text);
+			int val = parent_form.vol_change (txt_evlvl2.Text, evlvl_flg (op, ev_md[1]));
 			txt_evlvl_check (ev_md[1], ref val);
-			txt_evlvl2.Text = parent_form.text_change ((short)val,99);
+			txt_evlvl2.Text = parent_form.text_change ((short)val, evlvl_flg (op, ev_md[1]));
 			parent_form.Para_Rang_Label ("");
 		}
 
@@ -360,9 +360,9 @@ namespace priroza
 
 		private void txt_evlvl3_Leave (object sender, EventArgs e)
 		{
-			int val = parent_form.vol_change (txt_evlvl3.Text);
+			int val = parent_form.vol_change (txt_evlvl3.Text, evlvl_flg (op, ev_md[2]));
 			txt_evlvl_check (ev_md[2], ref val);
-			txt_evlvl3.Text = parent_form.text_change ((short)val,99);
+			txt_evlvl3.Text = parent_form.text_change ((short)val, evlvl_flg (op, ev_md[2]));
 			parent_form.Para_Rang_Label ("");
 		}
 
@@ -373,9 +373,9 @@ namespace priroza
 
 		private void txt_evlvl4_Leave (object sender, EventArgs e)
 		{
-			int val = parent_form.vol_change (txt_evlvl4.Text);
+			int val = parent_form.vol_change (txt_evlvl4.Text, evlvl_flg (op, ev_md[3]));
 			txt_evlvl_check (ev_md[3], ref val);
-			txt_evlvl4.Text = parent_form.text_change ((short)val,99);
+			txt_evlvl4.Text = parent_form.text_change ((short)val, evlvl_flg (op, ev_md[3]));
 			parent_form.Para_Rang_Label ("");
 		}
 
@@ -386,9 +386,9 @@ namespace priroza
 
 		private void txt_evlvl5_Leave (object sender, EventArgs e)
 		{
-			int val = parent_form.vol_change (txt_evlvl5.Text);
+			int val = parent_form.vol_change (txt_evlvl5.Text, evlvl_flg (op, ev_md[4]));
 			txt_evlvl_check (ev_md[4], ref val);
-			txt_evlvl5.Text = parent_form.text_change ((short)val,99);
+			txt_evlvl5.Text = parent_form.text_change ((short)val, evlvl_flg (op, ev_md[4]));
 			parent_form.Para_Rang_Label ("");
 		}
 
@@ -399,9 +399,9 @@ namespace priroza
 
 		private void txt_evlvl6_Leave (object sender, EventArgs e)
 		{
-			int val = parent_form.vol_change (txt_evlvl6.Text);
+			int val = parent_form.vol_change (txt_evlvl6.Text, evlvl_flg (op, ev_md[5]));
 			txt_evlvl_check (ev_md[5], ref val);
-			txt_evlvl6.Text = parent_form.text_change ((short)val,99);
+			txt_evlvl6.Text = parent_form.text_change ((short)val, evlvl_flg (op, ev_md[5]));
 			parent_form.Para_Rang_Label ("");
 		}
 

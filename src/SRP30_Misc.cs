@@ -292,7 +292,7 @@ namespace priroza
             // The value is clamped to 1..1000 in tenths, which matches the 0.1 - 100.0 % shown on
             // entry.
             parent_form.vol_check(ref wk, 1, 1000);
-            txt_bs1.Text = parent_form.text_change((Int16)wk, 99);
+            txt_bs1.Text = parent_form.text_change((Int16)wk, 1);
 
             parent_form.Para_Rang_Label("");
         }
@@ -308,7 +308,7 @@ namespace priroza
             int wk = 0;
             wk = parent_form.vol_change(txt_bs2.Text, 1);
             parent_form.vol_check(ref wk, 1, 1000);
-            txt_bs2.Text = parent_form.text_change((Int16)wk, 99);
+            txt_bs2.Text = parent_form.text_change((Int16)wk, 1);
 
             parent_form.Para_Rang_Label("");
         }

@@ -479,6 +479,7 @@ namespace priroza
                 // The pauses after the run/reset and hold writes give the controller time to act
                 // before the next command.
                 Thread.Sleep(500);
+                rst = 0;
             }
             //Fix/Prog
             if (fix_chk)
@@ -504,8 +505,7 @@ namespace priroza
             }
             else
             {
-                // Uses rst from the status read before the reset write, so a controller that was
-                // running at OK does not get the pattern write.
+                // A controller that is still running does not get the pattern write.
                 if (rst == 0)
                 {
                     if (!di_str)

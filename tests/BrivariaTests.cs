@@ -10,11 +10,14 @@ public class BrivariaTests
         // Shaped as IniTypeRead builds it.
         m_infomation info = new m_infomation { m_type_name = "SR93", m_disp_name = "Oven", m_alt_ms1 = "", m_alt_ms2 = "", m_alt_ms3 = "", m_alt_ms4 = "" };
         info.m_graph_pv = info.m_graph_sv = info.m_graph_out1 = info.m_graph_out2 = info.m_graph_ptn = info.m_graph_step = new short[Brivaria_type.GRAPH_SIZE];
+        info.m_graph_time = new string[Brivaria_type.GRAPH_SIZE];
+        info.m_graph_time[0] = "9:5:3";
         Assert.True(list.Add(info));
         Assert.True(list.Add(info));
         Assert.False(list.Add(info));
         Assert.Equal(2, list.Count);
         Assert.Equal("Oven", list[1].m_disp_name);
+        Assert.Equal("9:5:3", list[1].m_graph_time[0]);
     }
 
     [Theory]

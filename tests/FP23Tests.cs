@@ -126,7 +126,7 @@ public class FP23Tests
 
     [Theory]
     [InlineData(0, "")]
-    [InlineData(1, ",Sel_2bit,Sel_3bit,Sel_4bit")]                       // DI2 takes DI3-5
+    [InlineData(1, ",Sel_2bit,Sel_3bit,Sel_4bit")]                       // DI2 takes DI3-4
     [InlineData(4, ",Ptn_2bit,Ptn_3bit,Ptn_4bit,Ptn_5bit")]              // DI5 takes DI6-9
     [InlineData(7, ",Ptn_2bit,Ptn_3bit")]                                // DI8 takes DI9-10
     public void DI_mode_list_offers_multi_input_modes_only_where_the_page_masks_them(short di_inx, string more)
@@ -158,6 +158,16 @@ public class FP23Tests
             Assert.Equal(shown, txt.Text);
             Assert.Equal((short)packed, rig.Form.vol_time_change(txt.Text, 1));
             Assert.Equal(shown, rig.Form.time_change((short)packed, 1, 0, 0));
+        }
+    }
+
+    [Fact]
+    public void A_time_signal_time_of_100_minutes_or_more_shows_in_minutes()
+    {
+        using (Priroza form = new Priroza())
+        {
+            Assert.Equal("99:59", form.time_change(5999, 0, 0, 1));
+            Assert.Equal("100:00", form.time_change(6000, 0, 0, 1));
         }
     }
 }

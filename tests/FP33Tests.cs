@@ -186,4 +186,26 @@ public class FP33Tests
             Assert.Equal(first, form.ini_ev_data_get(md));
         }
     }
+
+    [Fact]
+    public void Controller_page_writes_the_new_start_pattern_after_the_reset_it_sends()
+    {
+        using (Rig rig = new Rig(1))
+        {
+            rig.Select("FP33", 1);
+            Seed(rig, 0x800, 0);        // program mode
+            Seed(rig, 0x190, 1);        // running
+            Seed(rig, 0x802, 1);
+            using (FP33_Controller page = new FP33_Controller(rig.Form))
+            {
+                page.Reading_data();
+                Rig.SetField(page, "fix_chk", false);
+                Rig.SetField(page, "rst_chk", (short)0);
+                Rig.SetField(page, "str_ptn", (short)2);
+                page.Writing_data();
+            }
+            Assert.Equal(0, rig.Reg(0x120) & 1);
+            Assert.Equal(2, rig.Reg(0x802));
+        }
+    }
 }

@@ -230,4 +230,24 @@ public class FP93Tests
             Assert.Equal(enabled, cmb.Enabled);
         }
     }
+
+    [Fact]
+    public void PID_page_writes_the_OH_it_raised_above_a_new_OL()
+    {
+        using (Rig rig = new Rig(1))
+        {
+            rig.Select("FP93", 1);
+            SR80Tests.Seed(rig, 0x405, 100);    // OL 10.0
+            SR80Tests.Seed(rig, 0x406, 400);    // OH 40.0
+            using (FP93_PID page = new FP93_PID(rig.Form, 6))
+            {
+                page.Show();
+                ((TextBox)Rig.Field(page, "txt_ol")).Text = "50.0";
+                MRM57Tests.Call(page, "txt_ol_Leave");
+                MRM57Tests.Call(page, "btn_ok_Click");
+            }
+            Assert.Equal(500, rig.Reg(0x405));
+            Assert.Equal(501, rig.Reg(0x406));
+        }
+    }
 }

@@ -55,4 +55,23 @@ public class MR13Tests
             Assert.Same(Rig.Field(rig.Form, "sr80_range_pt"), rig.Form.GetType().GetProperty("mr13_range", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(rig.Form));
         }
     }
+
+    [Fact]
+    public void P_typed_on_a_unit_without_display_decimals_keeps_its_one_decimal()
+    {
+        using (Rig rig = new Rig(1))
+        {
+            rig.Select("MR13", 1, 0x04000000);
+            rig.Form.m_machine_type.m_info[rig.Form.m_sel_index].m_disp_dp = 0;
+            SR80Tests.Seed(rig, 1024, 100);
+            using (MR13_PID page = new MR13_PID(rig.Form, 0))
+            {
+                MRM57Tests.Call(page, "MR13_ProgPID_Load");
+                ((System.Windows.Forms.ComboBox)Rig.Field(page, "cmb_pp")).Text = "12.5";
+                MRM57Tests.Call(page, "cmb_pp_Leave");
+                MRM57Tests.Call(page, "btn_ok_Click");
+            }
+            Assert.Equal(125, rig.Reg(1024));
+        }
+    }
 }

@@ -16,7 +16,7 @@ public class MRM57Tests
         return ((struct_cmbbox[])cmb.DataSource).Select(c => c.Name).ToArray();
     }
 
-    static void Call(object page, string method)
+    internal static void Call(object page, string method)
     {
         page.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
     }
@@ -202,6 +202,53 @@ public class MRM57Tests
                     Assert.True(f.mrm57_tbl_c[i, 0].dp > 0);
                 }
             }
+        }
+    }
+
+    [Fact]
+    public void PID_page_writes_the_dead_band_in_the_units_it_shows()
+    {
+        using (Rig rig = new Rig(1))
+        {
+            rig.Select("MRM57", 1, 0x00000001);
+            rig.Form.m_machine_type.m_info[rig.Form.m_sel_index].m_disp_dp = 0;
+            SR80Tests.Seed(rig, 0x0463, 150);
+            SR80Tests.Seed(rig, 0x0460, 10);
+            using (MRM57_PID page = new MRM57_PID(rig.Form, 0))
+            {
+                Call(page, "SR90_PID_Load");
+                Call(page, "txt_db_Leave");
+                Assert.Equal("150", ((TextBox)Rig.Field(page, "txt_db")).Text);
+                Call(page, "btn_ok_Click");
+            }
+            Assert.Equal(150, rig.Reg(0x0463));
+        }
+    }
+
+    [Theory]
+    [InlineData(31, -2000, 6000, 3000, 10000, 4500)]   // Pt100 -200.0 - 600.0 over 300.0 - 1000.0: the middle of 300.0 - 600.0
+    [InlineData(5, 0, 8000, -2000, 1000, 500)]         // K 0.0 - 800.0 over -200.0 - 100.0: the middle of 0.0 - 100.0
+    [InlineData(32, -1000, 1000, 2000, 10000, 7)]      // no overlap: the point is left alone
+    public void Switchover_point_defaults_to_the_middle_of_the_overlap(int range1, int scl1, int sch1, int scl2, int sch2, int point)
+    {
+        using (Rig rig = new Rig(1))
+        {
+            rig.Select("MRM57", 1, 0xC0000000);
+            int[] seed = { 1797, range1, 1799, 1, 1800, scl1, 1801, sch1, 1841, 83, 1843, 1, 1844, scl2, 1845, sch2, 817, 7, 260, 4 };
+            for (int i = 0; i < seed.Length; i += 2)
+            {
+                SR80Tests.Seed(rig, seed[i], seed[i + 1]);
+            }
+            range_set_tbl[] t = new range_set_tbl[2];
+            t[0].cmb = rig.Form.mrm57_range_c; t[0].mnmx = rig.Form.mrm57_tbl_c;
+            t[1].cmb = rig.Form.mrm57_range_f; t[1].mnmx = rig.Form.mrm57_tbl_f;
+            using (MRM57_SwOver page = new MRM57_SwOver(rig.Form, t))
+            {
+                Call(page, "SD16A_Range_Load");
+                Call(page, "txt_inscl_Leave");
+                Call(page, "btn_ok_Click");
+            }
+            Assert.Equal(point, rig.Reg(817));
         }
     }
 }

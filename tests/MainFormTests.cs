@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using priroza;
@@ -59,23 +60,28 @@ public class MainFormTests
         }
     }
 
+    static void Monitor_PV(Priroza form)
+    {
+        m_infomation info = new m_infomation
+        {
+            m_type_name = "SR93", m_disp_name = "A", m_alt_ms1 = "", m_alt_ms2 = "", m_alt_ms3 = "", m_alt_ms4 = "",
+            m_monitor_com = new m_monitor_data[8], m_status_com = new m_status[Priroza.CSV_10MIN],
+            m_graph_time = new string[241], m_graph_pv = new short[241], m_graph_sv = new short[241],
+            m_graph_out1 = new short[241], m_graph_out2 = new short[241], m_graph_ptn = new short[241],
+            m_graph_step = new short[241]
+        };
+        info.m_monitor_com[0].com_adress = "0100";
+        info.m_monitor_com[0].graph_flg = 1;
+        form.m_machine_type.Add(info);
+        form.m_machine_type.m_info[0].m_moni_flg = true;
+    }
+
     [Fact]
     public void The_graph_keeps_the_newest_241_samples()
     {
         using (Priroza form = new Priroza())
         {
-            m_infomation info = new m_infomation
-            {
-                m_type_name = "SR93", m_disp_name = "A", m_alt_ms1 = "", m_alt_ms2 = "", m_alt_ms3 = "", m_alt_ms4 = "",
-                m_monitor_com = new m_monitor_data[8], m_status_com = new m_status[Priroza.CSV_10MIN],
-                m_graph_time = new string[241], m_graph_pv = new short[241], m_graph_sv = new short[241],
-                m_graph_out1 = new short[241], m_graph_out2 = new short[241], m_graph_ptn = new short[241],
-                m_graph_step = new short[241]
-            };
-            info.m_monitor_com[0].com_adress = "0100";
-            info.m_monitor_com[0].graph_flg = 1;
-            form.m_machine_type.Add(info);
-            form.m_machine_type.m_info[0].m_moni_flg = true;
+            Monitor_PV(form);
             // Rate 0 records every second tick of the 0.5 s timer.
             for (short n = 1; n <= 243; n++)
             {
@@ -102,5 +108,25 @@ public class MainFormTests
             Assert.Equal(text, form.text_change(raw, dp));
             Assert.Equal(raw, form.vol_change(text, dp));
         }
+    }
+
+    [Fact]
+    public void The_csv_log_gets_its_row_also_on_a_graph_sample_tick()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "csv-" + Guid.NewGuid().ToString("N"));
+        Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+        using (Priroza form = new Priroza())
+        {
+            Monitor_PV(form);
+            form.m_csv_on = 1; form.m_csv_rate = 0; form.m_path = dir; form.filename = @"C:\old\oven";
+            form.csv_file_open(0);
+            for (int n = 0; n < 4; n++)
+            {
+                Call(form, "timer_Graph_Tick", null, EventArgs.Empty);
+            }
+            form.csv_file_open(1);
+            Assert.Equal(4, File.ReadAllLines(Directory.GetFiles(dir, "oven_*.csv")[0]).Count(l => l.EndsWith(",A,PV,0")));
+        }
+        Directory.Delete(dir, true);
     }
 }

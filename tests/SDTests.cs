@@ -58,4 +58,19 @@ public class SDTests
             Assert.Equal(0, rig.Reg(0x0500));
         }
     }
+
+    [Fact]
+    public void Square_root_page_of_an_SR23_takes_its_A_limit_from_the_scale_high()
+    {
+        using (Rig rig = new Rig(1))
+        {
+            rig.Select("SR23", 1);
+            SR80Tests.Seed(rig, 0x0709, 8000);
+            using (SD24_SqPm page = new SD24_SqPm(rig.Form))
+            {
+                page.Show();
+                Assert.Equal((short)8000, (short)Rig.Field(page, "sch"));
+            }
+        }
+    }
 }

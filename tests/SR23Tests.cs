@@ -105,7 +105,7 @@ public class SR23Tests
 
     [Theory]
     [InlineData(0, "")]
-    [InlineData(1, ",Ptn/MAn,Ptn,Sup/AdV")]     // DI2 may take DI3-5
+    [InlineData(1, ",Ptn/MAn,Ptn,Sup/AdV")]     // DI2 may take DI3-4
     [InlineData(6, ",SV No.")]                  // DI7 may take DI8-10
     public void DI_mode_list_offers_multi_input_modes_only_where_the_page_masks_them(short di_inx, string more)
     {
@@ -173,6 +173,38 @@ public class SR23Tests
                 Assert.True(f.sr23_tbl_c[i, 0].dp >= f.sr23_tbl_c[i, 1].dp);
                 Assert.Equal(0, f.sr23_tbl_c[i, 1].dp);
             }
+        }
+    }
+
+    [Fact]
+    public void Default_writer_gives_output_type_V_its_emergency_output()
+    {
+        using (Rig rig = new Rig(1))
+        {
+            rig.Select("SR23", 1, 0x0C000000u);
+            Seed(rig, 1537, 99);
+            using (new SR23_Default(rig.Form))
+            {
+            }
+            Assert.Equal(3, rig.Reg(1537));
+        }
+    }
+
+    [Fact]
+    public void Model_page_selects_the_only_sensor_break_voltage_bit_11_offers()
+    {
+        using (Rig rig = new Rig(1))
+        using (Form host = new Form())
+        {
+            rig.Select("SR23", 1, 0x00000800u);
+            m_infomation info = rig.Form.m_machine_type[rig.Form.m_sel_index];
+            ComboBox cmb = new ComboBox();
+            host.Controls.Add(cmb);
+            using (SR23_Type page = new SR23_Type(rig.Form, ref info))
+            {
+                page.make_anasens_cmb(ref cmb);
+            }
+            Assert.Equal((short)4, (short)cmb.SelectedValue);
         }
     }
 }

@@ -224,4 +224,20 @@ public class SRS10ATests
             }
         }
     }
+
+    [Fact]
+    public void CT_page_writes_back_a_heater_break_mode_its_list_does_not_offer()
+    {
+        using (Rig rig = new Rig(1))
+        {
+            rig.Select("SRS13A", 1);
+            SR80Tests.Seed(rig, 1426, 1);
+            using (SRS10A_CT page = new SRS10A_CT(rig.Form))
+            {
+                page.Show();
+                MRM57Tests.Call(page, "btn_ok_Click");
+            }
+            Assert.Equal(1, rig.Reg(1426));
+        }
+    }
 }

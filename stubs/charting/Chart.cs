@@ -1,5 +1,5 @@
 // Stands in for the framework's chart control (System.Windows.Forms.DataVisualization), whose
-// Mono build throws NotImplementedException. Only what src/Priroza.4.cs and src/MR13_PROG.cs
+// Mono build throws NotImplementedException. Only what src/Priroza.Display.cs and src/MR13_PROG.cs
 // use: each bound series is drawn as a line in one chart area with axes, grids, titles, legend.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

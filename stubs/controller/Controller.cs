@@ -1,6 +1,6 @@
 // Stands in for the physical controller(s) on the serial line. It answers the vendor text
 // protocol, Modbus RTU and Modbus ASCII as com_read/com_write, rtu_read/rtu_write and
-// ascii_read/ascii_write in src/priroza.6.cs frame them, from a 16-bit register memory per unit
+// ascii_read/ascii_write in src/Priroza.Communication.cs frame them, from a 16-bit register memory per unit
 // and sub address, and moves PV (0x0100) toward SV (0x0300, shown at 0x0101) once a second.
 // Usage: mono controller.exe <serial device path> <unit address> [<unit address>...]
 // The memory is written to controller-memory.txt in the working folder whenever it changes.

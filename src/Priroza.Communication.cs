@@ -38,7 +38,7 @@ namespace priroza
 
                                 // While the count is below 241 the sample goes at index
                                 // m_graph_cnt; the time is written only when a PV is graphed.
-                                if (m_machine_type.m_info[i].m_graph_cnt < 241)
+                                if (m_machine_type.m_info[i].m_graph_cnt < Brivaria_type.GRAPH_SIZE)
                                 {
                                     m_machine_type[i].m_graph_time[m_machine_type[i].m_graph_cnt] = time_str;
                                 }
@@ -50,7 +50,7 @@ namespace priroza
                                     }
                                     m_machine_type[i].m_graph_time[240] = time_str;
                                 }
-                                if (m_machine_type.m_info[i].m_graph_cnt < 241)
+                                if (m_machine_type.m_info[i].m_graph_cnt < Brivaria_type.GRAPH_SIZE)
                                 {
                                     m_machine_type[i].m_graph_pv[m_machine_type[i].m_graph_cnt] = m_machine_type[i].m_monitor_com[j].data;
                                 }
@@ -65,7 +65,7 @@ namespace priroza
                             }
                             if (m_machine_type[i].m_monitor_com[j].graph_flg == 2)
                             {
-                                if (m_machine_type.m_info[i].m_graph_cnt < 241)
+                                if (m_machine_type.m_info[i].m_graph_cnt < Brivaria_type.GRAPH_SIZE)
                                 {
                                     m_machine_type[i].m_graph_sv[m_machine_type[i].m_graph_cnt] = m_machine_type[i].m_monitor_com[j].data;
                                 }
@@ -80,7 +80,7 @@ namespace priroza
                             }
                             if (m_machine_type[i].m_monitor_com[j].graph_flg == 3)
                             {
-                                if (m_machine_type.m_info[i].m_graph_cnt < 241)
+                                if (m_machine_type.m_info[i].m_graph_cnt < Brivaria_type.GRAPH_SIZE)
                                 {
                                     m_machine_type[i].m_graph_out1[m_machine_type[i].m_graph_cnt] = m_machine_type[i].m_monitor_com[j].data;
                                 }
@@ -95,7 +95,7 @@ namespace priroza
                             }
                             if (m_machine_type[i].m_monitor_com[j].graph_flg == 4)
                             {
-                                if (m_machine_type.m_info[i].m_graph_cnt < 241)
+                                if (m_machine_type.m_info[i].m_graph_cnt < Brivaria_type.GRAPH_SIZE)
                                 {
                                     m_machine_type[i].m_graph_out2[m_machine_type[i].m_graph_cnt] = m_machine_type[i].m_monitor_com[j].data;
                                 }
@@ -111,9 +111,9 @@ namespace priroza
                         }
                         // The count stops at 241 so later samples take the shift path.
                         m_machine_type.m_info[i].m_graph_cnt++;
-                        if (m_machine_type.m_info[i].m_graph_cnt >= 241)
+                        if (m_machine_type.m_info[i].m_graph_cnt >= Brivaria_type.GRAPH_SIZE)
                         {
-                            m_machine_type.m_info[i].m_graph_cnt = 241;
+                            m_machine_type.m_info[i].m_graph_cnt = Brivaria_type.GRAPH_SIZE;
                         }
                         // Redraws only when a child node under the trend node is selected.
                         if (treeMachineView.SelectedNode != null && treeMachineView.SelectedNode.Parent != null

@@ -543,15 +543,15 @@ namespace priroza
                     info.m_status_com[j].mask = (short)(1 << short.Parse(dt[2]));
                     info.m_status_com[j].alert_flg = short.Parse(dt[5]);
                 }
-                // Each model gets 241 graph samples per trace. The time, PV, SV, output, pattern
+                // Each model gets GRAPH_SIZE (241) graph samples per trace. The time, PV, SV, output, pattern
                 // and step arrays all share this length.
-                info.m_graph_time = new string[241];
-                info.m_graph_pv = new short[241];
-                info.m_graph_sv = new short[241];
-                info.m_graph_out1 = new short[241];
-                info.m_graph_out2 = new short[241];
-                info.m_graph_ptn = new short[241];
-                info.m_graph_step = new short[241];
+                info.m_graph_time = new string[Brivaria_type.GRAPH_SIZE];
+                info.m_graph_pv = new short[Brivaria_type.GRAPH_SIZE];
+                info.m_graph_sv = new short[Brivaria_type.GRAPH_SIZE];
+                info.m_graph_out1 = new short[Brivaria_type.GRAPH_SIZE];
+                info.m_graph_out2 = new short[Brivaria_type.GRAPH_SIZE];
+                info.m_graph_ptn = new short[Brivaria_type.GRAPH_SIZE];
+                info.m_graph_step = new short[Brivaria_type.GRAPH_SIZE];
                 m_machine_type.Add(info);
             }
         }

@@ -216,10 +216,7 @@ namespace priroza
                                 }
                                 for (int j = 0; j < GRAPH_SIZE; j++)
                                 {
-                                        if ((m_info[i].m_graph_time[j] != null) || (m_info[i + 1].m_graph_time[j] != null))
-                                        {
-                                                m_info[i].m_graph_time[j] = m_info[i + 1].m_graph_time[j];
-                                        }
+                                        m_info[i].m_graph_time[j] = m_info[i + 1].m_graph_time[j];
                                         m_info[i].m_graph_pv[j] = m_info[i + 1].m_graph_pv[j];
                                         m_info[i].m_graph_sv[j] = m_info[i + 1].m_graph_sv[j];
                                         m_info[i].m_graph_out1[j] = m_info[i + 1].m_graph_out1[j];
@@ -412,10 +409,7 @@ namespace priroza
                                                 }
                                                 // The address is taken from value, null included.
                                                 // The other status fields are always copied.
-                                                if ((m_info[index].m_status_com[i].com_adress != null) || (value.m_status_com[i].com_adress != null))
-                                                {
-                                                        m_info[index].m_status_com[i].com_adress = value.m_status_com[i].com_adress;
-                                                }
+                                                m_info[index].m_status_com[i].com_adress = value.m_status_com[i].com_adress;
                                                 m_info[index].m_status_com[i].data = value.m_status_com[i].data;
                                                 m_info[index].m_status_com[i].mask = value.m_status_com[i].mask;
                                                 m_info[index].m_status_com[i].alert_flg = value.m_status_com[i].alert_flg;
@@ -437,10 +431,7 @@ namespace priroza
                                                 {
                                                         break;
                                                 }
-                                                if ((m_info[index].m_monitor_com[i].com_adress != null) || (value.m_monitor_com[i].com_adress != null))
-                                                {
-                                                        m_info[index].m_monitor_com[i].com_adress = value.m_monitor_com[i].com_adress;
-                                                }
+                                                m_info[index].m_monitor_com[i].com_adress = value.m_monitor_com[i].com_adress;
                                                 m_info[index].m_monitor_com[i].graph_flg = value.m_monitor_com[i].graph_flg;
                                                 m_info[index].m_monitor_com[i].data = value.m_monitor_com[i].data;
                                                 m_info[index].m_monitor_com[i].dp = value.m_monitor_com[i].dp;
@@ -448,10 +439,7 @@ namespace priroza
                                         for (int i = 0; i < GRAPH_SIZE; i++)
                                         {
                                                 // Time strings are taken from value, null included.
-                                                if ((m_info[index].m_graph_time[i] != null) || (value.m_graph_time[i] != null))
-                                                {
-                                                        m_info[index].m_graph_time[i] = value.m_graph_time[i];
-                                                }
+                                                m_info[index].m_graph_time[i] = value.m_graph_time[i];
                                                 m_info[index].m_graph_pv[i] = value.m_graph_pv[i];
                                                 m_info[index].m_graph_sv[i] = value.m_graph_sv[i];
                                                 m_info[index].m_graph_out1[i] = value.m_graph_out1[i];

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
 using System.Resources;
@@ -732,6 +733,7 @@ namespace priroza
             ClassData = null;
 
             BinaryFormatter bf = new BinaryFormatter();
+            bf.Binder = new PatternDataBinder();
 
             using (FileStream FS = new FileStream(File_Name, FileMode.Open, FileAccess.Read))
             {
@@ -744,6 +746,18 @@ namespace priroza
                 {
                     System.Windows.Forms.MessageBox.Show(ex.Message);
                 }
+            }
+        }
+
+        // Only the pattern data type may be read back. Its short and bool fields and arrays carry
+        // no type name, so they do not pass through here.
+        private sealed class PatternDataBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                if (typeName == typeof(FP23_Pattern_Data).FullName)
+                    return typeof(FP23_Pattern_Data);
+                throw new SerializationException(typeName);
             }
         }
 

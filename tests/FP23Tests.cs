@@ -65,6 +65,20 @@ public class FP23Tests
     }
 
     [Fact]
+    public void Pattern_file_reader_refuses_a_file_of_another_type()
+    {
+        string file = Path.GetTempFileName();
+        using (FileStream fs = File.Create(file))
+        {
+            new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(fs, new SRS10A_Pattern_Data());
+        }
+        object data = null;
+        Rig.AnswerOk(() => FP23_PatternParameters.ReadBinaryData(file, out data));
+        File.Delete(file);
+        Assert.Null(data);
+    }
+
+    [Fact]
     public void RAM_model_has_10_patterns_of_15_steps()
     {
         using (Rig rig = new Rig(1))

@@ -124,6 +124,25 @@ public sealed class Rig : IDisposable
         return string.Join("|", names);
     }
 
+    /// <summary>
+    /// Runs act, answering with OK each modal dialog that it opens (a search, a message box).
+    /// </summary>
+    public static void AnswerOk(Action act)
+    {
+        using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 })
+        {
+            timer.Tick += delegate
+            {
+                foreach (System.Windows.Forms.Form f in new System.Collections.ArrayList(System.Windows.Forms.Application.OpenForms))
+                {
+                    if (f.Modal) f.DialogResult = System.Windows.Forms.DialogResult.OK;
+                }
+            };
+            timer.Start();
+            act();
+        }
+    }
+
     public void Dispose()
     {
         // Ends a polling thread that start_communication may have started.

@@ -945,9 +945,8 @@ namespace priroza
 			stop_communication(true);
 			using (Find form = new Find(this))
 			{	
-				if(form.ShowDialog() == DialogResult.OK)
+				if(form.ShowDialog() == DialogResult.OK && m_machine_type.Count != 0)
 				{ 
-					if (m_machine_type.Count == 0) return;
 					FindMachineDisp();					
 					// The found controllers are written to the ini files and then reread, so the
 					// in-memory table matches what was saved.

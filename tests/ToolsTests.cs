@@ -112,6 +112,17 @@ public class ToolsTests
     }
 
     [Fact]
+    public void Search_closed_with_OK_and_no_unit_found_resumes_communication()
+    {
+        using (Rig rig = new Rig(1))
+        {
+            Rig.AnswerOk(() => typeof(Priroza).GetMethod("find_machine", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(rig.Form, null));
+            Assert.Equal(0, rig.Form.m_machine_type.Count);
+            Assert.True(rig.Form.m_com_flg);
+        }
+    }
+
+    [Fact]
     public void Group_edits_are_written_to_the_ini_and_read_back()
     {
         KeepIni("Machine_type.ini", () =>

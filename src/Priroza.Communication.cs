@@ -254,12 +254,13 @@ namespace priroza
         {
             Int16[] _array_adr = new Int16[]{0x0120, 0x0104};
             int i;
-            for (i = 0; i > _array_adr.Length; i++)
+            for (i = 0; i < _array_adr.Length; i++)
             {
-                if (adr > _array_adr[inx])
+                if (adr >= _array_adr[i])
                 {
-                    s_adr = _array_adr[inx];
-                    inx = (Int16)(s_adr - adr);
+                    s_adr = _array_adr[i];
+                    inx = (Int16)(adr - s_adr);
+                    break;
                 }
             }
         }

@@ -60,6 +60,20 @@ public class MainFormTests
         }
     }
 
+    [Theory]
+    [InlineData(0x0105, 0x0104, 1)]
+    [InlineData(0x0120, 0x0120, 0)]     // the first address of the upper block
+    public void A_status_address_is_split_into_its_block_and_index(short adr, short block, short inx)
+    {
+        using (Rig rig = new Rig(1))
+        {
+            short s_adr = 0, i = 0;
+            rig.Form.get_status_adress(adr, ref s_adr, ref i);
+            Assert.Equal(block, s_adr);
+            Assert.Equal(inx, i);
+        }
+    }
+
     static void Monitor_PV(Priroza form)
     {
         m_infomation info = new m_infomation
